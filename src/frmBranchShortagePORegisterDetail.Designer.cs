@@ -1,0 +1,203 @@
+namespace QUADANIA
+{
+    partial class frmBranchShortagePORegisterDetail
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBranchShortagePORegisterDetail));
+            this.grMain = new System.Windows.Forms.GroupBox();
+            this.btexport = new System.Windows.Forms.Button();
+            this.gvCustSummary = new System.Windows.Forms.DataGridView();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.label65 = new System.Windows.Forms.Label();
+            this.btcancel = new System.Windows.Forms.Button();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtcount = new System.Windows.Forms.TextBox();
+            this.grMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).BeginInit();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // grMain
+            // 
+            this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grMain.Controls.Add(this.label3);
+            this.grMain.Controls.Add(this.txtcount);
+            this.grMain.Controls.Add(this.btexport);
+            this.grMain.Controls.Add(this.gvCustSummary);
+            this.grMain.Controls.Add(this.panel2);
+            this.grMain.Controls.Add(this.btcancel);
+            this.grMain.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.grMain.Location = new System.Drawing.Point(12, 11);
+            this.grMain.Name = "grMain";
+            this.grMain.Size = new System.Drawing.Size(1036, 556);
+            this.grMain.TabIndex = 7;
+            this.grMain.TabStop = false;
+            // 
+            // btexport
+            // 
+            this.btexport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btexport.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btexport.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btexport.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btexport.ForeColor = System.Drawing.Color.White;
+            this.btexport.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btexport.Location = new System.Drawing.Point(802, 520);
+            this.btexport.Name = "btexport";
+            this.btexport.Size = new System.Drawing.Size(141, 30);
+            this.btexport.TabIndex = 528;
+            this.btexport.Text = "EXPORT IN EXCEL";
+            this.btexport.UseVisualStyleBackColor = false;
+            this.btexport.Click += new System.EventHandler(this.btexport_Click);
+            // 
+            // gvCustSummary
+            // 
+            this.gvCustSummary.AllowUserToAddRows = false;
+            this.gvCustSummary.AllowUserToDeleteRows = false;
+            this.gvCustSummary.AllowUserToResizeRows = false;
+            this.gvCustSummary.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gvCustSummary.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.gvCustSummary.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gvCustSummary.GridColor = System.Drawing.Color.MediumSeaGreen;
+            this.gvCustSummary.Location = new System.Drawing.Point(9, 36);
+            this.gvCustSummary.MultiSelect = false;
+            this.gvCustSummary.Name = "gvCustSummary";
+            this.gvCustSummary.RowHeadersVisible = false;
+            this.gvCustSummary.RowHeadersWidth = 20;
+            this.gvCustSummary.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.gvCustSummary.Size = new System.Drawing.Size(1020, 478);
+            this.gvCustSummary.TabIndex = 524;
+            this.gvCustSummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvCustSummary_CellFormatting);
+            this.gvCustSummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvCustSummary_DataBindingComplete);
+            // 
+            // panel2
+            // 
+            this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel2.BackColor = System.Drawing.Color.White;
+            this.panel2.Controls.Add(this.label65);
+            this.panel2.Location = new System.Drawing.Point(1, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(1082, 30);
+            this.panel2.TabIndex = 520;
+            // 
+            // label65
+            // 
+            this.label65.BackColor = System.Drawing.Color.Transparent;
+            this.label65.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label65.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label65.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.label65.Location = new System.Drawing.Point(0, 0);
+            this.label65.Name = "label65";
+            this.label65.Size = new System.Drawing.Size(1082, 30);
+            this.label65.TabIndex = 73;
+            this.label65.Text = "BRANCH PO REGISTER DETAIL";
+            this.label65.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btcancel
+            // 
+            this.btcancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btcancel.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btcancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btcancel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btcancel.ForeColor = System.Drawing.Color.White;
+            this.btcancel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btcancel.Location = new System.Drawing.Point(949, 520);
+            this.btcancel.Name = "btcancel";
+            this.btcancel.Size = new System.Drawing.Size(80, 30);
+            this.btcancel.TabIndex = 201;
+            this.btcancel.Text = "CLOSE";
+            this.btcancel.UseVisualStyleBackColor = false;
+            this.btcancel.Click += new System.EventHandler(this.btcancel_Click);
+            // 
+            // label3
+            // 
+            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.ForeColor = System.Drawing.Color.Transparent;
+            this.label3.Location = new System.Drawing.Point(9, 523);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(68, 13);
+            this.label3.TabIndex = 551;
+            this.label3.Text = "ITEM CNT : ";
+            // 
+            // txtcount
+            // 
+            this.txtcount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtcount.BackColor = System.Drawing.Color.White;
+            this.txtcount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtcount.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtcount.ForeColor = System.Drawing.Color.Black;
+            this.txtcount.Location = new System.Drawing.Point(83, 520);
+            this.txtcount.MaxLength = 50;
+            this.txtcount.Name = "txtcount";
+            this.txtcount.ReadOnly = true;
+            this.txtcount.Size = new System.Drawing.Size(90, 20);
+            this.txtcount.TabIndex = 550;
+            // 
+            // frmBranchShortagePORegisterDetail
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.MenuHighlight;
+            this.ClientSize = new System.Drawing.Size(1060, 578);
+            this.ControlBox = false;
+            this.Controls.Add(this.grMain);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.Name = "frmBranchShortagePORegisterDetail";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Branch Shortage PO Register Detail";
+            this.Load += new System.EventHandler(this.frmBranchShortagePORegisterDetail_Load);
+            this.Resize += new System.EventHandler(this.frmBranchShortagePORegisterDetail_Resize);
+            this.grMain.ResumeLayout(false);
+            this.grMain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).EndInit();
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox grMain;
+        private System.Windows.Forms.Button btexport;
+        private System.Windows.Forms.DataGridView gvCustSummary;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Button btcancel;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtcount;
+    }
+}
