@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Data;
-using Camera_NET;
 
 namespace QUADANIA
 {

@@ -425,30 +425,6 @@ namespace QUADANIA
             }
         }
 
-        private void salarySheetToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Cursor.Current = Cursors.WaitCursor;
-            Int32 VFLAG = 0;
-            SqlDataReader dataReader = null;
-            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmSalarySheet' ");
-            while (dataReader.Read())
-            {
-                VFLAG = Convert.ToInt32(dataReader["VFlag"].ToString());
-            }
-            dataReader.Close();
-            if (VFLAG == 1)
-            {
-                frmSalarySheet frm = new frmSalarySheet();
-                frm.MdiParent = this;
-                frm.WindowState = FormWindowState.Maximized;
-                frm.Show();
-            }
-            else
-            {
-            MessageBox.Show("UNAUTHORIZED ACCESS !!", "JEPlus HRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-            }
-        }
-
         private void employeeAdavnceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
@@ -562,7 +538,7 @@ namespace QUADANIA
             if (VFLAG == 1)
             {
 
-                frmBrCustSalesSummaryMonthly hrm = new frmBrCustSalesSummaryMonthly();
+                frmBranchCustMonthlySaleSummary hrm = new frmBranchCustMonthlySaleSummary();
                 hrm.MdiParent = this;
                 hrm.WindowState = FormWindowState.Maximized;
                 hrm.Show();
@@ -976,7 +952,7 @@ namespace QUADANIA
             dataReader.Close();
             if (VFLAG == 1)
             {
-                frmBrItemSummary hrm = new frmBrItemSummary();
+                frmBrItemStock hrm = new frmBrItemStock();
                 hrm.MdiParent = this;
                 hrm.WindowState = FormWindowState.Maximized;
                 hrm.Show();

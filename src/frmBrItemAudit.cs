@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
-using MimeTec.Reports;
 
 namespace QUADANIA
 {

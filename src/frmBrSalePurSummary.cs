@@ -4,16 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SELLARO;
-using SELLAROWinApp;
 using System.Windows.Input;
 using System.Data.SqlClient;
-using SELLARO.ProcPool;
 using System.Web.Security;
 using System.Security.Cryptography;
 using Microsoft.Reporting.WinForms;
 using ClosedXML.Excel;
-using SELLARO.exReports;
 
 namespace QUADANIA
 {

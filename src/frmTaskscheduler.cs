@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace QUADANIA
+{
+    public partial class frmTaskscheduler : Form
+    {
+        public frmTaskscheduler()
+        {
+            this.InitializeComponent();
+        }
+
+        private void btcancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void frmTaskscheduler_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Alt && e.KeyCode == Keys.C)
+            {
+                btcancel.PerformClick();
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:14330
+# (data kept in ./data) and runs the program (under Xvfb when there is no display).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build src >/dev/null
+dotnet build stubs/SqlServer >/dev/null
+mkdir -p data
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 14330 data db > data/sqlserver.log 2>&1 &
+server=$!
+trap 'kill $server 2>/dev/null' EXIT
+until grep -q LISTENING data/sqlserver.log; do
+  kill -0 $server 2>/dev/null || { cat data/sqlserver.log; exit 1; }
+  sleep 0.5
+done
+export MONO_IOMAP=all LANG=en_GB.UTF-8
+if [ -n "${DISPLAY:-}" ]; then mono src/bin/Debug/net48/BranchApp.exe; else xvfb-run -a mono src/bin/Debug/net48/BranchApp.exe; fi

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QUADANIA.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in on a free port with a fresh data folder, creates the
+    /// databases from db/, and points the program's connection strings at it.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        readonly Process server;
+        public readonly string Root;
+
+        public AppFixture()
+        {
+            Root = FindRoot();
+            string data = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            string dll = Directory.GetFiles(Path.Combine(Root, "stubs", "SqlServer", "bin"), "SqlServerStandIn.dll", SearchOption.AllDirectories).First();
+            server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" 0 \"" + data + "\" \"" + Path.Combine(Root, "db") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            string line;
+            while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("LISTENING ")) { }
+            if (line == null)
+            {
+                throw new InvalidOperationException("SQL Server stand-in did not start: " + server.StandardError.ReadToEnd());
+            }
+            string port = line.Substring("LISTENING ".Length).Trim();
+            string cs = "Data Source=127.0.0.1," + port + ";Uid=sa;Pwd=local;Integrated Security=false;Connection Timeout=30;Pooling=true;Database=";
+            module.ConnectionString = cs + "Warehouse;";
+            module.onlineAdminConnectionString = cs + "AMS_Admin;";
+            module.ws01ConnectionString = cs + "AMS_WS_01;";
+        }
+
+        static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "db")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); } catch (InvalidOperationException) { }
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+
+    /// <summary>What a test needs to drive the program's forms as a user would.</summary>
+    public static class Ui
+    {
+        /// <summary>Sets the session values the login sets, for the shipped first user.</summary>
+        public static void LogInAsAdmin()
+        {
+            module.Usercode = 1;
+            module.UserName = "admin";
+            module.UGType = "ADMIN";
+            module.VEmpID = 0;
+            module.BranchmDay = "A12";
+            module.BranchName = "MAIN BRANCH";
+            module.branchcode = 4;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs an action that may show message boxes; each one is answered with its first
+        /// button and its text is returned, in order.
+        /// </summary>
+        public static List<string> AnsweringMessages(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        // Mono's message box paints its text itself and keeps it in a private field.
+                        var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                        AllControls(f).OfType<Button>().First().PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control g in AllControls(child)) yield return g;
+            }
+        }
+    }
+}
