@@ -610,8 +610,8 @@ namespace QUADANIA
 
                 }
                 SetPermissions(DownloadFolder);
-                NetworkCredential credentials = new NetworkCredential("FTP_USER_PLACEHOLDER", "FTP_PASSWORD_PLACEHOLDER");
-                WebRequest requestFileSize = WebRequest.Create("ftp://203.0.113.10/Setup/JEPlusHRA.msi");
+                NetworkCredential credentials = new NetworkCredential(module.FtpUser, module.FtpPassword);
+                WebRequest requestFileSize = WebRequest.Create("ftp://" + module.FtpHost + "/Setup/JEPlusHRA.msi");
                 requestFileSize.Credentials = credentials;
                 requestFileSize.Method = WebRequestMethods.Ftp.GetFileSize;
 
@@ -619,7 +619,7 @@ namespace QUADANIA
 
                 progressBar1.Invoke(new MethodInvoker(() => progressBar1.Maximum = size));
 
-                WebRequest requestFileDownload = WebRequest.Create("ftp://203.0.113.10/Setup/JEPlusHRA.msi");
+                WebRequest requestFileDownload = WebRequest.Create("ftp://" + module.FtpHost + "/Setup/JEPlusHRA.msi");
                 requestFileDownload.Credentials = credentials;
                 requestFileDownload.Method = WebRequestMethods.Ftp.DownloadFile;
                 string destinationPath = DownloadFolder + @"\JEPlusHRA.msi"; ;

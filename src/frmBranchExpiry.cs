@@ -926,15 +926,15 @@ namespace QUADANIA
 
                 SmtpClient emailClient = new SmtpClient();
 
-                emailClient.Host = "smtp.gmail.com";
+                emailClient.Host = module.SmtpHost;
                 NetworkCredential SMTPUserInfo = new NetworkCredential();
-                SMTPUserInfo.UserName = "account@distributor.example";
-                SMTPUserInfo.Password = "<SMTP_PASSWORD>";
+                SMTPUserInfo.UserName = module.SmtpUser;
+                SMTPUserInfo.Password = module.SmtpPassword;
 
                 emailClient.UseDefaultCredentials = false;
                 emailClient.Credentials = SMTPUserInfo;
-                emailClient.Port = 587;
-                emailClient.EnableSsl = true;
+                emailClient.Port = module.SmtpPort;
+                emailClient.EnableSsl = module.SmtpSsl;
                 emailClient.Timeout = 100000;
                 emailClient.Send(msg);
                 msg.Dispose();

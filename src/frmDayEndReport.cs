@@ -397,10 +397,10 @@ namespace QUADANIA
                 }
                 else
                 {
-                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://203.0.113.10/Whatsappfiles/" + filename + ".jpg");
+                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + module.FtpHost + "/Whatsappfiles/" + filename + ".jpg");
                     request.Method = WebRequestMethods.Ftp.UploadFile;
                     request.Proxy = null;
-                    request.Credentials = new NetworkCredential("ftpuser", "<FTP_PASSWORD>");
+                    request.Credentials = new NetworkCredential(module.FtpUser, module.FtpPassword);
                     request.UsePassive = true;
                     request.UseBinary = true;
                     request.EnableSsl = false;
@@ -413,12 +413,12 @@ namespace QUADANIA
                     s.Close();
                     s.Dispose();
 
-                    string imageurl = "http://203.0.113.10/Whatsappfiles/" + filename + ".jpg";
+                    string imageurl = "http://" + module.FileWebHost + "/Whatsappfiles/" + filename + ".jpg";
 
                     using (FtpWebResponse resp = (FtpWebResponse)request.GetResponse())
                     {
 
-                        string wurl = "http://api.bulkwhatsapp.net/wapp/api/send?apikey=<API_KEY>&mobile=" + phone1 + "&msg=Please download *" + msg + "* &img1=" + imageurl;
+                        string wurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + phone1 + "&msg=Please download *" + msg + "* &img1=" + imageurl;
 
                         if (module.getresponse(wurl) == 1)
                         {

@@ -437,7 +437,7 @@ namespace QUADANIA
                         string strmsg4 = "Hi " + empname + "," + Environment.NewLine + Environment.NewLine
                                                          + "*" + task + "* is pending. You are requested to complete it very soon";
                         string phno = phnno;
-                        string apiurl = "http://api.bulkwhatsapp.net/wapp/api/send?apikey=YOUR_API_KEY&mobile=" + phno + "&msg=" + strmsg4;
+                        string apiurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + phno + "&msg=" + strmsg4;
 
                         int respose = module.getresponse(apiurl);
                         if (respose == 1)

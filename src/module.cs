@@ -5,6 +5,10 @@ namespace QUADANIA
     class module
     {
         public static string ConnectionString = "Data Source=wh.example;Uid=sa;Pwd=<DB_PASSWORD>;Database=Warehouse;Integrated Security=false;Connection Timeout=300;Connection Lifetime=0;Min Pool Size=0;Max Pool Size=10000;Pooling=true;";
+        // The outside servers (FTP, its web address, WhatsApp API, SMTP): Program.LoadSettings reads them from App.config.
+        public static string FtpHost, FtpUser, FtpPassword, FileWebHost, WhatsAppApiUrl, WhatsAppApiKey, SmtpHost, SmtpUser, SmtpPassword;
+        public static int SmtpPort;
+        public static bool SmtpSsl;
 
         public static float chagetopositive(float amount)
         {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,15 +12,24 @@ namespace QUADANIA.Tests
 {
     /// <summary>
     /// Starts the SQL Server stand-in on a free port with a fresh data folder, creates the
-    /// databases from db/, and points the program's connection strings at it.
+    /// databases from db/, and points the program's connection strings at it; starts the FTP,
+    /// WhatsApp API and SMTP stand-ins on free ports and points the program's settings at them.
     /// </summary>
     public sealed class AppFixture : IDisposable
     {
         readonly Process server;
+        readonly List<Process> standIns = new List<Process>();
         public readonly string Root;
+        /// <summary>The folder the FTP stand-in serves (Setup/, Whatsappfiles/).</summary>
+        public readonly string FtpFolder;
+        /// <summary>The WhatsApp API stand-in's log: one JSON line (mobile, msg, ...) per message.</summary>
+        public readonly string WhatsAppLog;
+        /// <summary>The SMTP stand-in's folder: one .eml file per mail.</summary>
+        public readonly string MailFolder;
 
         public AppFixture()
         {
+            Program.SetDateFormat();
             Root = FindRoot();
             string data = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);
@@ -40,6 +51,51 @@ namespace QUADANIA.Tests
             module.ConnectionString = cs + "Warehouse;";
             module.onlineAdminConnectionString = cs + "AMS_Admin;";
             module.ws01ConnectionString = cs + "AMS_WS_01;";
+
+            FtpFolder = Path.Combine(data, "ftp");
+            string stubFtp = Path.Combine(Root, "stubs", "Ftp");
+            Directory.CreateDirectory(Path.Combine(FtpFolder, "Whatsappfiles"));
+            foreach (string f in Directory.GetFiles(stubFtp, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(FtpFolder + f.Substring(stubFtp.Length)));
+                File.Copy(f, FtpFolder + f.Substring(stubFtp.Length));
+            }
+            module.FtpUser = "ftpuser";
+            module.FtpPassword = "local";
+            module.FtpHost = "127.0.0.1:" + StartStandIn("-m pyftpdlib -i 127.0.0.1 -p 0 -w -u ftpuser -P local -d \"" + FtpFolder + "\"", @"starting FTP server on [\d.]+:(\d+)");
+            module.FileWebHost = "127.0.0.1";
+            WhatsAppLog = Path.Combine(data, "whatsapp.log");
+            module.WhatsAppApiKey = "local";
+            module.WhatsAppApiUrl = "http://127.0.0.1:" + StartStandIn("\"" + Path.Combine(Root, "stubs", "WhatsApp", "whatsapp.py") + "\" 0 \"" + WhatsAppLog + "\"", @"LISTENING (\d+)") + "/wapp/api/send";
+            MailFolder = Path.Combine(data, "mail");
+            module.SmtpHost = "127.0.0.1";
+            module.SmtpPort = int.Parse(StartStandIn("\"" + Path.Combine(Root, "stubs", "Smtp", "smtp.py") + "\" 0 \"" + MailFolder + "\"", @"LISTENING (\d+)"));
+            module.SmtpSsl = false;
+            module.SmtpUser = "account@distributor.example";
+            module.SmtpPassword = "local";
+        }
+
+        /// <summary>Starts a Python stand-in and returns the port it says it listens on.</summary>
+        string StartStandIn(string arguments, string listening)
+        {
+            var p = new Process { StartInfo = new ProcessStartInfo("/usr/bin/python3", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true } };
+            var port = new TaskCompletionSource<string>();
+            DataReceivedEventHandler read = (s, e) =>
+            {
+                Match m = Regex.Match(e.Data ?? "", listening);
+                if (m.Success) port.TrySetResult(m.Groups[1].Value);
+            };
+            p.OutputDataReceived += read;
+            p.ErrorDataReceived += read;
+            p.Start();
+            standIns.Add(p);
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            if (!port.Task.Wait(30000))
+            {
+                throw new InvalidOperationException("Stand-in did not start: python3 " + arguments);
+            }
+            return port.Task.Result;
         }
 
         static string FindRoot()
@@ -55,6 +111,10 @@ namespace QUADANIA.Tests
         public void Dispose()
         {
             try { server.Kill(); } catch (InvalidOperationException) { }
+            foreach (Process p in standIns)
+            {
+                try { p.Kill(); } catch (InvalidOperationException) { }
+            }
         }
     }
 
