@@ -73,7 +73,7 @@ namespace QUADANIA
                     Verb = "open"
                 }
             };
-            process.Start();
+            module.OpenFile(process.StartInfo);
         }
     }
 

@@ -10,6 +10,19 @@ namespace QUADANIA
         public static int SmtpPort;
         public static bool SmtpSsl;
 
+        /// <summary>
+        /// Opens a saved file with the program the desktop has for it. Mono's shell execute does not
+        /// hand a document to xdg-open, so on Unix xdg-open is started with the file.
+        /// </summary>
+        public static void OpenFile(System.Diagnostics.ProcessStartInfo psi)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                psi = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + psi.FileName + "\"");
+            }
+            System.Diagnostics.Process.Start(psi);
+        }
+
         public static float chagetopositive(float amount)
         {
             if (amount < 0)

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -30,6 +32,10 @@ namespace QUADANIA.Tests
         public AppFixture()
         {
             Program.SetDateFormat();
+            // The program's folder (Report, temp) is the one beside its exe, not the test host's.
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BranchApp.exe");
+            mono_runtime_set_main_args(1, new[] { exe });
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp"));
             Root = FindRoot();
             string data = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);
@@ -97,6 +103,9 @@ namespace QUADANIA.Tests
             }
             return port.Task.Result;
         }
+
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
         static string FindRoot()
         {
@@ -174,6 +183,42 @@ namespace QUADANIA.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        /// <summary>Opens Employee Advance from the menu, runs drive on the dialog, closes it; returns the message texts.</summary>
+        public static List<string> EmpAdvance(Action<frmEmpAdvance> drive)
+        {
+            var menu = new Menu();
+            AnsweringMessages(() => menu.Show());
+            var item = (ToolStripMenuItem)typeof(Menu).GetField("employeeAdvanceToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
+            ExceptionDispatchInfo error = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<frmEmpAdvance>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Stop();
+                try { drive(f); }
+                catch (Exception x) { error = ExceptionDispatchInfo.Capture(x); }
+                finally { f.Close(); }
+            };
+            timer.Start();
+            var messages = AnsweringMessages(() => item.PerformClick());
+            timer.Dispose();
+            menu.Close();
+            error?.Throw();
+            return messages;
+        }
+
+        /// <summary>Picks the employee and fills amount, instalment and remark ("R " + code) in Employee Advance.</summary>
+        public static void EnterAdvance(frmEmpAdvance f, string code, string amt, string ins)
+        {
+            var combo = Find<ComboBox>(f, "cmbempcode");
+            combo.SelectedIndex = -1;
+            combo.SelectedIndex = combo.FindStringExact(code);
+            Find<TextBox>(f, "txtamt").Text = amt;
+            Find<TextBox>(f, "txtinsamt").Text = ins;
+            Find<TextBox>(f, "txtremark").Text = "R " + code;
         }
 
         static IEnumerable<Control> AllControls(Control c)
