@@ -234,9 +234,9 @@ namespace QUADANIA
                 string query = "proc_getemplist";
                 cmd = new SqlCommand(query, Conn);
 
-                // The branch restriction is sent to the procedure as a filter fragment that begins
-                // with "and", built from module.branchcode.
-                cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = " and EmpMast.Brcode = " + module.branchcode.ToString() + " ";
+                // The branch restriction and the chosen status are sent to the procedure as a filter
+                // fragment that begins with "and", built from module.branchcode and condition.
+                cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = " and EmpMast.Brcode = " + module.branchcode.ToString() + " " + condition;
 
                 cmd.CommandType = CommandType.StoredProcedure;
 
@@ -401,6 +401,7 @@ namespace QUADANIA
             if (pflag == 1)
             {
 
+                module.EmpID = 0;
                 frmEmployee childFormattach = new frmEmployee();
 
                 // Reloading when the child closes makes a record added in frmEmployee show up in
