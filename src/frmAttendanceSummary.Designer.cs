@@ -1074,7 +1074,7 @@ namespace QUADANIA
                 cmd = new SqlCommand("proc_getempattendance", conn);
                 cmd.Parameters.Add("@dtfrom", SqlDbType.Date).Value = DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd");
                 cmd.Parameters.Add("@dtto", SqlDbType.Date).Value = DateTime.Parse(dtto.Text).ToString("yyyy-MM-dd");
-                cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = " and EmpMast.Brcode=" + module.branchcode;
+                cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = " and EmpMast.Brcode=" + module.branchcode + condition;
                 cmd.CommandType = CommandType.StoredProcedure;
                 SqlDataAdapter da = new SqlDataAdapter();
                 da.SelectCommand = cmd;
