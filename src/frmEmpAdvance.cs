@@ -215,7 +215,7 @@ namespace QUADANIA
             // Dates are sent as yyyy-MM-dd text into Date parameters.
             myCommand.Parameters.Add("@dtfrom", SqlDbType.Date).Value = DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd");
             myCommand.Parameters.Add("@dtto", SqlDbType.Date).Value = DateTime.Parse(dtto.Text).ToString("yyyy-MM-dd");
-            myCommand.Parameters.Add("@condition", SqlDbType.VarChar).Value = condition2;
+            myCommand.Parameters.Add("@condition", SqlDbType.VarChar).Value = condition;
             myCommand.CommandType = CommandType.StoredProcedure;
             SqlDataAdapter adaptor = new SqlDataAdapter();
             adaptor.SelectCommand = myCommand;
@@ -486,7 +486,7 @@ namespace QUADANIA
                 txtvch.Tag = gvExpense.Rows[e.RowIndex].Cells[0].Value.ToString();
                 txtvch.Text = gvExpense.Rows[e.RowIndex].Cells[1].Value.ToString();
                 txtremark.Tag = Convert.ToInt32(gvExpense.Rows[e.RowIndex].Cells[9].Value.ToString());
-                dtadvance.Text = gvExpense.Rows[e.RowIndex].Cells[2].Value.ToString();
+                dtadvance.Value = Convert.ToDateTime(gvExpense.Rows[e.RowIndex].Cells[2].Value);
                 cmbempcode.Text = gvExpense.Rows[e.RowIndex].Cells[4].Value.ToString();
                 cmbempname.Text = gvExpense.Rows[e.RowIndex].Cells[3].Value.ToString();
                 txtamt.Text = gvExpense.Rows[e.RowIndex].Cells[5].Value.ToString();
