@@ -38,7 +38,8 @@ namespace QUADANIA
                 dttask.Columns.Add("ComDt", typeof(string));
                 dttask.Columns.Add("ExDay", typeof(string));
                 dttask.Columns.Add("Remarks", typeof(string));
-                dttask.Columns.Add("TFile", typeof(Byte[]));
+                // object, not Byte[]: Mono's grid makes no column for an array column, which would shift the indexes below.
+                dttask.Columns.Add("TFile", typeof(object));
                 dttask.Columns.Add("FileExt", typeof(string));
                 dttask.Columns.Add("Stat", typeof(bool));
                 dttask.Columns.Add("FilePath", typeof(string));
@@ -253,6 +254,7 @@ namespace QUADANIA
             drm.Close();
             if (iarr == 1)
             {
+                module.TaskID = 0;
                 frmTaskscheduler busle = new frmTaskscheduler();
                 busle.FormClosed += new FormClosedEventHandler(childFormattach_FormClosed);
 
@@ -289,7 +291,7 @@ namespace QUADANIA
                             ProcessStartInfo psi = new ProcessStartInfo(filepath);
                             psi.UseShellExecute = true;
                             psi.Verb = "open";
-                            Process.Start(psi);
+                            module.OpenFile(psi);
 
                         }
 
