@@ -37,7 +37,8 @@ namespace QUADANIA
                 dtsummary.Columns.Add("Remark", typeof(string));
                 dtsummary.Columns.Add("RID", typeof(string));
                 dtsummary.Columns.Add("FileName", typeof(string));
-                dtsummary.Columns.Add("UFile", typeof(byte[]));
+                // object, not byte[]: Mono's grid makes no column for an array column, which would shift the indexes below.
+                dtsummary.Columns.Add("UFile", typeof(object));
                 dtsummary.Columns.Add("FileExtension", typeof(string));
                 dtsummary.Columns.Add("ConfirmFlag", typeof(bool));
             }
@@ -243,7 +244,7 @@ namespace QUADANIA
 
                     tot= tot+Amt;
                
-                    dtsummary.Rows.Add(BIllNo, PBillNo, SysDate, PBillDt, Acno, Name, Amt, ouid, Remark, RID, FileName,bytes, FileExtension,cflag);
+                    dtsummary.Rows.Add(BIllNo, PBillNo, PBillDt, SysDate, Acno, Name, Amt, ouid, Remark, RID, FileName,bytes, FileExtension,cflag);
                    
                     if (i == dtsummary2.Rows.Count - 1)
                     {
@@ -381,6 +382,7 @@ namespace QUADANIA
 
                     }
                     MessageBox.Show("Record saved successfully", "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    loaddata();
                 }
 
 
@@ -488,7 +490,7 @@ namespace QUADANIA
                                 bw.Close();
                             }
                         }
-                        System.Diagnostics.Process.Start(new ProcessStartInfo() { FileName = tempPath, UseShellExecute = true, Verb = "open" });
+                        module.OpenFile(new ProcessStartInfo() { FileName = tempPath, UseShellExecute = true, Verb = "open" });
 
                     }
                 }
