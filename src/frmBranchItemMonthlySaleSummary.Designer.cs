@@ -142,6 +142,7 @@ namespace QUADANIA
             this.btRefresh.TabIndex = 544;
             this.btRefresh.Text = "Refresh";
             this.btRefresh.UseVisualStyleBackColor = false;
+            this.btRefresh.Click += new System.EventHandler(this.btRefresh_Click);
             // 
             // btclear
             // 

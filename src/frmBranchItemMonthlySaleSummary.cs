@@ -366,6 +366,7 @@ namespace QUADANIA
                 module.pcode = Convert.ToInt32(gvsalessummary.Rows[e.RowIndex].Cells[0].Value.ToString());
                 if (e.ColumnIndex == 0)
                 {
+                    new frmPurchaseHistory().ShowDialog();
                 }
             }
         }
