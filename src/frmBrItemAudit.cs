@@ -697,8 +697,8 @@ namespace QUADANIA
 
         private void gvsalessummary_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-
-            if (e.RowIndex > -1)
+            // Only ACT CLQTY: Mono raises CellValueChanged again when DIFF is set, even to the same value.
+            if (e.RowIndex > -1 && e.ColumnIndex == 14)
             {
                 int clqty = Convert.ToInt32(gvsalessummary.Rows[e.RowIndex].Cells[9].Value.ToString());
                 int ActClQty = Convert.ToInt32(gvsalessummary.Rows[e.RowIndex].Cells[14].Value.ToString());

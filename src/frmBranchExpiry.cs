@@ -75,6 +75,8 @@ namespace QUADANIA
 
 
             gvCustSummary.DataSource = dtsummary;
+            // Mono makes no grid column for a byte[] field: UFile's goes in its place.
+            if (!gvCustSummary.Columns.Contains("UFile")) gvCustSummary.Columns.Insert(16, new DataGridViewTextBoxColumn { Name = "UFile", DataPropertyName = "UFile" });
 
             DataGridViewColumn column0 = gvCustSummary.Columns[0];
             column0.HeaderText = "";
@@ -721,7 +723,7 @@ namespace QUADANIA
                                 bw.Close();
                             }
                         }
-                        Process.Start(new ProcessStartInfo()
+                        module.OpenFile(new ProcessStartInfo()
                         {
                             FileName = path,
                             UseShellExecute = true,

@@ -126,6 +126,7 @@ sealed class SqlTranslator
             case MoneyLiteral m: return new Expr(m.Value.TrimStart('$'), TypeInfo.Money);
             case StringLiteral s: return new Expr(Lit(s.Value), TypeInfo.Str(s.IsNational, Math.Max(1, s.Value.Length)));
             case NullLiteral: return new Expr("NULL", null, null, true);
+            case BinaryLiteral b: return new Expr($"X'{(b.Value.Length % 2 == 1 ? "0" : "")}{b.Value[2..]}'", TypeInfo.VarBinary);
             case VariableReference v: return new Expr(Param(v.Name), F.Find(v.Name)!.Type);
             case GlobalVariableExpression g: return Global(g);
             case ColumnReferenceExpression c: return Column(c, sc);
@@ -298,7 +299,7 @@ sealed class SqlTranslator
                     return Agg("avg", a, t?.Type == SqlType.Decimal ? TypeInfo.Dec(38, Math.Max(6, (int)t.Scale)) : t?.Type == SqlType.Money ? TypeInfo.Money : TypeInfo.Float);
                 }
             case "MIN" or "MAX": { Need(1); var a = A(0); return Agg(name.ToLowerInvariant(), a, a.Type); }
-            case "STRING_AGG": Need(2); return new Expr($"group_concat({ToText(A(0))}, {A(1).Sql})", TypeInfo.NVarCharMax);
+            case "STRING_AGG": Need(2); return new Expr($"group_concat({ToText(A(0))}, {A(1).Sql}{OrderBy(fc.WithinGroupClause?.OrderByClause, sc)})", TypeInfo.NVarCharMax);
             case "ROW_NUMBER" or "RANK" or "DENSE_RANK" or "NTILE": return new Expr($"{name.ToLowerInvariant()}({Args()}){over}", TypeInfo.BigInt);
             case "LAG" or "LEAD" or "FIRST_VALUE" or "LAST_VALUE": return new Expr($"{name.ToLowerInvariant()}({Args()}){over}", A(0).Type);
             case "ISNULL": { Need(2); var a = A(0); var b = A(1); var t = a.Type ?? b.Type; return new Expr($"ifnull({a.Sql}, {Implicit(b, t).Sql})", t); }
