@@ -51,10 +51,13 @@ namespace QUADANIA
                 dtsummary.Columns.Add("PDate", typeof(string));
                
                 dtsummary.Columns.Add("BrName", typeof(string));
+                dtsummary.Columns.Add("MRP", typeof(string));
+                dtsummary.Columns.Add("POVal", typeof(string));
+                dtsummary.Columns.Add("POStat", typeof(string));
             }
 
             // The grid generates its columns from the table, so it must be bound before
-            // Columns[0..8] are read. Those indexes follow the Add order above.
+            // Columns[0..11] are read. Those indexes follow the Add order above.
             gvCustSummary.DataSource = dtsummary;
 
             DataGridViewColumn col_IID = gvCustSummary.Columns[0];
@@ -95,6 +98,9 @@ namespace QUADANIA
             DataGridViewColumn col_bccname = gvCustSummary.Columns[8];
             col_bccname.Width = 120;
             col_bccname.HeaderText = "BRANCH NAME";
+            gvCustSummary.Columns[9].HeaderText = "MRP";
+            gvCustSummary.Columns[10].HeaderText = "PO VALUE";
+            gvCustSummary.Columns[11].HeaderText = "STATUS";
 
         }
 
@@ -235,7 +241,7 @@ namespace QUADANIA
                     // Values are placed by position, so their order must match the column order
                     // built in loadsummary. The columns are typed string, so numbers are stored as
                     // their text.
-                    dtsummary.Rows.Add(false,
+                    dtsummary.Rows.Add(poid,
 
                        vcode,
                        itcode,
@@ -245,7 +251,7 @@ namespace QUADANIA
                        pono,
                        podate.ToShortDateString(),
                        
-                       brname
+                       brname, mrp, poval, postat
                        );
 
 
@@ -271,7 +277,7 @@ namespace QUADANIA
 
         private void gvCustSummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if ((e.ColumnIndex == 12))
+            if ((e.ColumnIndex == 11))
             {
                 if (gvCustSummary.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == "ON TRANSIT")
                 {
@@ -346,8 +352,8 @@ namespace QUADANIA
                         // partway leaves the earlier rows already saved.
                         using (SqlCommand xcmd = new SqlCommand("Update BranchPOTran set POQty=@POQty,POVal=@POVal Where POID=@poid ", xcon))
                         {
-                            xcmd.Parameters.AddWithValue("@POQty", gvCustSummary.Rows[i].Cells[10].Value.ToString());
-                            xcmd.Parameters.AddWithValue("@POVal", gvCustSummary.Rows[i].Cells[11].Value.ToString());
+                            xcmd.Parameters.AddWithValue("@POQty", gvCustSummary.Rows[i].Cells[4].Value.ToString());
+                            xcmd.Parameters.AddWithValue("@POVal", gvCustSummary.Rows[i].Cells[10].Value.ToString());
                             xcmd.Parameters.AddWithValue("@poid", gvCustSummary.Rows[i].Cells[0].Value.ToString());
                             xcmd.ExecuteNonQuery();
                         }
@@ -372,11 +378,11 @@ namespace QUADANIA
 
         private void gvCustSummary_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-           if (e.RowIndex > -1 && e.ColumnIndex == 10)
+           if (e.RowIndex > -1 && e.ColumnIndex == 4)
             {
-                int ss = int.Parse(gvCustSummary.Rows[e.RowIndex].Cells[10].Value.ToString());
+                int ss = int.Parse(gvCustSummary.Rows[e.RowIndex].Cells[4].Value.ToString());
                 double vv = ss * (double)(decimal.Parse(gvCustSummary.Rows[e.RowIndex].Cells[9].Value.ToString())) * 1.15;
-                gvCustSummary.Rows[e.RowIndex].Cells[11].Value = Math.Round(vv, 0);
+                gvCustSummary.Rows[e.RowIndex].Cells[10].Value = Math.Round(vv, 0);
             }
         }
 
@@ -411,7 +417,7 @@ namespace QUADANIA
 
         private void gvCustSummary_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if ((e.ColumnIndex == 9) || (e.ColumnIndex == 10)) 
+            if (e.ColumnIndex == 4)
                 {
                 DataGridView dgv = (DataGridView)sender;
                 dgv.EditMode = DataGridViewEditMode.EditOnEnter;

@@ -17,9 +17,11 @@ create table AdminAcm (
 GO
 -- Bill headers: sale SB, sale return SR, purchase PB, purchase return PR, expiry claim PE.
 -- trntype is the kind of transaction, Vtyp the voucher series it is numbered in; Vno is the number.
--- PBillNo/PBillDt: the party's own bill; RefBillNo/RefBillDt: the bill a return or note is against;
+-- PBillNo/PBillDt: the party's own bill; RefBillNo/RefBillDt: the bill a return or note is against
+-- (on a purchase from the warehouse: the PO it supplies);
 -- ouid: the user who billed it; AdminBillNo, CollPer, CollPerPhone, DispatchDt, DueDate: a claim's
--- admin voucher, the person who collected it, its dispatch and due dates.
+-- admin voucher, the person who collected it, its dispatch and due dates. CrDrType: 'C' on a credit
+-- note, 'D' on a debit note, '' on any other bill.
 create table BranchSalepurchase1 (
     mDay varchar(10) not null,
     trntype varchar(5) not null,
@@ -37,7 +39,8 @@ create table BranchSalepurchase1 (
     CollPer varchar(100) not null default '',
     CollPerPhone varchar(20) not null default '',
     DispatchDt date null,
-    DueDate date null
+    DueDate date null,
+    CrDrType varchar(1) not null default ''
 )
 GO
 -- Bill lines: Vtype/Vno/mDay match the header's Vtyp/Vno/mDay. NetAmt is the taxable value, TaxAmt the
