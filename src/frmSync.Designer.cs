@@ -29,10 +29,13 @@ namespace QUADANIA
         private void InitializeComponent()
         {
             this.grMain = new System.Windows.Forms.GroupBox();
+            this.gvSync = new System.Windows.Forms.DataGridView();
+            this.btsync = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label65 = new System.Windows.Forms.Label();
             this.btcancel = new System.Windows.Forms.Button();
             this.grMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSync)).BeginInit();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +44,8 @@ namespace QUADANIA
             this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.grMain.Controls.Add(this.gvSync);
+            this.grMain.Controls.Add(this.btsync);
             this.grMain.Controls.Add(this.panel2);
             this.grMain.Controls.Add(this.btcancel);
             this.grMain.Font = new System.Drawing.Font("Tahoma", 8F);
@@ -49,6 +54,41 @@ namespace QUADANIA
             this.grMain.Size = new System.Drawing.Size(1036, 556);
             this.grMain.TabIndex = 7;
             this.grMain.TabStop = false;
+            // 
+            // gvSync
+            // 
+            this.gvSync.AllowUserToAddRows = false;
+            this.gvSync.AllowUserToDeleteRows = false;
+            this.gvSync.AllowUserToResizeRows = false;
+            this.gvSync.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gvSync.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.gvSync.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gvSync.GridColor = System.Drawing.Color.MediumSeaGreen;
+            this.gvSync.Location = new System.Drawing.Point(9, 70);
+            this.gvSync.MultiSelect = false;
+            this.gvSync.Name = "gvSync";
+            this.gvSync.ReadOnly = true;
+            this.gvSync.RowHeadersVisible = false;
+            this.gvSync.RowHeadersWidth = 20;
+            this.gvSync.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gvSync.Size = new System.Drawing.Size(1020, 444);
+            this.gvSync.TabIndex = 524;
+            // 
+            // btsync
+            // 
+            this.btsync.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btsync.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btsync.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btsync.ForeColor = System.Drawing.Color.White;
+            this.btsync.Location = new System.Drawing.Point(9, 34);
+            this.btsync.Name = "btsync";
+            this.btsync.Size = new System.Drawing.Size(80, 31);
+            this.btsync.TabIndex = 527;
+            this.btsync.Text = "SYNC";
+            this.btsync.UseVisualStyleBackColor = false;
+            this.btsync.Click += new System.EventHandler(this.btsync_Click);
             // 
             // panel2
             // 
@@ -106,6 +146,7 @@ namespace QUADANIA
             this.Text = "Sync Data";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSync_KeyDown);
             this.grMain.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gvSync)).EndInit();
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -116,5 +157,7 @@ namespace QUADANIA
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Button btcancel;
+        private System.Windows.Forms.Button btsync;
+        private System.Windows.Forms.DataGridView gvSync;
     }
 }
