@@ -107,6 +107,8 @@ namespace QUADANIA.Tests
             Assert.Equal(5, Table(f, "gvCustSummary").Rows.Count);
 
             // The program's folder (Report, temp) is the one beside its exe, not the test host's.
+            // The statement attaches every file in the program's temp folder: start it empty.
+            Array.ForEach(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp")), File.Delete);
             var before = Directory.GetFiles(fx.MailFolder);
             var grid = Ui.Find<DataGridView>(f, "gvCustSummary");
             Assert.Equal(new[] { "Do you want to send email " }, Ui.AnsweringMessages(() =>
