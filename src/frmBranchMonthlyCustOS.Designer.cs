@@ -2,24 +2,6 @@ namespace QUADANIA
 {
     partial class frmBranchMonthlyCustOS
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -28,93 +10,22 @@ namespace QUADANIA
         /// </summary>
         private void InitializeComponent()
         {
-            this.grMain = new System.Windows.Forms.GroupBox();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.label65 = new System.Windows.Forms.Label();
-            this.btcancel = new System.Windows.Forms.Button();
-            this.grMain.SuspendLayout();
-            this.panel2.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // grMain
-            // 
-            this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.grMain.Controls.Add(this.panel2);
-            this.grMain.Controls.Add(this.btcancel);
-            this.grMain.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.grMain.Location = new System.Drawing.Point(12, 11);
-            this.grMain.Name = "grMain";
-            this.grMain.Size = new System.Drawing.Size(1036, 556);
-            this.grMain.TabIndex = 7;
-            this.grMain.TabStop = false;
-            // 
-            // panel2
-            // 
-            this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel2.BackColor = System.Drawing.Color.White;
-            this.panel2.Controls.Add(this.label65);
-            this.panel2.Location = new System.Drawing.Point(1, 0);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(1034, 30);
-            this.panel2.TabIndex = 520;
             // 
             // label65
             // 
-            this.label65.BackColor = System.Drawing.Color.Transparent;
-            this.label65.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label65.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label65.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.label65.Location = new System.Drawing.Point(0, 0);
-            this.label65.Name = "label65";
-            this.label65.Size = new System.Drawing.Size(1034, 30);
-            this.label65.TabIndex = 73;
             this.label65.Text = "BRANCH MONTHLY OS SUMMARY OF CUSTOMER";
-            this.label65.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // btcancel
-            // 
-            this.btcancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btcancel.BackColor = System.Drawing.Color.DarkSlateGray;
-            this.btcancel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btcancel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btcancel.ForeColor = System.Drawing.Color.White;
-            this.btcancel.Location = new System.Drawing.Point(949, 520);
-            this.btcancel.Name = "btcancel";
-            this.btcancel.Size = new System.Drawing.Size(80, 30);
-            this.btcancel.TabIndex = 201;
-            this.btcancel.Text = "CLOSE";
-            this.btcancel.UseVisualStyleBackColor = false;
-            this.btcancel.Click += new System.EventHandler(this.btcancel_Click);
             // 
             // frmBranchMonthlyCustOS
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.SystemColors.MenuHighlight;
             this.ClientSize = new System.Drawing.Size(1060, 578);
-            this.ControlBox = false;
-            this.Controls.Add(this.grMain);
-            this.KeyPreview = true;
-            this.MaximizeBox = false;
             this.Name = "frmBranchMonthlyCustOS";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Branch Monthly OS Summary of Customer";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchMonthlyCustOS_KeyDown);
-            this.grMain.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         #endregion
-
-        private System.Windows.Forms.GroupBox grMain;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label65;
-        private System.Windows.Forms.Button btcancel;
     }
 }

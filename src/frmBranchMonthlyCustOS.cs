@@ -1,26 +1,23 @@
-using System;
 using System.Windows.Forms;
 
 namespace QUADANIA
 {
-    public partial class frmBranchMonthlyCustOS : Form
+    /// <summary>The branch's customers with their outstanding sale bills by month.</summary>
+    public partial class frmBranchMonthlyCustOS : frmBranchMonthlySuppOS
     {
         public frmBranchMonthlyCustOS()
         {
             this.InitializeComponent();
+            vtype = "SB";
+            slcd = "CL";
+            histtype = "BRCUSTOSHIST";
+            sheet = "CUSTOSSUMMARY";
         }
 
-        private void btcancel_Click(object sender, EventArgs e)
+        /// <summary>The customer's name opens the loyalty points; any other cell the receipts.</summary>
+        protected override Form History(int column)
         {
-            this.Close();
-        }
-
-        private void frmBranchMonthlyCustOS_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.Alt && e.KeyCode == Keys.C)
-            {
-                btcancel.PerformClick();
-            }
+            return column == 1 ? new frmPointHistory() : base.History(column);
         }
     }
 }

@@ -29,10 +29,16 @@ namespace QUADANIA
         private void InitializeComponent()
         {
             this.grMain = new System.Windows.Forms.GroupBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtfind1 = new System.Windows.Forms.TextBox();
+            this.btexport = new System.Windows.Forms.Button();
+            this.gvCustSummary = new System.Windows.Forms.DataGridView();
+            this.btserach = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label65 = new System.Windows.Forms.Label();
             this.btcancel = new System.Windows.Forms.Button();
             this.grMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).BeginInit();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +47,11 @@ namespace QUADANIA
             this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.grMain.Controls.Add(this.label2);
+            this.grMain.Controls.Add(this.txtfind1);
+            this.grMain.Controls.Add(this.btexport);
+            this.grMain.Controls.Add(this.gvCustSummary);
+            this.grMain.Controls.Add(this.btserach);
             this.grMain.Controls.Add(this.panel2);
             this.grMain.Controls.Add(this.btcancel);
             this.grMain.Font = new System.Drawing.Font("Tahoma", 8F);
@@ -49,6 +60,83 @@ namespace QUADANIA
             this.grMain.Size = new System.Drawing.Size(1036, 556);
             this.grMain.TabIndex = 7;
             this.grMain.TabStop = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.ForeColor = System.Drawing.Color.Transparent;
+            this.label2.Location = new System.Drawing.Point(95, 43);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(60, 13);
+            this.label2.TabIndex = 541;
+            this.label2.Text = "SEARCH : ";
+            // 
+            // txtfind1
+            // 
+            this.txtfind1.BackColor = System.Drawing.Color.White;
+            this.txtfind1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtfind1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtfind1.ForeColor = System.Drawing.Color.Black;
+            this.txtfind1.Location = new System.Drawing.Point(161, 40);
+            this.txtfind1.MaxLength = 50;
+            this.txtfind1.Name = "txtfind1";
+            this.txtfind1.Size = new System.Drawing.Size(151, 20);
+            this.txtfind1.TabIndex = 540;
+            this.txtfind1.TextChanged += new System.EventHandler(this.txtfind1_TextChanged);
+            // 
+            // btexport
+            // 
+            this.btexport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btexport.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btexport.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btexport.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btexport.ForeColor = System.Drawing.Color.White;
+            this.btexport.Location = new System.Drawing.Point(802, 520);
+            this.btexport.Name = "btexport";
+            this.btexport.Size = new System.Drawing.Size(141, 30);
+            this.btexport.TabIndex = 528;
+            this.btexport.Text = "EXPORT IN EXCEL";
+            this.btexport.UseVisualStyleBackColor = false;
+            this.btexport.Click += new System.EventHandler(this.btexport_Click);
+            // 
+            // gvCustSummary
+            // 
+            this.gvCustSummary.AllowUserToAddRows = false;
+            this.gvCustSummary.AllowUserToDeleteRows = false;
+            this.gvCustSummary.AllowUserToResizeRows = false;
+            this.gvCustSummary.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gvCustSummary.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.gvCustSummary.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gvCustSummary.GridColor = System.Drawing.Color.MediumSeaGreen;
+            this.gvCustSummary.Location = new System.Drawing.Point(9, 70);
+            this.gvCustSummary.MultiSelect = false;
+            this.gvCustSummary.Name = "gvCustSummary";
+            this.gvCustSummary.ReadOnly = true;
+            this.gvCustSummary.RowHeadersVisible = false;
+            this.gvCustSummary.RowHeadersWidth = 20;
+            this.gvCustSummary.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gvCustSummary.Size = new System.Drawing.Size(1020, 444);
+            this.gvCustSummary.TabIndex = 524;
+            this.gvCustSummary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvCustSummary_CellDoubleClick);
+            this.gvCustSummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvCustSummary_CellFormatting);
+            this.gvCustSummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvCustSummary_DataBindingComplete);
+            // 
+            // btserach
+            // 
+            this.btserach.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btserach.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btserach.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btserach.ForeColor = System.Drawing.Color.White;
+            this.btserach.Location = new System.Drawing.Point(9, 34);
+            this.btserach.Name = "btserach";
+            this.btserach.Size = new System.Drawing.Size(80, 31);
+            this.btserach.TabIndex = 527;
+            this.btserach.Text = "Search";
+            this.btserach.UseVisualStyleBackColor = false;
+            this.btserach.Click += new System.EventHandler(this.btserach_Click);
             // 
             // panel2
             // 
@@ -104,8 +192,12 @@ namespace QUADANIA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Branch Monthly OS Summary of Supplier";
+            this.Load += new System.EventHandler(this.frmBranchMonthlySuppOS_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchMonthlySuppOS_KeyDown);
+            this.Resize += new System.EventHandler(this.frmBranchMonthlySuppOS_Resize);
             this.grMain.ResumeLayout(false);
+            this.grMain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).EndInit();
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -114,7 +206,12 @@ namespace QUADANIA
 
         private System.Windows.Forms.GroupBox grMain;
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label65;
+        protected System.Windows.Forms.Label label65;
         private System.Windows.Forms.Button btcancel;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtfind1;
+        private System.Windows.Forms.DataGridView gvCustSummary;
+        private System.Windows.Forms.Button btserach;
+        private System.Windows.Forms.Button btexport;
     }
 }
