@@ -1,6 +1,6 @@
 // Part of the stand-in for Microsoft.Office.Interop.Excel: puts a .NET value into a ClosedXML
 // cell with the type Excel would have given it (numbers as numbers, dates as dates, text as
-// text, DBNull as empty).
+// text, DBNull as empty). The ReportViewer stand-in links this file for its spreadsheets.
 using System;
 using System.Globalization;
 using ClosedXML.Excel;

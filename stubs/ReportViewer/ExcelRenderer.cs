@@ -27,7 +27,7 @@ namespace Microsoft.Reporting.WinForms
                     foreach (string line in report.Heading)
                     {
                         IXLCell cell = sheet.Cell(row++, 1);
-                        WriteValue(cell, line);
+                        Microsoft.Office.Interop.Excel.CellWriter.Write(cell, line);
                         cell.Style.Font.Bold = true;
                     }
                     if (report.Heading.Count > 0)
@@ -38,7 +38,7 @@ namespace Microsoft.Reporting.WinForms
                     for (int c = 0; c < table.Columns.Count; c++)
                     {
                         IXLCell cell = sheet.Cell(row, c + 1);
-                        WriteValue(cell, table.Columns[c]);
+                        Microsoft.Office.Interop.Excel.CellWriter.Write(cell, table.Columns[c]);
                         cell.Style.Font.Bold = true;
                         cell.Style.Fill.BackgroundColor = XLColor.LightGray;
                         widths[c] = table.Columns[c].Length;
@@ -48,7 +48,7 @@ namespace Microsoft.Reporting.WinForms
                     {
                         for (int c = 0; c < values.Length; c++)
                         {
-                            WriteValue(sheet.Cell(row, c + 1), values[c]);
+                            Microsoft.Office.Interop.Excel.CellWriter.Write(sheet.Cell(row, c + 1), values[c]);
                             widths[c] = Math.Max(widths[c], RenderedTable.Format(values[c]).Length);
                         }
                         row++;
@@ -85,60 +85,6 @@ namespace Microsoft.Reporting.WinForms
                 candidate = clean.Substring(0, Math.Min(clean.Length, 31 - suffix.Length)) + suffix;
             }
             return candidate;
-        }
-
-        /// <summary>Numbers as numbers, dates as dates, text as text, null/DBNull as empty.</summary>
-        private static void WriteValue(IXLCell cell, object value)
-        {
-            if (value == null || value is DBNull)
-            {
-                return;
-            }
-            if (value is string s)
-            {
-                // SetValue keeps a string as text ("0012" stays "0012"); assigning Value would
-                // turn it into a number.
-                cell.SetValue(s);
-                return;
-            }
-            if (value is bool b)
-            {
-                cell.SetValue(b);
-                return;
-            }
-            if (value is DateTime dt)
-            {
-                cell.SetValue(dt);
-                return;
-            }
-            if (value is DateTimeOffset dto)
-            {
-                cell.SetValue(dto.DateTime);
-                return;
-            }
-            if (value is TimeSpan ts)
-            {
-                cell.SetValue(ts);
-                return;
-            }
-            switch (Type.GetTypeCode(value.GetType()))
-            {
-                case TypeCode.Byte:
-                case TypeCode.SByte:
-                case TypeCode.Int16:
-                case TypeCode.UInt16:
-                case TypeCode.Int32:
-                case TypeCode.UInt32:
-                case TypeCode.Int64:
-                case TypeCode.UInt64:
-                case TypeCode.Single:
-                case TypeCode.Double:
-                case TypeCode.Decimal:
-                    cell.SetValue(Convert.ToDouble(value, CultureInfo.InvariantCulture));
-                    return;
-            }
-            string text = RenderedTable.Format(value);
-            cell.SetValue(text);
         }
     }
 }
