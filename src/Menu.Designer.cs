@@ -62,6 +62,8 @@ namespace QUADANIA
             this.supplierOrderScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reOrderRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gSTSummaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.debitCreditGSTSummaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.btdashboard = new System.Windows.Forms.Button();
@@ -345,7 +347,9 @@ namespace QUADANIA
             this.allBranchItemStockToolStripMenuItem,
             this.dPRToolStripMenuItem,
             this.supplierOrderScheduleToolStripMenuItem,
-            this.reOrderRegisterToolStripMenuItem});
+            this.reOrderRegisterToolStripMenuItem,
+            this.gSTSummaryToolStripMenuItem,
+            this.debitCreditGSTSummaryToolStripMenuItem});
             this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
             this.reportToolStripMenuItem.Size = new System.Drawing.Size(60, 26);
             this.reportToolStripMenuItem.Text = "REPORT";
@@ -384,6 +388,20 @@ namespace QUADANIA
             this.itemMonthlySalesSummaryToolStripMenuItem.Size = new System.Drawing.Size(304, 22);
             this.itemMonthlySalesSummaryToolStripMenuItem.Text = "Item Monthly Sales Summary";
             this.itemMonthlySalesSummaryToolStripMenuItem.Click += new System.EventHandler(this.itemMonthlySalesSummaryToolStripMenuItem_Click);
+            // 
+            // gSTSummaryToolStripMenuItem
+            // 
+            this.gSTSummaryToolStripMenuItem.Name = "gSTSummaryToolStripMenuItem";
+            this.gSTSummaryToolStripMenuItem.Size = new System.Drawing.Size(304, 22);
+            this.gSTSummaryToolStripMenuItem.Text = "GST Summary";
+            this.gSTSummaryToolStripMenuItem.Click += new System.EventHandler(this.gSTSummaryToolStripMenuItem_Click);
+            // 
+            // debitCreditGSTSummaryToolStripMenuItem
+            // 
+            this.debitCreditGSTSummaryToolStripMenuItem.Name = "debitCreditGSTSummaryToolStripMenuItem";
+            this.debitCreditGSTSummaryToolStripMenuItem.Size = new System.Drawing.Size(304, 22);
+            this.debitCreditGSTSummaryToolStripMenuItem.Text = "Debit/Credit GST Summary";
+            this.debitCreditGSTSummaryToolStripMenuItem.Click += new System.EventHandler(this.debitCreditGSTSummaryToolStripMenuItem_Click);
             // 
             // branchMonthlyOSSummaryOFSupplierToolStripMenuItem
             // 
@@ -583,5 +601,7 @@ namespace QUADANIA
         private System.Windows.Forms.ToolStripMenuItem reOrderAMSToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reOrderRegisterToolStripMenuItem;
         private System.Windows.Forms.Button btdashboard;
+        private System.Windows.Forms.ToolStripMenuItem gSTSummaryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem debitCreditGSTSummaryToolStripMenuItem;
     }
 }

@@ -305,6 +305,26 @@ namespace QUADANIA
 
         private void debitCreditGSTSummaryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Cursor.Current = Cursors.WaitCursor;
+            Int32 VFLAG = 0;
+            SqlDataReader dataReader = null;
+            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmBranchDeditCreditGSTSummary' ");
+            while (dataReader.Read())
+            {
+                VFLAG = Convert.ToInt32(dataReader["VFlag"].ToString());
+            }
+            dataReader.Close();
+            if (VFLAG == 1)
+            {
+                frmBranchDeditCreditGSTSummary hrm = new frmBranchDeditCreditGSTSummary();
+                hrm.MdiParent = this;
+                hrm.WindowState = FormWindowState.Maximized;
+                hrm.Show();
+            }
+            else
+            {
+                MessageBox.Show("UNAUTHORIZED ACCESS !!", "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         private void salesGSTSummaryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -325,6 +345,26 @@ namespace QUADANIA
 
         private void gSTSummaryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Cursor.Current = Cursors.WaitCursor;
+            Int32 VFLAG = 0;
+            SqlDataReader dataReader = null;
+            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmBranchGSTSummary' ");
+            while (dataReader.Read())
+            {
+                VFLAG = Convert.ToInt32(dataReader["VFlag"].ToString());
+            }
+            dataReader.Close();
+            if (VFLAG == 1)
+            {
+                frmBranchGSTSummary hrm = new frmBranchGSTSummary();
+                hrm.MdiParent = this;
+                hrm.WindowState = FormWindowState.Maximized;
+                hrm.Show();
+            }
+            else
+            {
+                MessageBox.Show("UNAUTHORIZED ACCESS !!", "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         private void masterSummaryReportToolStripMenuItem_Click(object sender, EventArgs e)
