@@ -91,6 +91,7 @@ namespace QUADANIA
             this.btdelete.TabIndex = 559;
             this.btdelete.Text = "DELETE";
             this.btdelete.UseVisualStyleBackColor = false;
+            this.btdelete.Click += new System.EventHandler(this.btdelete_Click);
             // 
             // btsave
             // 

@@ -333,6 +333,7 @@ namespace QUADANIA
                     }
 
                     MessageBox.Show("Data saved successfully", "SELLARO", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    getinvoicelist();
                 }
 
             }
