@@ -54,7 +54,13 @@ namespace QUADANIA
             da.Fill(ds);
             da.Dispose();
             con.Close();
-            grid.DataSource = ds.Tables[0];
+            SetHeads(grid, ds.Tables[0], heads);
+        }
+
+        /// <summary>Binds the table and names its first columns, each 100 wide.</summary>
+        internal static void SetHeads(DataGridView grid, DataTable table, string[] heads)
+        {
+            grid.DataSource = table;
             for (int i = 0; i < heads.Length; i++)
             {
                 grid.Columns[i].HeaderText = heads[i];

@@ -29,10 +29,13 @@ namespace QUADANIA
         private void InitializeComponent()
         {
             this.grMain = new System.Windows.Forms.GroupBox();
+            this.btsave = new System.Windows.Forms.Button();
+            this.gvCustSummary = new System.Windows.Forms.DataGridView();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label65 = new System.Windows.Forms.Label();
             this.btcancel = new System.Windows.Forms.Button();
             this.grMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).BeginInit();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +44,8 @@ namespace QUADANIA
             this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.grMain.Controls.Add(this.btsave);
+            this.grMain.Controls.Add(this.gvCustSummary);
             this.grMain.Controls.Add(this.panel2);
             this.grMain.Controls.Add(this.btcancel);
             this.grMain.Font = new System.Drawing.Font("Tahoma", 8F);
@@ -49,6 +54,42 @@ namespace QUADANIA
             this.grMain.Size = new System.Drawing.Size(1036, 556);
             this.grMain.TabIndex = 7;
             this.grMain.TabStop = false;
+            // 
+            // btsave
+            // 
+            this.btsave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btsave.BackColor = System.Drawing.Color.DarkSlateGray;
+            this.btsave.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btsave.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btsave.ForeColor = System.Drawing.Color.White;
+            this.btsave.Location = new System.Drawing.Point(863, 520);
+            this.btsave.Name = "btsave";
+            this.btsave.Size = new System.Drawing.Size(80, 30);
+            this.btsave.TabIndex = 200;
+            this.btsave.Text = "SAVE";
+            this.btsave.UseVisualStyleBackColor = false;
+            this.btsave.Click += new System.EventHandler(this.btsave_Click);
+            // 
+            // gvCustSummary
+            // 
+            this.gvCustSummary.AllowUserToAddRows = false;
+            this.gvCustSummary.AllowUserToDeleteRows = false;
+            this.gvCustSummary.AllowUserToResizeRows = false;
+            this.gvCustSummary.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gvCustSummary.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.gvCustSummary.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gvCustSummary.GridColor = System.Drawing.Color.MediumSeaGreen;
+            this.gvCustSummary.Location = new System.Drawing.Point(9, 36);
+            this.gvCustSummary.MultiSelect = false;
+            this.gvCustSummary.Name = "gvCustSummary";
+            this.gvCustSummary.RowHeadersVisible = false;
+            this.gvCustSummary.RowHeadersWidth = 20;
+            this.gvCustSummary.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.gvCustSummary.Size = new System.Drawing.Size(1020, 478);
+            this.gvCustSummary.TabIndex = 524;
+            this.gvCustSummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvCustSummary_DataBindingComplete);
             // 
             // panel2
             // 
@@ -104,8 +145,11 @@ namespace QUADANIA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Supplier Order Schedule";
+            this.Load += new System.EventHandler(this.frmSupplierOrderSchdelue_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSupplierOrderSchdelue_KeyDown);
             this.grMain.ResumeLayout(false);
+            this.grMain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).EndInit();
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -116,5 +160,7 @@ namespace QUADANIA
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Button btcancel;
+        private System.Windows.Forms.DataGridView gvCustSummary;
+        private System.Windows.Forms.Button btsave;
     }
 }
