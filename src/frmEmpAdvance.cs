@@ -598,6 +598,19 @@ namespace QUADANIA
         }
 
         /// <summary>
+        /// Mono's grid drops a row on the Delete key without raising UserDeletingRow and
+        /// UserDeletedRow, as Windows does: once it has, they are raised here.
+        /// </summary>
+        private void gvExpense_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && Type.GetType("Mono.Runtime") != null)
+            {
+                gvExpense_UserDeletingRow(gvExpense, new DataGridViewRowCancelEventArgs(gvExpense.CurrentRow));
+                gvExpense_UserDeletedRow(gvExpense, new DataGridViewRowEventArgs(gvExpense.CurrentRow));
+            }
+        }
+
+        /// <summary>
         /// Reloading after the grid drops a row makes the list match the database.
         /// </summary>
         private void gvExpense_UserDeletedRow(object sender, DataGridViewRowEventArgs e)

@@ -93,9 +93,8 @@ namespace QUADANIA.Tests
                 var grid = Grid(f);
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Invoke(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
-                // Mono's Delete key drops the grid row without raising these; Windows raises both.
-                Invoke(grid, "OnUserDeletingRow", new DataGridViewRowCancelEventArgs(grid.Rows[0]));
-                Invoke(grid, "OnUserDeletedRow", new DataGridViewRowEventArgs(grid.Rows[0]));
+                Invoke(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Invoke(grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
                 rows = Rows(f);
             });
             Assert.Equal(new[] { "Do you want to delete data" }, messages);
