@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -11,8 +10,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class AdvanceTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>Logs in to a new branch brcode with employees V&lt;brcode&gt;A and V&lt;brcode&gt;B.</summary>
         static void Branch(int brcode)
         {
@@ -37,9 +34,6 @@ namespace QUADANIA.Tests
         /// <summary>The list: voucher, name, advance, instalment, balance, remark.</summary>
         static string[] Rows(frmEmpAdvance f) => Grid(f).Rows.Cast<DataGridViewRow>()
             .Select(r => string.Join(" ", new[] { 1, 3, 5, 6, 7, 8 }.Select(i => r.Cells[i].Value))).ToArray();
-
-        static void Invoke(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, Hidden, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
 
         [Fact]
         public void SaveAddsAdvancesWithTheirExpenseRows()
@@ -71,7 +65,7 @@ namespace QUADANIA.Tests
             string[] rows = null;
             Ui.EmpAdvance(f =>
             {
-                Invoke(Grid(f), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Ui.Invoke(Grid(f), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
                 Ui.Find<TextBox>(f, "txtamt").Text = "1200";
                 Ui.Find<Button>(f, "btremarkedit").PerformClick();
                 rows = Rows(f);
@@ -92,9 +86,9 @@ namespace QUADANIA.Tests
             {
                 var grid = Grid(f);
                 grid.CurrentCell = grid.Rows[0].Cells[1];
-                Invoke(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
-                Invoke(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
-                Invoke(grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
+                Ui.Invoke(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+                Ui.Invoke(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Ui.Invoke(grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
                 rows = Rows(f);
             });
             Assert.Equal(new[] { "Do you want to delete data" }, messages);

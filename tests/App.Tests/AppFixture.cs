@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -133,6 +134,8 @@ namespace QUADANIA.Tests
     /// <summary>What a test needs to drive the program's forms as a user would.</summary>
     public static class Ui
     {
+        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+
         /// <summary>Sets the session values the login sets, for the shipped first user.</summary>
         public static void LogInAsAdmin()
         {
@@ -150,6 +153,42 @@ namespace QUADANIA.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Shows Menu, answering the messages it shows on opening.</summary>
+        public static Menu ShowMenu()
+        {
+            var menu = new Menu();
+            AnsweringMessages(() => menu.Show());
+            return menu;
+        }
+
+        /// <summary>Clicks the Menu's item or button of that field.</summary>
+        public static void Press(Menu menu, string field)
+        {
+            object item = typeof(Menu).GetField(field, Hidden).GetValue(menu);
+            if (item is Button b) b.PerformClick(); else ((ToolStripMenuItem)item).PerformClick();
+        }
+
+        /// <summary>Clicks the Menu's item or button of that field, answering its messages; returns their texts.</summary>
+        public static List<string> Choose(Menu menu, string field) => AnsweringMessages(() => Press(menu, field));
+
+        /// <summary>Shows Menu, clicks its item or button of that field with no message and returns the T it opens.</summary>
+        public static T Open<T>(string field) where T : Form
+        {
+            var menu = ShowMenu();
+            Assert.Empty(Choose(menu, field));
+            return menu.MdiChildren.OfType<T>().Single();
+        }
+
+        /// <summary>Clicks a button of the form and asserts it shows no message.</summary>
+        public static void Click(Form f, string button) => Assert.Empty(AnsweringMessages(() => Find<Button>(f, button).PerformClick()));
+
+        /// <summary>The DataTable a grid of the form shows.</summary>
+        public static DataTable Table(Form f, string grid) => (DataTable)Find<DataGridView>(f, grid).DataSource;
+
+        /// <summary>Calls a protected method (OnCellDoubleClick, OnKeyDown, ...) of the target.</summary>
+        public static void Invoke(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, Hidden, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+
         /// <summary>
         /// Runs an action that may show message boxes; each one is answered with its first
         /// button and its text is returned, in order.
@@ -165,7 +204,7 @@ namespace QUADANIA.Tests
                     if (f.GetType().Name.Contains("MessageBox") && f.Visible)
                     {
                         // Mono's message box paints its text itself and keeps it in a private field.
-                        var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        var field = f.GetType().GetField("msgbox_text", Hidden);
                         texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
                         AllControls(f).OfType<Button>().First().PerformClick();
                     }
@@ -188,9 +227,7 @@ namespace QUADANIA.Tests
         /// <summary>Opens Employee Advance from the menu, runs drive on the dialog, closes it; returns the message texts.</summary>
         public static List<string> EmpAdvance(Action<frmEmpAdvance> drive)
         {
-            var menu = new Menu();
-            AnsweringMessages(() => menu.Show());
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("employeeAdvanceToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
+            var menu = ShowMenu();
             ExceptionDispatchInfo error = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -203,7 +240,7 @@ namespace QUADANIA.Tests
                 finally { f.Close(); }
             };
             timer.Start();
-            var messages = AnsweringMessages(() => item.PerformClick());
+            var messages = Choose(menu, "employeeAdvanceToolStripMenuItem");
             timer.Dispose();
             menu.Close();
             error?.Throw();

@@ -25,15 +25,7 @@ namespace QUADANIA.Tests
             {
                 module.NonQuery("insert into EmpMast (ECode, Name, DID, Brcode) select '" + code + "', 'NAME " + code + "', max(DID), " + brcode + " from Division");
             }
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            return menu;
-        }
-
-        static void Click(Menu menu, string field)
-        {
-            object item = typeof(Menu).GetField(field, Hidden).GetValue(menu);
-            if (item is Button b) b.PerformClick(); else ((ToolStripMenuItem)item).PerformClick();
+            return Ui.ShowMenu();
         }
 
         /// <summary>Runs open (which shows a modal form) and, once a form matching isIt is up, act on it.</summary>
@@ -51,7 +43,7 @@ namespace QUADANIA.Tests
 
         static frmAttendanceSummary Summary(Menu menu, DateTime day)
         {
-            Ui.AnsweringMessages(() => Click(menu, "attendanceSummaryToolStripMenuItem"));
+            Ui.Choose(menu, "attendanceSummaryToolStripMenuItem");
             var f = menu.MdiChildren.OfType<frmAttendanceSummary>().Last();
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = day;
             Ui.Find<DateTimePicker>(f, "dtto").Value = day;
@@ -69,7 +61,7 @@ namespace QUADANIA.Tests
             module.NonQuery("insert into EmpMast (ECode, Name, Brcode) values ('E72C', 'NAME E72C', 72)");
             var day = new DateTime(2024, 3, 5);
             string[] nextDay = null, shown = null, updated = null;
-            var messages = InForm(() => Click(menu, "btattendance"), f => f is frmAttadance, f =>
+            var messages = InForm(() => Ui.Press(menu, "btattendance"), f => f is frmAttadance, f =>
             {
                 var grid = Ui.Find<DataGridView>(f, "gvAttendance");
                 Action<DateTime> search = d => { Ui.Find<DateTimePicker>(f, "dtattendance").Value = d; Ui.Find<Button>(f, "btserach").PerformClick(); };

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,7 +11,7 @@ namespace QUADANIA.Tests
         static string Label(Form f, string name) => Ui.Find<Label>(f, name).Text;
 
         static void Press(Form f, Keys keys) =>
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(keys) });
+            Ui.Invoke(f, "OnKeyDown", new KeyEventArgs(keys));
 
         [Fact]
         public void ShowsTheBranchsOwnFiguresAndSearchRecomputesThem()
@@ -29,8 +28,7 @@ namespace QUADANIA.Tests
                 + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty) values ('DSH','SB',1," + d + ",94001,94101,2),('DSX','SB',6," + d + ",-1,94103,1);"
                 + "insert into BranchFIFO (mDay,Vtype,Vdt,Acno,Itemc,Expiry,TQty,BQty,Cost) values ('DSH','PB'," + d + ",94003,94101,'01/20',10,4,5.50),('DSH','PB'," + d + ",94003,94103,'12/99',4,4,2.25),('DSX','PB'," + d + ",94003,94104,'01/20',8,8,1)");
 
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
+            var menu = Ui.ShowMenu();
             var dash = menu.MdiChildren.OfType<frmBranchDashboard>().Single();
             Assert.Equal("SALE : 1300.50", Label(dash, "lblsale"));
             Assert.Equal("SALE RETURN : 100.00", Label(dash, "lblsaleret"));
@@ -48,7 +46,7 @@ namespace QUADANIA.Tests
             // A range with no rows: the range's figures fall to zero; Ctrl+F brings them back.
             Ui.Find<DateTimePicker>(dash, "dtfrom").Value = new DateTime(2001, 1, 1);
             Ui.Find<DateTimePicker>(dash, "dtto").Value = new DateTime(2001, 1, 31);
-            Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(dash, "btserach").PerformClick()));
+            Ui.Click(dash, "btserach");
             Assert.Equal("SALE : 0", Label(dash, "lblsale"));
             Assert.Equal("PURCHASE RETURN : 0", Label(dash, "lblpurret"));
             Assert.Equal("OUT OF STOCK : 0 / 0", Label(dash, "lbloutstock"));
@@ -66,16 +64,14 @@ namespace QUADANIA.Tests
         public void DashboardButtonOpensItOnlyWithTheViewRight()
         {
             Ui.LogInAsAdmin();
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var button = (Button)typeof(Menu).GetField("btdashboard", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
+            var menu = Ui.ShowMenu();
 
             module.Usercode = 99;
-            Assert.Equal(new[] { "UNAUTHORIZED ACCESS !!" }, Ui.AnsweringMessages(() => button.PerformClick()));
+            Assert.Equal(new[] { "UNAUTHORIZED ACCESS !!" }, Ui.Choose(menu, "btdashboard"));
             Assert.Single(menu.MdiChildren.OfType<frmBranchDashboard>());
 
             module.Usercode = 1;
-            button.PerformClick();
+            Ui.Press(menu, "btdashboard");
             Assert.Equal(2, menu.MdiChildren.OfType<frmBranchDashboard>().Count());
             menu.Close();
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,7 +11,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class DayEndTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
         readonly AppFixture fx;
 
@@ -34,16 +32,14 @@ namespace QUADANIA.Tests
         /// <summary>Clicks the Menu's item or button, drives the form it opens (modal or not), closes it; returns the message texts.</summary>
         static List<string> Open<T>(string item, Action<T> drive) where T : Form
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
+            var menu = Ui.ShowMenu();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (f != null) { timer.Stop(); drive(f); f.Close(); }
             };
-            object c = typeof(Menu).GetField(item, Hidden).GetValue(menu);
-            var texts = Ui.AnsweringMessages(() => { timer.Start(); c.GetType().GetMethod("PerformClick").Invoke(c, null); while (timer.Enabled) Application.DoEvents(); });
+            var texts = Ui.AnsweringMessages(() => { timer.Start(); Ui.Press(menu, item); while (timer.Enabled) Application.DoEvents(); });
             menu.Close();
             return texts;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,8 +10,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class DprTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>Logs in to branch A16 (number 8) and adds its purchase bills PB&lt;vno&gt; from party &lt;vno&gt;.</summary>
         static void Bills(string pbilldt, string vdt, params int[] vnos)
         {
@@ -29,10 +26,8 @@ namespace QUADANIA.Tests
         /// <summary>Opens DPR from the menu and lists the days from .. to.</summary>
         static DataGridView Open(string from, string to)
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("dPRToolStripMenuItem", Hidden).GetValue(menu);
-            Ui.AnsweringMessages(() => item.PerformClick());
+            var menu = Ui.ShowMenu();
+            Ui.Choose(menu, "dPRToolStripMenuItem");
             var f = menu.MdiChildren.OfType<frmBranchDPR>().Single();
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = DateTime.Parse(from);
             Ui.Find<DateTimePicker>(f, "dtto").Value = DateTime.Parse(to);
@@ -44,8 +39,7 @@ namespace QUADANIA.Tests
         static string[] Rows(DataGridView g) => g.Rows.Cast<DataGridViewRow>().Where(r => r.Visible)
             .Select(r => string.Join("|", new[] { 0, 1, 2, 3, 5, 6, 8, 13 }.Select(i => r.Cells[i].Value))).ToArray();
 
-        static void DoubleClick(DataGridView g, int col, int row) =>
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+        static void DoubleClick(DataGridView g, int col, int row) => Ui.Invoke(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
 
         /// <summary>Runs open (which shows a T modally) and, once it is up, drive on it; returns the message texts.</summary>
         static List<string> InDialog<T>(Action open, Action<T> drive) where T : Form

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -22,10 +21,8 @@ namespace QUADANIA.Tests
                 string[] f = emp.Split(':'); // code:status:branch
                 module.NonQuery("insert into EmpMast (ECode, Name, DID, EmpStat, Brcode, Sal) select '" + f[0] + "', 'NAME " + f[0] + "', max(DID), '" + f[1] + "', " + f[2] + ", 1500 from Division");
             }
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("employeeToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
-            Ui.AnsweringMessages(() => item.PerformClick());
+            var menu = Ui.ShowMenu();
+            Ui.Choose(menu, "employeeToolStripMenuItem");
             return menu.MdiChildren.OfType<frmEmployeeList>().Single();
         }
 
@@ -74,9 +71,8 @@ namespace QUADANIA.Tests
         {
             var list = OpenList(63, "E63A:ACTIVE:63");
             var grid = Ui.Find<DataGridView>(list, "gvempsummary");
-            var onDoubleClick = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
             string name = null, code = null;
-            InDialog(() => onDoubleClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) }), f =>
+            InDialog(() => Ui.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
             {
                 name = Ui.Find<TextBox>(f, "txtname").Text;
                 Ui.Find<TextBox>(f, "txtname").Text = "EDITED";

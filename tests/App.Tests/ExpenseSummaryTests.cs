@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,19 +29,15 @@ namespace QUADANIA.Tests
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
             }));
 
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("branchMonthlyExpenseSummaryToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
-            Assert.Empty(Ui.AnsweringMessages(() => item.PerformClick()));
-            var form = menu.MdiChildren.OfType<frmBranchExpenseSummaryMonthly>().Single();
+            var form = Ui.Open<frmBranchExpenseSummaryMonthly>("branchMonthlyExpenseSummaryToolStripMenuItem");
             Ui.Find<DateTimePicker>(form, "dtfrom").Value = new DateTime(2032, 3, 1);
             Ui.Find<DateTimePicker>(form, "dtto").Value = new DateTime(2032, 4, 30);
-            Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(form, "btserach").PerformClick()));
-            var table = (DataTable)Ui.Find<DataGridView>(form, "gvsalessummary").DataSource;
+            Ui.Click(form, "btserach");
+            var table = Ui.Table(form, "gvsalessummary");
             Assert.Equal(new[] { "Code", "Name", "Mar-2032", "Apr-2032", "Total" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "18001 RENT 18 1250.5 300 1550.5", "6140 SALARY ADVANCE 0 1500 1500" },
                 table.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal m ? m.ToString("0.##") : v.ToString()))));
-            menu.Close();
+            form.MdiParent.Close();
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -38,23 +37,15 @@ namespace QUADANIA.Tests
         /// <summary>Opens a report from its REPORT menu item, for February 2029.</summary>
         static T Open<T>(string item) where T : Form
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => Item(menu, item).PerformClick()));
-            var f = menu.MdiChildren.OfType<T>().Single();
+            var f = Ui.Open<T>(item);
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2029, 2, 1);
             Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2029, 2, 28);
-            Click(f, "btserach");
+            Ui.Click(f, "btserach");
             return f;
         }
 
-        static ToolStripMenuItem Item(Menu menu, string item) =>
-            (ToolStripMenuItem)typeof(Menu).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
-
-        static void Click(Form f, string button) => Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(f, button).PerformClick()));
-
         /// <summary>Each row of the grid's table as its cells joined by spaces.</summary>
-        static string[] Rows(Form f, string grid) => ((DataTable)Ui.Find<DataGridView>(f, grid).DataSource).Rows.Cast<DataRow>()
+        static string[] Rows(Form f, string grid) => Ui.Table(f, grid).Rows.Cast<DataRow>()
             .Select(r => string.Join(" ", r.ItemArray.Select(c => c is decimal m ? m.ToString("0.##") : c.ToString()))).ToArray();
 
         static void Tick(Form f, string grid, string name) =>
@@ -71,15 +62,15 @@ namespace QUADANIA.Tests
             Assert.Equal("TOTAL 2 1400 1628 228", Rows(f, "gvsummarypur")[2]);
             Assert.Equal(new[] { "TOTAL 350 31.5 1400 228 -196.5", "5.00 150 7.5 0 0 7.5", "12.00 200 24 400 48 -24", "18.00 0 0 1000 180 -180" }, Rows(f, "gvgstbrkup"));
 
-            Click(f, "button1");
+            Ui.Click(f, "button1");
             Tick(f, "gvBranch", "GST ONE");
-            Click(f, "btsearch2");
+            Ui.Click(f, "btsearch2");
             Assert.Equal(new[] { "B2B 1 400 448 48", "B2C 0 0 0 0", "TOTAL 1 400 448 48" }, Rows(f, "gvsummarypur"));
             Assert.Equal(new[] { "TOTAL 350 31.5 400 48 -16.5", "5.00 150 7.5 0 0 7.5", "12.00 200 24 400 48 -24" }, Rows(f, "gvgstbrkup"));
 
             string docs = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var before = Directory.Exists(docs) ? Directory.GetFiles(docs, "*.xlsx") : new string[0];
-            Click(f, "btexport");
+            Ui.Click(f, "btexport");
             var sheets = Directory.GetFiles(docs, "Book-*.xlsx").Except(before).Select(p =>
             {
                 using (var wb = new XLWorkbook(p)) return string.Join(" ", wb.Worksheet(1).CellsUsed().Select(c => c.GetString()));
@@ -89,7 +80,7 @@ namespace QUADANIA.Tests
             Assert.Contains(sheets, s => s.StartsWith("NoteType") && s.Contains("Credit"));
             Assert.Contains(sheets, s => s.StartsWith("GSTRate") && s.Contains("-16.5"));
 
-            Click(f, "btclear");
+            Ui.Click(f, "btclear");
             Assert.Equal("TOTAL 2 1400 1628 228", Rows(f, "gvsummarypur")[2]);
             f.MdiParent.Close();
         }
@@ -102,11 +93,11 @@ namespace QUADANIA.Tests
             Assert.Equal(new[] { "10/02/2029 CN4 C 05/02/2029 SB1 27AAAAA1501A1Z1 MAHARASHTRA 40 5.00 42 GST ONE",
                 "11/02/2029 CN5 D 06/02/2029 SB2   10 5.00 10.5 GST ONE", "      TOTAL 50  52.5 " }, Rows(f, "gvsalessummary"));
 
-            Click(f, "button1");
+            Ui.Click(f, "button1");
             Tick(f, "gvAccount", "CUST 15B2B");
-            Click(f, "btsearch2");
+            Ui.Click(f, "btsearch2");
             Assert.Equal(new[] { "CN4", "" }, Rows(f, "gvsalessummary").Select(r => r.Split(' ')[1]));
-            Click(f, "btclear");
+            Ui.Click(f, "btclear");
             Assert.Equal(3, Rows(f, "gvsalessummary").Length);
             string docs = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var before = Directory.Exists(docs) ? Directory.GetFiles(docs, "*.xlsx") : new string[0];
@@ -123,12 +114,11 @@ namespace QUADANIA.Tests
         {
             Seed();
             module.Usercode = 99;
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
+            var menu = Ui.ShowMenu();
             Assert.Equal(new[] { "UNAUTHORIZED ACCESS !!", "UNAUTHORIZED ACCESS !!" }, Ui.AnsweringMessages(() =>
             {
-                Item(menu, "gSTSummaryToolStripMenuItem").PerformClick();
-                Item(menu, "debitCreditGSTSummaryToolStripMenuItem").PerformClick();
+                Ui.Press(menu, "gSTSummaryToolStripMenuItem");
+                Ui.Press(menu, "debitCreditGSTSummaryToolStripMenuItem");
             }));
             module.Usercode = 1;
             menu.Close();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -13,7 +12,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class HomeDeliveryTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
 
         /// <summary>Logs in to branch code with today's sale invoices n01..n03 and a purchase n04.</summary>
@@ -30,16 +28,14 @@ namespace QUADANIA.Tests
         /// <summary>Clicks HOME DELIVERY INVOICE TAG, runs act on the dialog, closes it; returns the message texts.</summary>
         static List<string> Tag(Action<frmInvHomedelivery, DataGridView> act)
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
+            var menu = Ui.ShowMenu();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.OfType<frmInvHomedelivery>().FirstOrDefault(x => x.Visible);
                 if (f != null) { timer.Stop(); act(f, Ui.Find<DataGridView>(f, "gvinvoicelist")); f.Close(); }
             };
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("hOMEDELIVERYINVOICETAGToolStripMenuItem", Hidden).GetValue(menu);
-            var texts = Ui.AnsweringMessages(() => { timer.Start(); item.PerformClick(); });
+            var texts = Ui.AnsweringMessages(() => { timer.Start(); Ui.Press(menu, "hOMEDELIVERYINVOICETAGToolStripMenuItem"); });
             menu.Close();
             return texts;
         }
@@ -104,13 +100,10 @@ namespace QUADANIA.Tests
             module.NonQuery("insert into BranchMaster values ('H13','HD THIRTEEN','H13',113),('H14','HD FOURTEEN','H14',114);"
                 + "insert into HomeDelInvdet (VNo,Acno,TDate,BranchCode) values (1,1,'2036-03-02','H13'),(2,1,'2036-03-02','H13'),(3,1,'2036-03-03','H13'),"
                 + "(4,1,'2036-03-04','H13'),(5,1,'2036-03-02','H14')");
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField("homeDeliveryTrendToolStripMenuItem", Hidden).GetValue(menu)).PerformClick()));
-            var f = menu.MdiChildren.OfType<frmBrHDTrend>().Single();
+            var f = Ui.Open<frmBrHDTrend>("homeDeliveryTrendToolStripMenuItem");
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2036, 3, 1);
             Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2036, 3, 3);
-            Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btserach").PerformClick()));
+            Ui.Click(f, "btserach");
             var g = Ui.Find<DataGridView>(f, "gvsalessummary");
             Assert.Equal("BrName|Code|01/03/2036|02/03/2036|03/03/2036|Total", string.Join("|", g.Columns.Cast<DataGridViewColumn>().Select(c => c.Name)));
             Assert.Equal("TOTAL||0|2|1|3,HD THIRTEEN|H13|0|2|1|3", Rows(g, "BrName", "Code", "01/03/2036", "02/03/2036", "03/03/2036", "Total"));
@@ -124,7 +117,7 @@ namespace QUADANIA.Tests
             {
                 Assert.Equal("BrName|Code|01/03/2036|02/03/2036|03/03/2036|Total|HD THIRTEEN|H13|0|2|1|3", string.Join("|", wb.Worksheet(1).CellsUsed().Select(c => c.GetString())));
             }
-            menu.Close();
+            f.MdiParent.Close();
         }
     }
 }

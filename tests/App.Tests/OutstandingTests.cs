@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -10,7 +9,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class OutstandingTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         static bool seeded;
 
         /// <summary>
@@ -38,10 +36,7 @@ namespace QUADANIA.Tests
         /// <summary>Opens a REPORT menu item and returns its grid.</summary>
         static DataGridView Open<T>(string item) where T : Form
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField(item, Hidden).GetValue(menu)).PerformClick()));
-            return Ui.Find<DataGridView>(menu.MdiChildren.OfType<T>().Single(), "gvCustSummary");
+            return Ui.Find<DataGridView>(Ui.Open<T>(item), "gvCustSummary");
         }
 
         static string[] Rows(DataGridView g) => g.Rows.Cast<DataGridViewRow>().Where(r => r.Visible)
@@ -63,7 +58,7 @@ namespace QUADANIA.Tests
                 finally { f.Close(); }
             };
             timer.Start();
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(summary, new object[] { new DataGridViewCellEventArgs(col, 0) });
+            Ui.Invoke(summary, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, 0));
             timer.Dispose();
             error?.Throw();
             return seen;

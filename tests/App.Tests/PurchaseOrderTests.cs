@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -11,7 +10,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class PurchaseOrderTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         static bool seeded;
 
         /// <summary>
@@ -39,10 +37,7 @@ namespace QUADANIA.Tests
         /// <summary>Opens a REPORT menu item and lists its grid from .. to.</summary>
         static DataGridView Open<T>(string item, string from, string to) where T : Form
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField(item, Hidden).GetValue(menu)).PerformClick()));
-            var f = menu.MdiChildren.OfType<T>().Single();
+            var f = Ui.Open<T>(item);
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = DateTime.Parse(from);
             Ui.Find<DateTimePicker>(f, "dtto").Value = DateTime.Parse(to);
             Ui.Find<Button>(f, "btserach").PerformClick();
@@ -71,7 +66,7 @@ namespace QUADANIA.Tests
                 finally { f.Close(); }
             };
             timer.Start();
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(register, new object[] { new DataGridViewCellEventArgs(col, 0) });
+            Ui.Invoke(register, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, 0));
             timer.Dispose();
             register.FindForm().MdiParent.Close();
             error?.Throw();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -11,8 +10,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class ReorderTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>Logs in on a branch of its own and shows Menu.</summary>
         static Menu OpenMenu(string mday, int brcode)
         {
@@ -20,13 +17,8 @@ namespace QUADANIA.Tests
             module.BranchmDay = mday;
             module.branchcode = brcode;
             module.NonQuery("insert into BranchMaster values ('" + mday + "','REORDER','" + mday + "'," + brcode + ")");
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            return menu;
+            return Ui.ShowMenu();
         }
-
-        static List<string> Click(Menu menu, string item) =>
-            Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField(item, Hidden).GetValue(menu)).PerformClick());
 
         static string[] Rows(DataGridView g) => g.Rows.Cast<DataGridViewRow>().Where(r => r.Visible)
             .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))).ToArray();
@@ -45,7 +37,7 @@ namespace QUADANIA.Tests
             module.NonQuery("insert into BranchItem (mDay,code,Barcode,name,Clqty) values ('R20',20001,20001,'ITEM R20A',2),('R20',20002,20002,'ITEM R20B',0),('R20',20003,20003,'ITEM R20C',50);"
                 + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty) values ('R20','SB',1,'2037-03-05',-1,20001,6),('R20','SB',2,'2037-03-20',-1,20001,4),"
                 + "('R20','SB',2,'2037-03-20',-1,20002,3),('R20','SB',2,'2037-03-20',-1,20003,5),('R20','SB',3,'2037-04-02',-1,20002,9),('R20','PB',1,'2037-03-06',-1,20002,7)");
-            Assert.Empty(Click(menu, "reOrderAMSToolStripMenuItem"));
+            Assert.Empty(Ui.Choose(menu, "reOrderAMSToolStripMenuItem"));
             var f = menu.MdiChildren.OfType<frmBranchSalesReorder>().Single();
             Search(f, new DateTime(2037, 3, 1), new DateTime(2037, 3, 31));
             var g = Ui.Find<DataGridView>(f, "gvCustSummary");
@@ -53,13 +45,13 @@ namespace QUADANIA.Tests
             g.Rows[0].Cells[4].Value = 5;
             Assert.Equal(new[] { "Do you want to save data", "Data saved successfully" }, Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btsave").PerformClick()));
 
-            Assert.Empty(Click(menu, "reOrderRegisterToolStripMenuItem"));
+            Assert.Empty(Ui.Choose(menu, "reOrderRegisterToolStripMenuItem"));
             var r = menu.MdiChildren.OfType<frmBranchRORegister>().Single();
             Search(r, DateTime.Today, DateTime.Today);
             var orders = Ui.Find<DataGridView>(r, "gvCustSummary");
             string rono = module.QueryAMS01("select max(RONo) from BranchROTran where mDay='R20'").Rows[0][0].ToString();
             Assert.Equal(new[] { rono + "|" + DateTime.Today.ToString("dd/MM/yyyy") + "|2|8" }, Rows(orders));
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(orders, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Ui.Invoke(orders, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             Assert.Equal(new[] { "20001|ITEM R20A|2|10|5", "20002|ITEM R20B|0|3|3" }, Rows(Ui.Find<DataGridView>(r, "gvDetail")));
             menu.Close();
         }
@@ -79,7 +71,7 @@ namespace QUADANIA.Tests
                 finally { f.Close(); }
             };
             timer.Start();
-            var messages = Click(menu, "supplierOrderScheduleToolStripMenuItem");
+            var messages = Ui.Choose(menu, "supplierOrderScheduleToolStripMenuItem");
             timer.Dispose();
             error?.Throw();
             return messages;

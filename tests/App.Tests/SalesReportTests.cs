@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -13,7 +12,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class SalesReportTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly DateTime M0 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2), M1 = M0.AddMonths(1), M2 = M0.AddMonths(2);
         static bool seeded;
 
@@ -44,19 +42,6 @@ namespace QUADANIA.Tests
         static string D(DateTime d) => "'" + d.ToString("yyyy-MM-dd") + "'";
         static string Mon(DateTime d) => d.ToString("MMM-yyyy");
 
-        /// <summary>Opens a report from the REPORT menu item of that name.</summary>
-        static T Open<T>(string item) where T : Form
-        {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField(item, Hidden).GetValue(menu)).PerformClick()));
-            return menu.MdiChildren.OfType<T>().Single();
-        }
-
-        static void Click(Form f, string button) => Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(f, button).PerformClick()));
-
-        static DataTable Table(Form f, string grid) => (DataTable)Ui.Find<DataGridView>(f, grid).DataSource;
-
         /// <summary>The cells of each row, the given columns only.</summary>
         static string[] Rows(DataTable t, params string[] cols) =>
             t.Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal m ? m.ToString("0.##") : r[c].ToString()))).ToArray();
@@ -68,16 +53,16 @@ namespace QUADANIA.Tests
         public void SalesTrendShowsMonthlySalesTargetActPercentAndExports()
         {
             Seed();
-            var f = Open<frmBrSalesTrend>("branchSalesTrendToolStripMenuItem");
+            var f = Ui.Open<frmBrSalesTrend>("branchSalesTrendToolStripMenuItem");
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = M0;
-            Click(f, "btserach");
+            Ui.Click(f, "btserach");
             var cols = new[] { "Name", "Code", "TARGET", "ACTUAL", "ActPer", "AvgSale", Mon(M0), Mon(M1), Mon(M2), "Total" };
-            Assert.Equal(cols, Table(f, "gvsalessummary").Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(new[] { "TOTAL  3000 6000 200 2000 1000 2000 3000 6000", "SALES ONE SR1 3000 6000 200 2000 1000 2000 3000 6000" }, Rows(Table(f, "gvsalessummary"), cols));
+            Assert.Equal(cols, Ui.Table(f, "gvsalessummary").Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "TOTAL  3000 6000 200 2000 1000 2000 3000 6000", "SALES ONE SR1 3000 6000 200 2000 1000 2000 3000 6000" }, Rows(Ui.Table(f, "gvsalessummary"), cols));
 
             string docs = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var before = Directory.Exists(docs) ? Directory.GetFiles(docs, "*.xlsx") : new string[0];
-            Click(f, "btexport");
+            Ui.Click(f, "btexport");
             Assert.Contains(Directory.GetFiles(docs, "Book-*.xlsx").Except(before), p =>
             {
                 using (var wb = new XLWorkbook(p)) return wb.Worksheet(1).CellsUsed().Any(c => c.GetString() == "SALES ONE");
@@ -86,8 +71,8 @@ namespace QUADANIA.Tests
             // A range without sales: only the total row, all zero.
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2001, 1, 1);
             Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2001, 2, 28);
-            Click(f, "btserach");
-            Assert.Equal(new[] { "TOTAL  0 0 0 0 0 0 0" }, Rows(Table(f, "gvsalessummary"), "Name", "Code", "TARGET", "ACTUAL", "ActPer", "AvgSale", "Jan-2001", "Feb-2001", "Total"));
+            Ui.Click(f, "btserach");
+            Assert.Equal(new[] { "TOTAL  0 0 0 0 0 0 0" }, Rows(Ui.Table(f, "gvsalessummary"), "Name", "Code", "TARGET", "ACTUAL", "ActPer", "AvgSale", "Jan-2001", "Feb-2001", "Total"));
             f.MdiParent.Close();
         }
 
@@ -95,20 +80,20 @@ namespace QUADANIA.Tests
         public void SalePurchaseSummaryShowsDailyWeeklyAndMonthlySums()
         {
             Seed();
-            var f = Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
+            var f = Ui.Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
             Ui.Find<DateTimePicker>(f, "dtfrom").Value = M0;
-            Click(f, "btserach");
+            Ui.Click(f, "btserach");
             Func<DateTime, string> day = x => x.ToString("dd/MM/yyyy");
-            Assert.Equal(new[] { "SALES ONE 33.33 105 200 400 705" }, Rows(Table(f, "gvsalessummary"), "Name", "TARGET", day(M0), day(M0.AddDays(2)), day(M1), "Total"));
-            Assert.Equal(new[] { "SALES ONE 1000 0 1000" }, Rows(Table(f, "gvpurchasesummary"), "Name", day(M0), day(M1), "Total"));
+            Assert.Equal(new[] { "SALES ONE 33.33 105 200 400 705" }, Rows(Ui.Table(f, "gvsalessummary"), "Name", "TARGET", day(M0), day(M0.AddDays(2)), day(M1), "Total"));
+            Assert.Equal(new[] { "SALES ONE 1000 0 1000" }, Rows(Ui.Table(f, "gvpurchasesummary"), "Name", day(M0), day(M1), "Total"));
 
-            Click(f, "btweeklysumm");
-            Assert.Equal(new[] { "SALES ONE 233.33 305 400 705" }, Rows(Table(f, "gvsalewkmonsummary"), "Name", "TARGET", day(M0), day(M0.AddDays((M1 - M0).Days / 7 * 7)), "Total"));
-            Assert.Equal(new[] { "1000 1000" }, Rows(Table(f, "gvpurwkmonsummary"), day(M0), "Total"));
+            Ui.Click(f, "btweeklysumm");
+            Assert.Equal(new[] { "SALES ONE 233.33 305 400 705" }, Rows(Ui.Table(f, "gvsalewkmonsummary"), "Name", "TARGET", day(M0), day(M0.AddDays((M1 - M0).Days / 7 * 7)), "Total"));
+            Assert.Equal(new[] { "1000 1000" }, Rows(Ui.Table(f, "gvpurwkmonsummary"), day(M0), "Total"));
 
-            Click(f, "btmonsummary");
-            Assert.Equal(new[] { "SALES ONE 1000 305 400 0 705" }, Rows(Table(f, "gvsalewkmonsummary"), "Name", "TARGET", Mon(M0), Mon(M1), Mon(M2), "Total"));
-            Assert.Equal(new[] { "1000 0" }, Rows(Table(f, "gvpurwkmonsummary"), Mon(M0), Mon(M1)));
+            Ui.Click(f, "btmonsummary");
+            Assert.Equal(new[] { "SALES ONE 1000 305 400 0 705" }, Rows(Ui.Table(f, "gvsalewkmonsummary"), "Name", "TARGET", Mon(M0), Mon(M1), Mon(M2), "Total"));
+            Assert.Equal(new[] { "1000 0" }, Rows(Ui.Table(f, "gvpurwkmonsummary"), Mon(M0), Mon(M1)));
             f.MdiParent.Close();
         }
 
@@ -116,11 +101,11 @@ namespace QUADANIA.Tests
         public void CustomerMonthlySummaryShowsEachItemACustomerBoughtByMonth()
         {
             Seed();
-            var f = Open<frmBranchCustMonthlySaleSummary>("customerMonthlySalesSummaryToolStripMenuItem");
+            var f = Ui.Open<frmBranchCustMonthlySaleSummary>("customerMonthlySalesSummaryToolStripMenuItem");
             Assert.Equal(new[] { "13001 CUST 13A 13101 ITEM 13ONE 1301 COMP 13X 2 0 3 5", "13001 CUST 13A 13102 ITEM 13TWO 1302 COMP 13Y 0 1 0 1" },
-                Rows(Table(f, "gvsalessummary"), "acno", "CustName", "itemc", "ItName", "compcode", "compname", Mon(M0), Mon(M1), Mon(M2), "Total"));
+                Rows(Ui.Table(f, "gvsalessummary"), "acno", "CustName", "itemc", "ItName", "compcode", "compname", Mon(M0), Mon(M1), Mon(M2), "Total"));
             Ui.Find<TextBox>(f, "txtfind1").Text = "13two";
-            Assert.Equal(1, Table(f, "gvsalessummary").DefaultView.Count);
+            Assert.Single(Ui.Table(f, "gvsalessummary").DefaultView);
             f.MdiParent.Close();
         }
 
@@ -128,17 +113,17 @@ namespace QUADANIA.Tests
         public void ItemMonthlySummaryShowsMonthlySalesRefreshesAndOpensThePurchaseHistory()
         {
             Seed();
-            var f = Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
+            var f = Ui.Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
             var cols = new[] { "Barcode", "ItName", "compname", "Mrp", "PRate", "Pack", "ChainUnit", "itcat", "BranchName", "Clqty", "StockVal", Mon(M0), Mon(M1), Mon(M2), "Total" };
             Assert.Equal(new[] { "13101 ITEM 13ONE COMP 13X 12 8 10 TAB 5 CAT 13P SALES ONE 10 80 2 0 3 5", "13102 ITEM 13TWO COMP 13Y 30 20 1 BTL 1 CAT 13Q SALES ONE 4 80 0 1 0 1" },
-                Rows(Table(f, "gvsalessummary"), cols));
+                Rows(Ui.Table(f, "gvsalessummary"), cols));
             Ui.Find<TextBox>(f, "txtfind1").Text = "cat 13q";
-            Assert.Equal(1, Table(f, "gvsalessummary").DefaultView.Count);
+            Assert.Single(Ui.Table(f, "gvsalessummary").DefaultView);
             Ui.Find<TextBox>(f, "txtfind1").Text = "";
 
             module.NonQuery("insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty,mrp,NetAmt) values ('SR1','SB',8," + D(M2) + ",-1,13102,4,30,100)");
-            Click(f, "btRefresh");
-            Assert.Equal("0 1 4 5", Rows(Table(f, "gvsalessummary"), Mon(M0), Mon(M1), Mon(M2), "Total")[1]);
+            Ui.Click(f, "btRefresh");
+            Assert.Equal("0 1 4 5", Rows(Ui.Table(f, "gvsalessummary"), Mon(M0), Mon(M1), Mon(M2), "Total")[1]);
 
             string[] purchases = null, sales = null;
             var timer = new Timer { Interval = 50 };
@@ -154,7 +139,7 @@ namespace QUADANIA.Tests
             };
             timer.Start();
             var g = Ui.Find<DataGridView>(f, "gvsalessummary");
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(g, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Ui.Invoke(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             timer.Dispose();
             Assert.Equal(13101, module.pcode);
             Assert.Equal(new[] { "P-131 SUPP 13S 12" }, purchases);
@@ -166,38 +151,38 @@ namespace QUADANIA.Tests
         public void SavedFiltersNarrowEachReportUntilCleared()
         {
             Seed();
-            var sp = Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
-            Click(sp, "button1");
+            var sp = Ui.Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
+            Ui.Click(sp, "button1");
             Tick(sp, "gvitemcategory", "CAT 13P");
             Ui.Find<DateTimePicker>(sp, "dtfrom").Value = M0;
-            Click(sp, "btsearch21");
-            Assert.Equal(new[] { "505" }, Rows(Table(sp, "gvsalessummary"), "Total"));
+            Ui.Click(sp, "btsearch21");
+            Assert.Equal(new[] { "505" }, Rows(Ui.Table(sp, "gvsalessummary"), "Total"));
             sp.MdiParent.Close();
-            sp = Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
-            Click(sp, "btmonsummary");
-            Assert.Equal(new[] { "505" }, Rows(Table(sp, "gvsalewkmonsummary"), "Total"));
-            Click(sp, "btclear");
-            Click(sp, "btmonsummary");
-            Assert.Equal(new[] { "705" }, Rows(Table(sp, "gvsalewkmonsummary"), "Total"));
+            sp = Ui.Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
+            Ui.Click(sp, "btmonsummary");
+            Assert.Equal(new[] { "505" }, Rows(Ui.Table(sp, "gvsalewkmonsummary"), "Total"));
+            Ui.Click(sp, "btclear");
+            Ui.Click(sp, "btmonsummary");
+            Assert.Equal(new[] { "705" }, Rows(Ui.Table(sp, "gvsalewkmonsummary"), "Total"));
             sp.MdiParent.Close();
 
-            var cm = Open<frmBranchCustMonthlySaleSummary>("customerMonthlySalesSummaryToolStripMenuItem");
-            Click(cm, "button1");
+            var cm = Ui.Open<frmBranchCustMonthlySaleSummary>("customerMonthlySalesSummaryToolStripMenuItem");
+            Ui.Click(cm, "button1");
             Tick(cm, "gvAccount", "CUST 13A");
             Tick(cm, "gvcompany", "COMP 13Y");
-            Click(cm, "btsearch2");
-            Assert.Equal(new[] { "13102" }, Rows(Table(cm, "gvsalessummary"), "itemc"));
-            Click(cm, "btclear");
-            Assert.Equal(2, Table(cm, "gvsalessummary").Rows.Count);
+            Ui.Click(cm, "btsearch2");
+            Assert.Equal(new[] { "13102" }, Rows(Ui.Table(cm, "gvsalessummary"), "itemc"));
+            Ui.Click(cm, "btclear");
+            Assert.Equal(2, Ui.Table(cm, "gvsalessummary").Rows.Count);
             cm.MdiParent.Close();
 
-            var im = Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
-            Click(im, "button1");
+            var im = Ui.Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
+            Ui.Click(im, "button1");
             Tick(im, "gvcompany", "COMP 13X");
-            Click(im, "btsearch2");
-            Assert.Equal(new[] { "13101" }, Rows(Table(im, "gvsalessummary"), "Barcode"));
-            Click(im, "btclear");
-            Assert.Equal(2, Table(im, "gvsalessummary").Rows.Count);
+            Ui.Click(im, "btsearch2");
+            Assert.Equal(new[] { "13101" }, Rows(Ui.Table(im, "gvsalessummary"), "Barcode"));
+            Ui.Click(im, "btclear");
+            Assert.Equal(2, Ui.Table(im, "gvsalessummary").Rows.Count);
             im.MdiParent.Close();
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -12,7 +11,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class StockExpiryTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly AppFixture fx;
 
         public StockExpiryTests(AppFixture fx)
@@ -20,18 +18,6 @@ namespace QUADANIA.Tests
             this.fx = fx;
             Ui.LogInAsAdmin();
         }
-
-        static T Open<T>(string item) where T : Form
-        {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Empty(Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField(item, Hidden).GetValue(menu)).PerformClick()));
-            return menu.MdiChildren.OfType<T>().Single();
-        }
-
-        static void Click(Form f, string button) => Assert.Empty(Ui.AnsweringMessages(() => Ui.Find<Button>(f, button).PerformClick()));
-
-        static DataTable Table(Form f, string grid) => (DataTable)Ui.Find<DataGridView>(f, grid).DataSource;
 
         static string[] Rows(DataTable t, params string[] cols) =>
             t.DefaultView.ToTable().Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal m ? m.ToString("0.##") : r[c].ToString()))).ToArray();
@@ -45,20 +31,20 @@ namespace QUADANIA.Tests
                 + "insert into Company values (1401,'COMP 14X'); insert into AdminMaster values (1411,'CAT 14P','IC');"
                 + "insert into AdminItem (code,Barcode,Name,Pack,Mrp,ItemCat,compcode) values (14101,91401,'ITEM 14ONE','10 TAB',12,1411,1401),(14102,91402,'ITEM 14TWO','1 BTL',30,1411,1401);"
                 + "insert into BranchItem (mDay,code,Barcode,name,Clqty) values ('SK1',14101,91401,'ITEM 14ONE',10),('SK2',14101,91401,'ITEM 14ONE',5.5),('SK1',14102,91402,'ITEM 14TWO',3)");
-            var f = Open<frmBrItemStock>("allBranchItemStockToolStripMenuItem");
+            var f = Ui.Open<frmBrItemStock>("allBranchItemStockToolStripMenuItem");
             var cols = new[] { "Code", "Barcode", "ItName", "Compname", "Pack", "Mrp", "CatName", "SK1", "SK2", "Total" };
-            Assert.Contains("14101 91401 ITEM 14ONE COMP 14X 10 TAB 12 CAT 14P 10 5.5 15.5", Rows(Table(f, "gvsalessummary"), cols));
+            Assert.Contains("14101 91401 ITEM 14ONE COMP 14X 10 TAB 12 CAT 14P 10 5.5 15.5", Rows(Ui.Table(f, "gvsalessummary"), cols));
 
-            Click(f, "button1");
+            Ui.Click(f, "button1");
             Ui.Find<DataGridView>(f, "gvBranch").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BranchCode"].Value == "SK1").Cells["AAdd"].Value = true;
-            Click(f, "btsearch21");
-            Assert.Equal(new[] { "14101 10 10", "14102 3 3" }, Rows(Table(f, "gvsalessummary"), "Code", "SK1", "Total"));
-            Assert.False(Table(f, "gvsalessummary").Columns.Contains("SK2"));
+            Ui.Click(f, "btsearch21");
+            Assert.Equal(new[] { "14101 10 10", "14102 3 3" }, Rows(Ui.Table(f, "gvsalessummary"), "Code", "SK1", "Total"));
+            Assert.False(Ui.Table(f, "gvsalessummary").Columns.Contains("SK2"));
 
             Ui.Find<TextBox>(f, "txtfind1").Text = "14two";
-            Assert.Equal(new[] { "14102" }, Rows(Table(f, "gvsalessummary"), "Code"));
-            Click(f, "btclear");
-            Assert.True(Table(f, "gvsalessummary").Columns.Contains("SK2"));
+            Assert.Equal(new[] { "14102" }, Rows(Ui.Table(f, "gvsalessummary"), "Code"));
+            Ui.Click(f, "btclear");
+            Assert.True(Ui.Table(f, "gvsalessummary").Columns.Contains("SK2"));
             f.MdiParent.Close();
         }
 
@@ -69,9 +55,9 @@ namespace QUADANIA.Tests
             module.NonQuery("insert into BranchMaster values ('SA1','AUDIT ONE','SA1',143);"
                 + "insert into BranchItem (mDay,code,Barcode,name,location,Mrp,Clqty) values ('SA1',14201,91421,'ITEM 14A','RACK 14',12,10),('SA1',14202,91422,'ITEM 14B','RACK 14',30,4);"
                 + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty,NetAmt,TaxAmt) values ('SA1','SB',1," + D(0) + ",-1,14201,2,20,1)");
-            var f = Open<frmBrItemAudit>("branchItemAuditToolStripMenuItem");
+            var f = Ui.Open<frmBrItemAudit>("branchItemAuditToolStripMenuItem");
             var cols = new[] { "Itemc", "ItName", "Location", "ClQty", "SaleQty", "SaleVal", "ActClQty", "DiffQty" };
-            Assert.Equal(new[] { "14201 ITEM 14A RACK 14 10 2 21 0 0", "14202 ITEM 14B RACK 14 4 0 0 0 0", "  TOTAL 0 2 21 0 0" }, Rows(Table(f, "gvsalessummary"), cols));
+            Assert.Equal(new[] { "14201 ITEM 14A RACK 14 10 2 21 0 0", "14202 ITEM 14B RACK 14 4 0 0 0 0", "  TOTAL 0 2 21 0 0" }, Rows(Ui.Table(f, "gvsalessummary"), cols));
             var grid = Ui.Find<DataGridView>(f, "gvsalessummary");
             grid.Rows[0].Cells[14].Value = 8;
             grid.Rows[1].Cells[14].Value = 4;
@@ -80,11 +66,11 @@ namespace QUADANIA.Tests
             Assert.Equal(new[] { "Do you want to save audit", "1001Generated and Saved" }, texts);
             f.MdiParent.Close();
 
-            f = Open<frmBrItemAudit>("branchItemAuditToolStripMenuItem");
+            f = Ui.Open<frmBrItemAudit>("branchItemAuditToolStripMenuItem");
             var box = Ui.Find<TextBox>(f, "txtauditno");
             box.Text = no;
-            typeof(Control).GetMethod("OnKeyDown", Hidden).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
-            Assert.Equal(new[] { "14201 ITEM 14A RACK 14 10 2 21 8 2", "14202 ITEM 14B RACK 14 4 0 0 4 0", "  TOTAL 0 2 21 0 0" }, Rows(Table(f, "gvsalessummary"), cols));
+            Ui.Invoke(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "14201 ITEM 14A RACK 14 10 2 21 8 2", "14202 ITEM 14B RACK 14 4 0 0 4 0", "  TOTAL 0 2 21 0 0" }, Rows(Ui.Table(f, "gvsalessummary"), cols));
             f.MdiParent.Close();
         }
 
@@ -99,12 +85,12 @@ namespace QUADANIA.Tests
                 + "('SE1','PE','PE',5," + D(-12) + ",14302,50," + D(-10) + "," + D(-5) + ");"
                 + "insert into BranchBillost (mDay,Vtype,Vno,Vdt,Acno,Osamt) values ('SE1','PE',1," + D(-40) + ",14301,400),('SE1','PR',2," + D(-5) + ",14301,300),('SE1','PE',3," + D(-3) + ",14302,200),('SE1','PE',5," + D(-12) + ",14302,50);"
                 + "insert into BranchScanCopy (BillNo,ScanType,BrCode,FileName,FileExtension,Ufile) values ('PE1','EXPIRY',144,'claim14','.pdf',0x255044462D)");
-            var f = Open<frmBranchExpiry>("expiryReportToolStripMenuItem");
+            var f = Ui.Open<frmBranchExpiry>("expiryReportToolStripMenuItem");
             var cols = new[] { "BillNo", "Name", "Amt", "OSamt", "Stat", "FileName" };
-            Assert.Equal(new[] { "PE1 SUPP 14A 500 400 OVERDUE claim14", "PR2 SUPP 14A 300 300 NOT DISPATCHED ", "PE5 SUPP 14B 50 50 DUE ", "PE3 SUPP 14B 200 200 NOT DUE " }, Rows(Table(f, "gvCustSummary"), cols));
+            Assert.Equal(new[] { "PE1 SUPP 14A 500 400 OVERDUE claim14", "PR2 SUPP 14A 300 300 NOT DISPATCHED ", "PE5 SUPP 14B 50 50 DUE ", "PE3 SUPP 14B 200 200 NOT DUE " }, Rows(Ui.Table(f, "gvCustSummary"), cols));
             Assert.Equal(new[] { "650", "300", "400", "50", "300" }, new[] { "txttotpeval", "txttotprval", "txtodval", "txtdueval", "txtnondisval" }.Select(n => Ui.Find<TextBox>(f, n).Text));
             Ui.Find<CheckBox>(f, "challdata").Checked = true;
-            Assert.Equal(5, Table(f, "gvCustSummary").Rows.Count);
+            Assert.Equal(5, Ui.Table(f, "gvCustSummary").Rows.Count);
 
             // The program's folder (Report, temp) is the one beside its exe, not the test host's.
             // The statement attaches every file in the program's temp folder: start it empty.
@@ -112,22 +98,22 @@ namespace QUADANIA.Tests
             var before = Directory.GetFiles(fx.MailFolder);
             var grid = Ui.Find<DataGridView>(f, "gvCustSummary");
             Assert.Equal(new[] { "Do you want to send email " }, Ui.AnsweringMessages(() =>
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 0) })));
+                Ui.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 0))));
             string mail = File.ReadAllText(Directory.GetFiles(fx.MailFolder).Except(before).Single());
             Assert.Contains("a14@supplier.example", mail);
             Assert.Contains("Subject: EXPIRY CLAIM OF - SUPP 14A", mail);
             Assert.Equal(new[] { "SUPP 14A-.pdf", "SUPP 14A-.xls", "claim14.pdf" }, Regex.Matches(mail, "filename=\"?([^\"\r\n]+)").Cast<Match>()
                 .Select(m => Regex.Replace(m.Groups[1].Value, @"\d{14}", "")).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal(new[] { "PE1", "PR2" }, module.Query("select Refno from EMailTran where EType='EXPIRY OS' and ETo like 'a14@%' order by Refno").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Click(f, "btserach");
-            Assert.Equal(2, Table(f, "gvCustSummary").Rows.Cast<DataRow>().Count(r => r["EDate"].ToString() != ""));
+            Ui.Click(f, "btserach");
+            Assert.Equal(2, Ui.Table(f, "gvCustSummary").Rows.Cast<DataRow>().Count(r => r["EDate"].ToString() != ""));
 
-            Click(f, "button1");
+            Ui.Click(f, "button1");
             Ui.Find<DataGridView>(f, "gvAccount").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "SUPP 14B").Cells["AAdd"].Value = true;
-            Click(f, "btsearch2");
-            Assert.Equal(new[] { "PE5", "PE3" }, Rows(Table(f, "gvCustSummary"), "BillNo"));
-            Click(f, "btclear");
-            Assert.Equal(4, Table(f, "gvCustSummary").Rows.Count);
+            Ui.Click(f, "btsearch2");
+            Assert.Equal(new[] { "PE5", "PE3" }, Rows(Ui.Table(f, "gvCustSummary"), "BillNo"));
+            Ui.Click(f, "btclear");
+            Assert.Equal(4, Ui.Table(f, "gvCustSummary").Rows.Count);
             f.MdiParent.Close();
         }
     }

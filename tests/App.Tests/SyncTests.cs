@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -13,8 +12,6 @@ namespace QUADANIA.Tests
     [Collection("app")]
     public class SyncTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-
         static void Admin(string sql)
         {
             using (var cn = new SqlConnection(module.onlineAdminConnectionString))
@@ -30,9 +27,7 @@ namespace QUADANIA.Tests
         static List<string> Sync(out string[] lines)
         {
             Ui.LogInAsAdmin();
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var item = (ToolStripMenuItem)typeof(Menu).GetField("syncDataToolStripMenuItem", Hidden).GetValue(menu);
+            var menu = Ui.ShowMenu();
             string[] shown = null;
             ExceptionDispatchInfo error = null;
             var timer = new Timer { Interval = 50 };
@@ -44,13 +39,13 @@ namespace QUADANIA.Tests
                 try
                 {
                     Ui.Find<Button>(f, "btsync").PerformClick();
-                    shown = ((DataTable)Ui.Find<DataGridView>(f, "gvSync").DataSource).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray();
+                    shown = Ui.Table(f, "gvSync").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray();
                 }
                 catch (Exception x) { error = ExceptionDispatchInfo.Capture(x); }
                 finally { f.Close(); }
             };
             timer.Start();
-            var messages = Ui.AnsweringMessages(() => item.PerformClick());
+            var messages = Ui.Choose(menu, "syncDataToolStripMenuItem");
             timer.Dispose();
             menu.Close();
             error?.Throw();
@@ -78,9 +73,8 @@ namespace QUADANIA.Tests
                 + "(select count(*) from AdminItem where code=19101), ' ', (select count(*) from Company where code=1901), ' ', (select count(*) from AdminMaster where code=1911))"));
             Assert.Equal("CUST 19B", Scalar("select Name from AdminAcm where code=19001"));
 
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Ui.AnsweringMessages(() => ((ToolStripMenuItem)typeof(Menu).GetField("customerMonthlySalesSummaryToolStripMenuItem", Hidden).GetValue(menu)).PerformClick());
+            var menu = Ui.ShowMenu();
+            Ui.Choose(menu, "customerMonthlySalesSummaryToolStripMenuItem");
             var names = Ui.Find<DataGridView>(menu.MdiChildren.OfType<frmBranchCustMonthlySaleSummary>().Single(), "gvAccount").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Name"].Value).ToList();
             menu.Close();
             Assert.Contains("CUST 19B", names);

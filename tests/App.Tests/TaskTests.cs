@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,10 +33,8 @@ namespace QUADANIA.Tests
 
         static frmTaskList OpenList()
         {
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            var button = (Button)typeof(Menu).GetField("bttaskschedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
-            Ui.AnsweringMessages(() => button.PerformClick());
+            var menu = Ui.ShowMenu();
+            Ui.Choose(menu, "bttaskschedule");
             return menu.MdiChildren.OfType<frmTaskList>().Single();
         }
 
@@ -77,7 +74,7 @@ namespace QUADANIA.Tests
                 Ui.Find<Button>(f, "btsave").PerformClick();
                 Ui.Find<TextBox>(f, "txtsubject").Text = "STOCK AUDIT";
                 Ui.Find<TextBox>(f, "txtper").Text = "50";
-                var lines = (DataTable)Ui.Find<DataGridView>(f, "gvtask").DataSource;
+                var lines = Ui.Table(f, "gvtask");
                 lines.Rows.Add(null, "COUNT SHELF", new DateTime(2030, 1, 31), DBNull.Value, 0, "", false, new byte[] { 80, 76 }, ".txt", "/tmp/plan.txt");
                 lines.Rows.Add(null, "CHECK EXPIRY", new DateTime(2030, 1, 15), new DateTime(2030, 1, 10), 0, "", true);
                 Ui.Find<Button>(f, "btsave").PerformClick();
@@ -88,9 +85,8 @@ namespace QUADANIA.Tests
 
             var gv = Ui.Find<DataGridView>(list, "gvtasklist");
             int row = gv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == "T91A").Index;
-            var onDoubleClick = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
             string shown = null;
-            InDialog(() => onDoubleClick.Invoke(gv, new object[] { new DataGridViewCellEventArgs(6, row) }), f =>
+            InDialog(() => Ui.Invoke(gv, "OnCellDoubleClick", new DataGridViewCellEventArgs(6, row)), f =>
             {
                 shown = Ui.Find<TextBox>(f, "txtdept").Text + " " + Ui.Find<TextBox>(f, "txtsubject").Text + " " + Ui.Find<DataGridView>(f, "gvtask").Rows.Count;
                 Ui.Find<TextBox>(f, "txtsubject").Text = "STOCK AUDIT JULY";

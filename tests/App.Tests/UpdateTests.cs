@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -23,11 +22,6 @@ namespace QUADANIA.Tests
             }
         }
 
-        static void ClickUpdate(Menu menu)
-        {
-            ((ToolStripMenuItem)typeof(Menu).GetField("updateToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu)).PerformClick();
-        }
-
         /// <summary>Answers the message boxes of an action and of the download it starts, until there are this many.</summary>
         static List<string> Answering(Action action, int count)
         {
@@ -43,9 +37,8 @@ namespace QUADANIA.Tests
         public void UpdateWithEqualVersionsAnswersAlreadyUpdated()
         {
             Ui.LogInAsAdmin();
-            var menu = new Menu();
-            Ui.AnsweringMessages(() => menu.Show());
-            Assert.Equal(new[] { "YOU ARE ABOUT TO UPDATE", "Application already updated" }, Ui.AnsweringMessages(() => ClickUpdate(menu)));
+            var menu = Ui.ShowMenu();
+            Assert.Equal(new[] { "YOU ARE ABOUT TO UPDATE", "Application already updated" }, Ui.Choose(menu, "updateToolStripMenuItem"));
             menu.Close();
         }
 
@@ -59,7 +52,7 @@ namespace QUADANIA.Tests
             {
                 var menu = new Menu();
                 Assert.Equal(new[] { "YOU HAVE TO UPDATE APPLICATION TO CONTINUE", "Operation is not supported on this platform." }, Answering(() => menu.Show(), 2));
-                Assert.Equal(new[] { "YOU ARE ABOUT TO UPDATE", "Operation is not supported on this platform." }, Answering(() => ClickUpdate(menu), 2));
+                Assert.Equal(new[] { "YOU ARE ABOUT TO UPDATE", "Operation is not supported on this platform." }, Answering(() => Ui.Press(menu, "updateToolStripMenuItem"), 2));
                 menu.Close();
             }
             finally
