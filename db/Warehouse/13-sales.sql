@@ -149,19 +149,29 @@ begin
     exec proc_branchperiodsummary 'PB', 'month', 30, @dtfrom, @dtto, @condition
 end
 GO
+-- For dynamic SQL: one column per month from @dtfrom to @dtto, named Mon-yyyy, summing @value over
+-- the rows whose @datecol falls in that month.
+create procedure proc_monthcolumns @dtfrom date, @dtto date, @datecol nvarchar(200), @value nvarchar(200), @cols nvarchar(max) output
+as
+begin
+    declare @i int = 0, @d date
+    set @cols = ''
+    while @i <= datediff(month, @dtfrom, @dtto)
+    begin
+        set @d = dateadd(month, @i, @dtfrom)
+        set @cols = @cols + ', sum(case when datediff(month, @dtfrom, ' + @datecol + ') = ' + cast(@i as varchar(5))
+            + ' then ' + @value + ' else 0 end) as ' + quotename(left(datename(month, @d), 3) + '-' + datename(year, @d))
+        set @i = @i + 1
+    end
+end
+GO
 -- Quantity a customer bought of each item per month of the range (SB lines), with the total.
 create procedure proc_getbranchcustitemwisesalesummary @dtfrom date, @dtto date, @condition varchar(max)
 as
 begin
     set nocount on
-    declare @i int = 0, @d date, @cols nvarchar(max) = '', @sql nvarchar(max)
-    while @i <= datediff(month, @dtfrom, @dtto)
-    begin
-        set @d = dateadd(month, @i, @dtfrom)
-        set @cols = @cols + ', sum(case when datediff(month, @dtfrom, BranchSalepurchase2.Vdt) = ' + cast(@i as varchar(5))
-            + ' then BranchSalepurchase2.Qty else 0 end) as ' + quotename(left(datename(month, @d), 3) + '-' + datename(year, @d))
-        set @i = @i + 1
-    end
+    declare @cols nvarchar(max), @sql nvarchar(max)
+    exec proc_monthcolumns @dtfrom, @dtto, 'BranchSalepurchase2.Vdt', 'BranchSalepurchase2.Qty', @cols output
     set @sql = 'select BranchSalepurchase2.Acno as acno, AdminAcm.Name as CustName, BranchMaster.Name as BranchName,'
         + ' BranchSalepurchase2.Itemc as itemc, AdminItem.Name as ItName, AdminItem.compcode, isnull(Company.Name, '''') as compname' + @cols
         + ', sum(BranchSalepurchase2.Qty) as Total'
@@ -180,14 +190,8 @@ create procedure proc_getbranchitemwisesalesummary @dtfrom date, @dtto date, @co
 as
 begin
     set nocount on
-    declare @i int = 0, @d date, @cols nvarchar(max) = '', @sql nvarchar(max)
-    while @i <= datediff(month, @dtfrom, @dtto)
-    begin
-        set @d = dateadd(month, @i, @dtfrom)
-        set @cols = @cols + ', sum(case when datediff(month, @dtfrom, BranchSalePurchase2.Vdt) = ' + cast(@i as varchar(5))
-            + ' then BranchSalePurchase2.Qty else 0 end) as ' + quotename(left(datename(month, @d), 3) + '-' + datename(year, @d))
-        set @i = @i + 1
-    end
+    declare @cols nvarchar(max), @sql nvarchar(max)
+    exec proc_monthcolumns @dtfrom, @dtto, 'BranchSalePurchase2.Vdt', 'BranchSalePurchase2.Qty', @cols output
     set @sql = 'select BranchItem.Barcode, BranchItem.name as ItName, isnull(Company.Name, '''') as compname, BranchItem.Mrp,'
         + ' isnull(AdminItem.PRate, 0) as PRate, isnull(AdminItem.Pack, '''') as Pack, isnull(AdminItem.ChainUnit, 0) as ChainUnit,'
         + ' isnull(AdminMaster.Name, '''') as itcat, BranchMaster.Name as BranchName, BranchItem.Clqty,'

@@ -6,14 +6,8 @@ create procedure proc_getbranchexpensesummarymonthly @dtfrom date, @dtto date, @
 as
 begin
     set nocount on
-    declare @i int = 0, @d date, @cols nvarchar(max) = '', @sql nvarchar(max)
-    while @i <= datediff(month, @dtfrom, @dtto)
-    begin
-        set @d = dateadd(month, @i, @dtfrom)
-        set @cols = @cols + ', sum(case when datediff(month, @dtfrom, ExpenseTran.ExpDt) = ' + cast(@i as varchar(5))
-            + ' then ExpenseTran.Amt else 0 end) as ' + quotename(left(datename(month, @d), 3) + '-' + datename(year, @d))
-        set @i = @i + 1
-    end
+    declare @cols nvarchar(max), @sql nvarchar(max)
+    exec proc_monthcolumns @dtfrom, @dtto, 'ExpenseTran.ExpDt', 'ExpenseTran.Amt', @cols output
     set @sql = 'select ExpenseTran.acno as Code, isnull(AdminAcm.Name, '''') as Name' + @cols + ', sum(ExpenseTran.Amt) as Total'
         + ' from ExpenseTran join BranchMaster on BranchMaster.BranchCode = @mday'
         + ' left join EmpMast on EmpMast.EmpID = ExpenseTran.Sman'
