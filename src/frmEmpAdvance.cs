@@ -137,6 +137,7 @@ namespace QUADANIA
             cmbempcode.AutoCompleteSource = AutoCompleteSource.ListItems;
             // Binding selects the first row; clearing Text leaves the form with no employee shown.
             cmbempcode.Text = "";
+            cmbempcode.SelectedIndex = -1;
         }//getempcode
 
         private void getempname()
@@ -147,6 +148,7 @@ namespace QUADANIA
             cmbempname.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             cmbempname.AutoCompleteSource = AutoCompleteSource.ListItems;
             cmbempname.Text = "";
+            cmbempname.SelectedIndex = -1;
         }//getempname
 
         private void loaddata()
@@ -373,6 +375,7 @@ namespace QUADANIA
                         cmbempcode.Tag = "0";
                         cmbempname.Text = "";
                         cmbempcode.Text = "";
+                        cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
                         trid = 0;
                         loaddata();
                     }
@@ -465,6 +468,7 @@ namespace QUADANIA
                         cmbempcode.Tag = "0";
                         cmbempname.Text = "";
                         cmbempcode.Text = "";
+                        cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
                         loaddata();
                         // Switching back to save mode means Enter in the remark box saves a new
                         // advance again.
@@ -643,6 +647,7 @@ namespace QUADANIA
                     cmbempcode.Tag = "0";
                     cmbempname.Text = "";
                     cmbempcode.Text = "";
+                    cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
 
                 }
             }

@@ -18,7 +18,7 @@ namespace QUADANIA
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
-                psi = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + psi.FileName + "\"");
+                psi = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + psi.FileName.Replace('\\', '/') + "\"");
             }
             System.Diagnostics.Process.Start(psi);
         }

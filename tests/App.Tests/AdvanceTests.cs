@@ -36,7 +36,7 @@ namespace QUADANIA.Tests
             .Select(r => string.Join(" ", new[] { 1, 3, 5, 6, 7, 8 }.Select(i => r.Cells[i].Value))).ToArray();
 
         [Fact]
-        public void SaveAddsAdvancesWithTheirExpenseRows()
+        public void SaveAddsAdvancesForTheFirstEmployeeTwiceAndAnotherWithTheirExpenseRows()
         {
             string[] rows = null;
             Branch(81);
@@ -45,16 +45,19 @@ namespace QUADANIA.Tests
                 Ui.Find<DateTimePicker>(f, "dtadvance").Value = new DateTime(2031, 3, 14);
                 Ui.EnterAdvance(f, "V81A", "1500", "500");
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
+                Ui.EnterAdvance(f, "V81A", "700", "100");
+                Ui.Find<Button>(f, "btremarksave").PerformClick();
                 Ui.EnterAdvance(f, "V81B", "800.5", "200");
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
                 rows = Rows(f);
             });
-            Assert.Equal(new[] { "Do you want to save data", "Do you want to save data" }, messages);
+            Assert.Equal(new[] { "Do you want to save data", "Do you want to save data", "Do you want to save data" }, messages);
             int first = int.Parse(rows[0].Split(' ')[0].Substring(4));
-            Assert.Equal(new[] { "ADV/" + first + " NAME V81A 1500.00 500.00 1500.00 R V81A", "ADV/" + (first + 1) + " NAME V81B 800.50 200.00 800.50 R V81B" }, rows);
+            Assert.Equal(new[] { "ADV/" + first + " NAME V81A 1500.00 500.00 1500.00 R V81A", "ADV/" + (first + 1) + " NAME V81A 700.00 100.00 700.00 R V81A",
+                "ADV/" + (first + 2) + " NAME V81B 800.50 200.00 800.50 R V81B" }, rows);
             var expenses = module.Query("select ExpDt, ExpenseTran.acno, Amt, ExpenseTran.Remark, ECode from ExpenseTran, EmpMast where Sman = EmpID and EmpMast.Brcode = 81 order by ExpID").Rows.Cast<System.Data.DataRow>()
                 .Select(r => ((DateTime)r[0]).ToString("yyyy-MM-dd") + " " + r[1] + " " + r[2] + " " + r[3] + " " + r[4]);
-            Assert.Equal(new[] { "2031-03-14 6140 1500.00 R V81A V81A", "2031-03-14 6140 800.50 R V81B V81B" }, expenses);
+            Assert.Equal(new[] { "2031-03-14 6140 1500.00 R V81A V81A", "2031-03-14 6140 700.00 R V81A V81A", "2031-03-14 6140 800.50 R V81B V81B" }, expenses);
         }
 
         [Fact]

@@ -251,7 +251,6 @@ namespace QUADANIA.Tests
         public static void EnterAdvance(frmEmpAdvance f, string code, string amt, string ins)
         {
             var combo = Find<ComboBox>(f, "cmbempcode");
-            combo.SelectedIndex = -1;
             combo.SelectedIndex = combo.FindStringExact(code);
             Find<TextBox>(f, "txtamt").Text = amt;
             Find<TextBox>(f, "txtinsamt").Text = ins;
