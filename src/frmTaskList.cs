@@ -362,6 +362,9 @@ namespace QUADANIA
         }
         private void hidecompleetask()
         {
+            // Mono can't hide the row at the currency manager's position, even with binding suspended: a pending task becomes current first.
+            DataGridViewRow pending = gvtasklist.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => gvtasklist.Columns.Count == 8 ? Convert.ToInt32(r.Cells[7].Value) != 100 : !Convert.ToBoolean(r.Cells[14].Value));
+            if (pending != null) BindingContext[gvtasklist.DataSource].Position = pending.Index;
             
             foreach (DataGridViewRow row in gvtasklist.Rows)
             {

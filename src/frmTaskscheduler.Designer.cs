@@ -207,6 +207,7 @@ namespace QUADANIA
             this.gvtask.Size = new System.Drawing.Size(1024, 410);
             this.gvtask.TabIndex = 5;
             this.gvtask.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvtask_CellFormatting);
+            this.gvtask.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvtask_CellEndEdit);
             // 
             // btattach
             // 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace QUADANIA
@@ -45,6 +46,9 @@ namespace QUADANIA
             dtline.Columns["DueDt"].DefaultValue = DateTime.Today;
             dtline.Columns["ExDay"].DefaultValue = 0;
             dtline.Columns["StatFlag"].DefaultValue = false;
+            // Mono's grid loses what is typed into its own new row of a bound table, so the lines end with a blank line of the form's instead.
+            dtline.Rows.Add();
+            gvtask.AllowUserToAddRows = false;
             gvtask.DataSource = dtline;
             // Columns by name: Mono's grid makes no column for the TFile bytes (.NET makes a hidden one).
             if (gvtask.Columns.Contains("TFile")) gvtask.Columns["TFile"].Visible = false;
@@ -107,6 +111,7 @@ namespace QUADANIA
                 else
                 {
                     gvtask.EndEdit();
+                    BindingContext[dtline].EndCurrentEdit();
                     using (SqlConnection cn = new SqlConnection(module.ConnectionString))
                     {
                         cn.Open();
@@ -121,7 +126,8 @@ namespace QUADANIA
                         cmd.Parameters.AddWithValue("@TaskID", module.TaskID);
                         int taskid = Convert.ToInt32(cmd.ExecuteScalar());
 
-                        foreach (DataRow dr in dtline.Select())
+                        // The blank last line is not saved.
+                        foreach (DataRow dr in dtline.Select().Where(line => line["TaskDet"].ToString() != ""))
                         {
                             cmd = new SqlCommand("insert into TaskDet (TaskID,TaskDet,DueDt,ComDt,ExDay,Remarks,StatFlag,TFile,FileExt,FilePath) values (@TaskID,@TaskDet,@DueDt,@ComDt,@ExDay,@Remarks,@StatFlag,@TFile,@FileExt,@FilePath)", cn);
                             cmd.Parameters.AddWithValue("@TaskID", taskid);
@@ -150,6 +156,15 @@ namespace QUADANIA
             {
                 e.CellStyle.BackColor = Color.Red;
                 e.CellStyle.ForeColor = Color.White;
+            }
+        }
+
+        private void gvtask_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // A task typed on the last line adds a blank line after it for the next one.
+            if (e.RowIndex == gvtask.Rows.Count - 1 && Convert.ToString(gvtask.Rows[e.RowIndex].Cells["TaskDet"].Value) != "")
+            {
+                dtline.Rows.Add();
             }
         }
 

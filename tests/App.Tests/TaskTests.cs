@@ -25,9 +25,9 @@ namespace QUADANIA.Tests
             }).ToArray();
         }
 
-        static void AddTask(int emp, string subject, string line)
+        static void AddTask(int emp, string subject, string line, string day = "2025-07-01", int done = 0)
         {
-            module.NonQuery("insert into TaskMast (TaskDt, EmpID, TSub, StatPer) values ('2025-07-01', " + emp + ", '" + subject + "', 0);"
+            module.NonQuery("insert into TaskMast (TaskDt, EmpID, TSub, StatPer) values ('" + day + "', " + emp + ", '" + subject + "', " + done + ");"
                 + "insert into TaskDet (TaskID, TaskDet, DueDt) select max(TaskID), '" + line + "', '2030-01-31' from TaskMast");
         }
 
@@ -111,6 +111,39 @@ namespace QUADANIA.Tests
             Ui.Find<TextBox>(list, "txtfind1").Text = "";
             Ui.Find<CheckBox>(list, "chpending").Checked = true;
             Assert.Equal(new[] { "NAME T91A COUNT SHELF 31/01/2030 False" }, Rows(list, "T91"));
+        }
+
+        [Fact]
+        public void TypedLineIsSavedWhileItIsStillBeingEdited()
+        {
+            Ui.LogInAsAdmin();
+            int emp = Employees("TASK DEPT 94", "T94A")[0];
+            var list = OpenList();
+            InDialog(() => Ui.Find<Button>(list, "btaddemp").PerformClick(), f =>
+            {
+                Ui.Find<ComboBox>(f, "cmbemp").SelectedValue = emp;
+                Ui.Find<TextBox>(f, "txtsubject").Text = "SHELVES";
+                var gv = Ui.Find<DataGridView>(f, "gvtask");
+                gv.CurrentCell = gv.Rows[gv.RowCount - 1].Cells["TaskDet"];
+                gv.BeginEdit(true);
+                gv.EditingControl.Text = "CHECK SHELF A";
+                Ui.Find<Button>(f, "btsave").PerformClick();
+            });
+            var saved = module.Query("select TaskDet from TaskDet, TaskMast where TaskDet.TaskID = TaskMast.TaskID and EmpID = " + emp).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "CHECK SHELF A" }, saved.Select(r => r[0]));
+        }
+
+        [Fact]
+        public void ShowPendingOnlyHidesACompletedTaskThatIsTheCurrentRow()
+        {
+            Ui.LogInAsAdmin();
+            int emp = Employees("TASK DEPT 95", "T95A")[0];
+            AddTask(emp, "DONE FIRST", "DONE LINE", "2099-12-31", 100);
+            AddTask(emp, "STILL OPEN", "OPEN LINE", "2099-12-30");
+            var list = OpenList();
+            Assert.Equal("DONE FIRST", Ui.Find<DataGridView>(list, "gvtasklist").CurrentRow.Cells[6].Value);
+            Ui.Find<CheckBox>(list, "chpending").Checked = true;
+            Assert.Equal(new[] { "NAME T95A TASK DEPT 95 STILL OPEN 0" }, Rows(list, "T95"));
         }
 
         [Fact]
