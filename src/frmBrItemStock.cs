@@ -250,7 +250,7 @@ namespace QUADANIA
         private void getitemcategorylist()
         {
             loaditemcategory();
-            dtitemcat2 = module.Query("Select Code,Name,isnull(id,0) as ID from AdminMaster left outer join FilterSummary on AdminMaster.code = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode.ToString() + " and FilterSummary.FDesc='"+this.Name+"' and FilterSummary.IDesc='ITEMCATEGORY' Where slcd='IC' order by Name");
+            dtitemcat2 = module.Query("Select Code,Name,isnull(id,0) as ID from AdminMaster left outer join FilterSummary on AdminMaster.code = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode.ToString() + " and FilterSummary.FDesc='"+this.Name+"' and FilterSummary.IDesc='ITEM CATEGORY' Where slcd='IC' order by Name");
             if (dtitemcat2.Rows.Count > 0)
             {
                 for (Int32 i = 0; i < dtitemcat2.Rows.Count; i++)

@@ -18,9 +18,6 @@ namespace QUADANIA
             // 
             // frmBranchMonthlyCustOS
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1060, 578);
             this.Name = "frmBranchMonthlyCustOS";
             this.Text = "Branch Monthly OS Summary of Customer";
             this.ResumeLayout(false);

@@ -46,6 +46,7 @@ class Handler(socketserver.StreamRequestHandler):
 
 
 os.makedirs(sys.argv[2], exist_ok=True)
+socketserver.ThreadingTCPServer.allow_reuse_address = True
 server = socketserver.ThreadingTCPServer(("127.0.0.1", int(sys.argv[1])), Handler)
 print("LISTENING", server.server_address[1], flush=True)
 server.serve_forever()

@@ -49,6 +49,24 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void SavedItemCategoryTickIsShownWhenTheScreenIsOpenedAgain()
+        {
+            module.NonQuery("insert into AdminMaster values (1431,'CAT 14Q','IC')");
+            var f = Ui.Open<frmBrItemStock>("allBranchItemStockToolStripMenuItem");
+            Ui.Click(f, "button1");
+            DataGridViewRow Category() => Ui.Find<DataGridView>(f, "gvitemcategory").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["code"].Value == "1431");
+            Category().Cells["AAdd"].Value = true;
+            Ui.Click(f, "btsearch21");
+            f.MdiParent.Close();
+
+            f = Ui.Open<frmBrItemStock>("allBranchItemStockToolStripMenuItem");
+            Ui.Click(f, "button1");
+            Assert.True(Convert.ToBoolean(Category().Cells["AAdd"].Value));
+            Ui.Click(f, "btclear");
+            f.MdiParent.Close();
+        }
+
+        [Fact]
         public void AuditSavedWithCountedQuantitiesReloadsByItsNumber()
         {
             module.BranchmDay = "SA1";
