@@ -278,7 +278,7 @@ namespace QUADANIA
         private void loadsalehistory()
         {
             loadsummarysale();
-            dtsummarysale2 = module.Query("Select BranchSalePurchase2.Itemc,Branchitem.name as Itname,Branchitem.Mrp as itMrp,Branchitem.costrate , BranchSalePurchase2. Vdt,Vno,AdminAcm.Name,CONVERT(int, Qty) as Qty,CONVERT(int, fQty) as fQty, BranchSalePurchase2.NetAmt,BranchSalePurchase2.TaxAmt, BranchSalePurchase2.mrp,BranchSalePurchase2.Dis,concat(BranchSalePurchase2.Scm1,' + ',BranchSalePurchase2.Scm2) as tscm,BranchSalePurchase2.Scm1,BranchSalePurchase2.Scm2,BranchSalePurchase2.Ntrate,Branchitem.IGST  from BranchSalePurchase2,AdminAcm,Branchitem where BranchSalePurchase2.Acno=AdminAcm.code and BranchSalePurchase2.Itemc=Branchitem.code  and Itemc=" + module.pcode + " and BranchSalePurchase2.mDay in ('" + module.BranchmDay + "') and Vtype='SB' order by Vdt desc");
+            dtsummarysale2 = module.Query("Select BranchSalePurchase2.Itemc,Branchitem.name as Itname,Branchitem.Mrp as itMrp,Branchitem.costrate , BranchSalePurchase2. Vdt,Vno,AdminAcm.Name,CONVERT(int, Qty) as Qty,CONVERT(int, fQty) as fQty, BranchSalePurchase2.NetAmt,BranchSalePurchase2.TaxAmt, BranchSalePurchase2.mrp,BranchSalePurchase2.Dis,concat(BranchSalePurchase2.Scm1,' + ',BranchSalePurchase2.Scm2) as tscm,BranchSalePurchase2.Scm1,BranchSalePurchase2.Scm2,BranchSalePurchase2.Ntrate,Branchitem.IGST  from BranchSalePurchase2,AdminAcm,Branchitem where BranchSalePurchase2.Acno=AdminAcm.code and BranchSalePurchase2.Itemc=Branchitem.code and Branchitem.mDay=BranchSalePurchase2.mDay  and Itemc=" + module.pcode + " and BranchSalePurchase2.mDay in ('" + module.BranchmDay + "') and Vtype='SB' order by Vdt desc");
             if (dtsummarysale2.Rows.Count > 0)
             {
                 for (int i = 0; i < dtsummarysale2.Rows.Count; i++)
@@ -331,7 +331,7 @@ namespace QUADANIA
             loadsummary();
             dtsummary2 = module.Query("Select  Branchfifo.Itemc,Branchitem.name as Itname,Branchitem.Mrp as itMrp,Branchitem.costrate, Branchfifo. Vdt,Pbillno,AdminAcm.Name,CONVERT(int, TQty) as Qty,Branchfifo.mrp," +
                      "Branchfifo.cost,Pdis,concat(Branchfifo.Scm1,' + ',Branchfifo.Scm2) as tscm,Branchfifo.Scm1,Branchfifo.Scm2,Branchfifo.PRate,Branchitem.IGST " +
-                     "from Branchfifo,AdminAcm,Branchitem where Branchfifo.Acno=AdminAcm.code and Branchfifo.Itemc=Branchitem.code " +
+                     "from Branchfifo,AdminAcm,Branchitem where Branchfifo.Acno=AdminAcm.code and Branchfifo.Itemc=Branchitem.code and Branchitem.mDay=Branchfifo.mDay " +
                      "and Itemc=" + module.pcode + "  and Branchfifo.mDay in ('" + module.BranchmDay + "') and Vtype='PB' order by Vdt desc");
             if (dtsummary2.Rows.Count > 0)
             {

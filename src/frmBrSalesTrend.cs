@@ -170,6 +170,7 @@ namespace QUADANIA
             {
                 DataSet ds = new DataSet();
                 DataTable dt = (DataTable)gvsalessummary.DataSource;
+                BindingContext[dt].EndCurrentEdit();
                 DataTable dt1 = dt.Copy();
                 ds.Tables.Add(dt1);
 

@@ -29,7 +29,7 @@ namespace QUADANIA.Tests
                 + "insert into Company values (1301,'COMP 13X'),(1302,'COMP 13Y');"
                 + "insert into AdminMaster values (1311,'CAT 13P','IC'),(1312,'CAT 13Q','IC');"
                 + "insert into AdminItem (code,Barcode,Name,Pack,PRate,ChainUnit,ItemCat,compcode) values (13101,13101,'ITEM 13ONE','10 TAB',8,5,1311,1301),(13102,13102,'ITEM 13TWO','1 BTL',20,1,1312,1302);"
-                + "insert into BranchItem (mDay,code,Barcode,name,ItemCat,compcode,Mrp,Costrate,IGST,Clqty) values ('SR1',13101,13101,'ITEM 13ONE',1311,1301,12,8,5,10),('SR1',13102,13102,'ITEM 13TWO',1312,1302,30,20,12,4);"
+                + "insert into BranchItem (mDay,code,Barcode,name,ItemCat,compcode,Mrp,Costrate,IGST,Clqty) values ('SR1',13101,13101,'ITEM 13ONE',1311,1301,12,8,5,10),('SR1',13102,13102,'ITEM 13TWO',1312,1302,30,20,12,4),('SR2',13101,13101,'ITEM 13ONE',1311,1301,12,8,5,1);"
                 + "insert into BranchSalepurchase1 (mDay,trntype,Vtyp,Vno,Vdt,Acno,Amt) values ('SR1','SB','SB',1," + a + ",13001,1000.40),('SR1','SB','SB',2," + c + ",13001,2000),"
                 + "('SR1','SB','SB',3," + d + ",13002,3000),('SR1','SR','SR',4," + d + ",13001,99),('SR2','SB','SB',5," + c + ",-1,500);"
                 + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty,mrp,NetAmt,TaxAmt) values ('SR1','SB',1," + a + ",13001,13101,2,12,20,1),"
@@ -65,7 +65,13 @@ namespace QUADANIA.Tests
             Ui.Click(f, "btexport");
             Assert.Contains(Directory.GetFiles(docs, "Book-*.xlsx").Except(before), p =>
             {
-                using (var wb = new XLWorkbook(p)) return wb.Worksheet(1).CellsUsed().Any(c => c.GetString() == "SALES ONE");
+                using (var wb = new XLWorkbook(p))
+                {
+                    var ws = wb.Worksheet(1);
+                    var total = ws.CellsUsed().Single(c => c.GetString() == "TOTAL").WorksheetRow();
+                    var actPer = ws.CellsUsed().Single(c => c.GetString() == "ActPer").WorksheetColumn();
+                    return ws.CellsUsed().Any(c => c.GetString() == "SALES ONE") && total.Cell(actPer.ColumnNumber()).GetString() == "200";
+                }
             });
 
             // A range without sales: only the total row, all zero.
