@@ -66,12 +66,7 @@ namespace QUADANIA.Tests
             Assert.Contains(Directory.GetFiles(docs, "Book-*.xlsx").Except(before), p =>
             {
                 using (var wb = new XLWorkbook(p))
-                {
-                    var ws = wb.Worksheet(1);
-                    var total = ws.CellsUsed().Single(c => c.GetString() == "TOTAL").WorksheetRow();
-                    var actPer = ws.CellsUsed().Single(c => c.GetString() == "ActPer").WorksheetColumn();
-                    return ws.CellsUsed().Any(c => c.GetString() == "SALES ONE") && total.Cell(actPer.ColumnNumber()).GetString() == "200";
-                }
+                    return string.Join(" ", wb.Worksheet(1).CellsUsed().Select(c => c.GetString())) == string.Join(" ", cols) + " TOTAL 3000 6000 200 2000 1000 2000 3000 6000 SALES ONE SR1 3000 6000 200 2000 1000 2000 3000 6000";
             });
 
             // A range without sales: only the total row, all zero.
