@@ -37,8 +37,8 @@ namespace QUADANIA
             }
 
             // Data is written from A2 so that row 1 stays free for the headers set below; the
-            // range covers numOfRows by numOfCols cells.
-            worksheet1.Range["A2"].Resize[numOfRows, numOfCols].Value = rawData;
+            // range covers numOfRows by numOfCols cells (Excel refuses a range of no rows).
+            if (numOfRows > 0) worksheet1.Range["A2"].Resize[numOfRows, numOfCols].Value = rawData;
 
             // Excel cell indexes start at 1, so column EH of the table goes to sheet column EH +
             // 1.

@@ -814,7 +814,7 @@ namespace QUADANIA
             Cursor.Current = Cursors.WaitCursor;
             Int32 VFLAG = 0;
             SqlDataReader dataReader = null;
-            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmBranchMonthlySuppOS' ");
+            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmBranchMonthlyCustOS' ");
             while (dataReader.Read())
             {
                 VFLAG = Convert.ToInt32(dataReader["VFlag"].ToString());
@@ -1131,7 +1131,7 @@ namespace QUADANIA
             Cursor.Current = Cursors.WaitCursor;
             Int32 VFLAG = 0;
             SqlDataReader dataReader = null;
-            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmTaskscheduler' ");
+            dataReader = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmBrDayEndReportSummary' ");
             while (dataReader.Read())
             {
                 VFLAG = Convert.ToInt32(dataReader["VFlag"].ToString());

@@ -221,7 +221,15 @@ namespace QUADANIA
 
         private void btserach_Click(object sender, EventArgs e)
         {
-            populatedata();
+            if (module.CheckData("BrDayEndRpt", "Sno", "Where mday='" + module.BranchmDay + "' and TDate='" + DateTime.Parse(dttoday.Text).ToString("yyyy-MM-dd") + "' "))
+            {
+                populatedata();
+            }
+            else
+            {
+                getdata();
+            }
+            txteclcbal.Text = module.GetData("BranchacmD", "ClosingBal", "Where code=500 and mday='" + module.BranchmDay + "' and TDate='" + DateTime.Parse(dttoday.Text).ToString("yyyy-MM-dd") + "'");
         }
 
         private void gvAttendance_KeyDown(object sender, KeyEventArgs e)
@@ -335,6 +343,7 @@ namespace QUADANIA
                         adsqlcmd.Fill(dssqlcmd);
                         DataTable dtsummary = dssqlcmd.Tables[0];
                         adsqlcmd.Dispose();
+                        cn.Close();
 
 
 
@@ -593,7 +602,9 @@ namespace QUADANIA
                 }
                 txttot.Text = amount.ToString();
 
-                txtdiffamt.Text = (decimal.Parse(txteclcbal.Text) - amount).ToString();
+                string clbal = txteclcbal.Text;
+                if (string.IsNullOrEmpty(clbal)) { clbal = "0"; }
+                txtdiffamt.Text = (decimal.Parse(clbal) - amount).ToString();
             }
 
 

@@ -438,7 +438,7 @@ namespace QUADANIA
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sqlstr, cnn);
             cmd.CommandTimeout = 0;
             cnn.Open();
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
             return objRs;
         }
 
@@ -452,7 +452,7 @@ namespace QUADANIA
             {
                 cmd.Parameters.Add(parameter, System.Data.SqlDbType.NVarChar).Value = variable;
             }
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
             return objRs;
         }
 
@@ -466,7 +466,7 @@ namespace QUADANIA
             {
                 cmd.Parameters.Add(parameter, System.Data.SqlDbType.Int).Value = variable;
             }
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
             return objRs;
         }
 
@@ -685,7 +685,7 @@ namespace QUADANIA
                 rdo.Fill(DTable);
                 System.Data.DataTable DTab = DTable.Tables[0];
 
-                if (DTab.Rows.Count > 0) value = Convert.ToInt32(DTab.Rows[0].ItemArray[0]);
+                if (DTab.Rows.Count > 0) value = Convert.ToDouble(DTab.Rows[0].ItemArray[0]);
 
             }
             return value;

@@ -36,7 +36,7 @@ namespace QUADANIA.Tests
             Assert.Equal("PURCHASE RETURN : 50.00", Label(dash, "lblpurret"));
             Assert.Equal(" TOTAL CUSTOMER :2", Label(dash, "lbltotcust"));
             Assert.Equal(" TOTAL CUSTOMER :2", Label(dash, "lblactivecust"));
-            Assert.Equal("TOTAL OS AMOUNT: 350", Label(dash, "lblos"));
+            Assert.Equal("TOTAL OS AMOUNT: 350.4", Label(dash, "lblos"));
             Assert.Equal("OUT OF STOCK : 2 / 64.00", Label(dash, "lbloutstock"));
             Assert.Equal("STOCK VALUE : 3 / 64.00", Label(dash, "lblstockval"));
             Assert.Equal("NON MOVING COUNT : 1 / 9.00", Label(dash, "lblnonmoving"));

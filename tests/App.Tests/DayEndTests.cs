@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,14 +34,20 @@ namespace QUADANIA.Tests
         static List<string> Open<T>(string item, Action<T> drive) where T : Form
         {
             var menu = Ui.ShowMenu();
+            ExceptionDispatchInfo error = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f != null) { timer.Stop(); drive(f); f.Close(); }
+                if (f == null) return;
+                timer.Stop();
+                try { drive(f); }
+                catch (Exception x) { error = ExceptionDispatchInfo.Capture(x); }
+                finally { f.Close(); }
             };
             var texts = Ui.AnsweringMessages(() => { timer.Start(); Ui.Press(menu, item); while (timer.Enabled) Application.DoEvents(); });
             menu.Close();
+            error?.Throw();
             return texts;
         }
 
@@ -117,6 +124,43 @@ namespace QUADANIA.Tests
             Assert.Equal(20, saved.Length);
             Assert.Equal(new[] { "5|700|690", "14|1|500" }, saved.Where(r => r.StartsWith("5|") || r.StartsWith("14|")));
             Assert.Equal(1, module.Query("select TID from WatsappLog where WType='DAYEND' and SDate='" + Today + "'").Rows.Count);
+        }
+
+        [Fact]
+        public void SearchLoadsTheChosenDaysSheetAndClosingBalanceAndADayWithNoBalanceStillGivesTheDifference()
+        {
+            Branch("DE4", 104, "insert into BranchSalepurchase1 (mDay,trntype,Vtyp,Vno,Vdt,Acno,Amt) values ('DE4','SB','SB',1,'2030-03-01',-1,800);"
+                + "insert into BranchacmD (code,mDay,TDate,ClosingBal) values (500,'DE4','2030-03-01',700)");
+            var shown = new List<string>();
+            Open<frmDayEndReport>("btdayendreport", f =>
+            {
+                var g = Ui.Find<DataGridView>(f, "gvTransaction");
+                var n = Ui.Find<DataGridView>(f, "gvdenomination");
+                foreach (int day in new[] { 1, 2 })
+                {
+                    Ui.Find<DateTimePicker>(f, "dttoday").Value = new DateTime(2030, 3, day);
+                    Ui.Find<Button>(f, "btserach").PerformClick();
+                    n.Rows[1].Cells[2].Value = day;
+                    shown.AddRange(new[] { Rows(g)[0], Rows(n)[1] }.Concat(new[] { "txteclcbal", "txttot", "txtdiffamt" }.Select(t => Ui.Find<TextBox>(f, t).Text)));
+                }
+            });
+            Assert.Equal(new[] { "SB|800|0|800", "500|1|500", "700.00", "500", "200.00", "SB|0|0|0", "500|2|1000", "", "1000", "-1000" }, shown);
+        }
+
+        [Fact]
+        public void SummaryButtonNeedsTheSummarysViewRight()
+        {
+            Ui.LogInAsAdmin();
+            module.NonQuery("insert into UserGAuth (Ucode,FGCode,VFlag) select 9104, FGcode, 1 from FormGroup where FGDesc='frmBrDayEndReportSummary';"
+                + "insert into UserGAuth (Ucode,FGCode,VFlag) select 9105, FGcode, 1 from FormGroup where FGDesc='frmTaskscheduler'");
+            var menu = Ui.ShowMenu();
+            module.Usercode = 9104;
+            Assert.Empty(Ui.Choose(menu, "button2"));
+            module.Usercode = 9105;
+            Assert.Equal(new[] { "UNAUTHORIZED ACCESS !!" }, Ui.Choose(menu, "button2"));
+            module.Usercode = 1;
+            Assert.Single(menu.MdiChildren.OfType<frmBrDayEndReportSummary>());
+            menu.Close();
         }
 
         [Fact]

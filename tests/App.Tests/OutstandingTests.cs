@@ -80,6 +80,23 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void EachSummaryNeedsItsOwnViewRight()
+        {
+            Seed();
+            module.NonQuery("insert into UserGAuth (Ucode,FGCode,VFlag) select 9117, FGcode, 1 from FormGroup where FGDesc='frmBranchMonthlyCustOS'");
+            var menu = Ui.ShowMenu();
+            module.Usercode = 9117;
+            Assert.Equal(new[] { "UNAUTHORIZED ACCESS !!" }, Ui.AnsweringMessages(() =>
+            {
+                Ui.Press(menu, "branchMonthlyOSSummaryOFCustomerToolStripMenuItem");
+                Ui.Press(menu, "branchMonthlyOSSummaryOFSupplierToolStripMenuItem");
+            }));
+            module.Usercode = 1;
+            Assert.Equal(new[] { typeof(frmBranchMonthlyCustOS) }, menu.MdiChildren.OfType<frmBranchMonthlySuppOS>().Select(f => f.GetType()));
+            menu.Close();
+        }
+
+        [Fact]
         public void SupplierRowOpensItsUnpaidBillsAndLastPayments()
         {
             Seed();
