@@ -230,6 +230,7 @@ namespace QUADANIA
                 getdata();
             }
             txteclcbal.Text = module.GetData("BranchacmD", "ClosingBal", "Where code=500 and mday='" + module.BranchmDay + "' and TDate='" + DateTime.Parse(dttoday.Text).ToString("yyyy-MM-dd") + "'");
+            txtdiffamt.Text = "";
         }
 
         private void gvAttendance_KeyDown(object sender, KeyEventArgs e)

@@ -140,11 +140,12 @@ namespace QUADANIA.Tests
                 {
                     Ui.Find<DateTimePicker>(f, "dttoday").Value = new DateTime(2030, 3, day);
                     Ui.Find<Button>(f, "btserach").PerformClick();
+                    shown.Add(Ui.Find<TextBox>(f, "txtdiffamt").Text);
                     n.Rows[1].Cells[2].Value = day;
                     shown.AddRange(new[] { Rows(g)[0], Rows(n)[1] }.Concat(new[] { "txteclcbal", "txttot", "txtdiffamt" }.Select(t => Ui.Find<TextBox>(f, t).Text)));
                 }
             });
-            Assert.Equal(new[] { "SB|800|0|800", "500|1|500", "700.00", "500", "200.00", "SB|0|0|0", "500|2|1000", "", "1000", "-1000" }, shown);
+            Assert.Equal(new[] { "", "SB|800|0|800", "500|1|500", "700.00", "500", "200.00", "", "SB|0|0|0", "500|2|1000", "", "1000", "-1000" }, shown);
         }
 
         [Fact]
