@@ -307,11 +307,11 @@ namespace QUADANIA
                     decimal schemsale = 0;
 
                     decimal rrr = NAmt + TAmt;
-                    decimal rrrrr = (NAmt + TAmt) / (qty + fqty);
-                    decimal margin = mrrp - rrrrr;
+                    decimal rrrrr = (qty + fqty) == 0 ? 0 : (NAmt + TAmt) / (qty + fqty);
+                    decimal margin = (qty + fqty) == 0 ? 0 : mrrp - rrrrr;
 
                     decimal mgnn = 0;
-                    if (margin == 0)
+                    if (margin == 0 || mnrp == 0)
                     {
                         mgnn = 0;
                     }
@@ -370,7 +370,7 @@ namespace QUADANIA
                     decimal margin = mrrp - Tcost;
 
                     decimal mgnn = 0;
-                    if (margin == 0)
+                    if (margin == 0 || mnrp == 0)
                     {
                         mgnn = 0;
                     }

@@ -180,7 +180,7 @@ namespace QUADANIA
                 timer1.Enabled = true;
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("areaname + Name  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
+                    txtfind1_TextChanged(sender, e);
                 }
             }
             catch (Exception)
@@ -192,6 +192,7 @@ namespace QUADANIA
 
         private void loaddata()
         {
+            SqlConnection conso = new SqlConnection(module.ConnectionString);
             try
             {
                 gvsalessummary.DataSource = null;
@@ -202,7 +203,6 @@ namespace QUADANIA
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmdsale = null;
                 SqlCommand cmdpurc = null;
-                SqlConnection conso = new SqlConnection(module.ConnectionString);
                 conso.Open();
                 cmdsale = new SqlCommand("proc_getbranchsalesummary", conso);
                 cmdsale.Parameters.Add("@dtfrom", SqlDbType.Date).Value = DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd");
@@ -249,6 +249,10 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conso.Close();
             }
         }
 
@@ -437,6 +441,10 @@ namespace QUADANIA
                 }
                 this.loaddata();
             }
+            else
+            {
+                this.btclear_Click(sender, e);
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -477,6 +485,7 @@ namespace QUADANIA
 
         private void btmonsummary_Click(object sender, EventArgs e)
         {
+            SqlConnection conso = new SqlConnection(module.ConnectionString);
             try
             {
                 lblhead.Text = "MONTHLY SUMMARY";
@@ -489,7 +498,6 @@ namespace QUADANIA
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmdsale = null;
                 SqlCommand cmdpurc = null;
-                SqlConnection conso = new SqlConnection(module.ConnectionString);
                 conso.Open();
                 cmdsale = new SqlCommand("proc_getbranchsalesummarymonthly", conso);
                 cmdsale.Parameters.Add("@condition", SqlDbType.VarChar).Value = condition;
@@ -532,6 +540,10 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conso.Close();
             }
         }
 
@@ -625,6 +637,7 @@ namespace QUADANIA
 
         private void btweeklysumm_Click(object sender, EventArgs e)
         {
+            SqlConnection conso = new SqlConnection(module.ConnectionString);
             try
             {
                 lblhead.Text = "WEEKLY SUMMARY";
@@ -637,7 +650,6 @@ namespace QUADANIA
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmdsale = null;
                 SqlCommand cmdpurc = null;
-                SqlConnection conso = new SqlConnection(module.ConnectionString);
                 conso.Open();
                 cmdsale = new SqlCommand("proc_getbranchsalesummaryweekly", conso);
                 cmdsale.Parameters.Add("@dtfrom", SqlDbType.Date).Value = DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd");
@@ -684,6 +696,10 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conso.Close();
             }
         }
     }

@@ -94,7 +94,7 @@ namespace QUADANIA
         private void getitemcategorylist()
         {
             loaditemcategory();
-            dtitemcat2 = module.Query("Select Code,Name,isnull(id,0) as ID from AdminMaster left outer join FilterSummary on AdminMaster.code = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode.ToString() + " and FilterSummary.FDesc='" + this.Name + "' and FilterSummary.IDesc='ITEMCATEGORY' Where slcd='IC' order by Name");
+            dtitemcat2 = module.Query("Select Code,Name,isnull(id,0) as ID from AdminMaster left outer join FilterSummary on AdminMaster.code = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode.ToString() + " and FilterSummary.FDesc='" + this.Name + "' and FilterSummary.IDesc='ITEM CATEGORY' Where slcd='IC' order by Name");
             if (dtitemcat2.Rows.Count > 0)
             {
                 for (int i = 0; i < dtitemcat2.Rows.Count; i++)
@@ -403,6 +403,10 @@ namespace QUADANIA
                 }
                 loaddata();
 
+            }
+            else
+            {
+                btclear_Click(sender, e);
             }
 
         }
@@ -880,7 +884,7 @@ namespace QUADANIA
 
             this.btsearchclose.UseVisualStyleBackColor = false;
 
-            this.btsearchclose.Click += new System.EventHandler(this.btsearchclose_Click);
+            this.btsearchclose.Click += new System.EventHandler(this.btsearchclose_Click_1);
 
             // 
 

@@ -75,7 +75,7 @@ namespace QUADANIA
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 1)
                 {
                     bool headerChecked = true;
                     foreach (DataGridViewRow row in gvAccount.Rows)
@@ -184,7 +184,7 @@ namespace QUADANIA
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 1)
                 {
                     bool headerChecked = true;
                     foreach (DataGridViewRow row in gvcompany.Rows)
@@ -273,7 +273,7 @@ namespace QUADANIA
                 timer1.Enabled = true;
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("areaname + Name  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
+                    txtfind1_TextChanged(sender, e);
                 }
               
 
@@ -481,6 +481,10 @@ namespace QUADANIA
                     module.NonQuery("Update FilterSetup Set FilterDesc='" + condition + "' Where UCode=" + module.Usercode + " and FDesc='" + Name + "'");
                 }
                 loaddata();
+            }
+            else
+            {
+                btclear_Click(sender, e);
             }
         }
 

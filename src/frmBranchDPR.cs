@@ -13,6 +13,7 @@ namespace QUADANIA
         private DataTable dtsummary = new DataTable();
         private DataTable dtsummary2 = new DataTable();
         private string condition = "";
+        private bool unsaved = false;
 
         public frmBranchDPR()
         {
@@ -161,7 +162,11 @@ namespace QUADANIA
             {
                 Cursor.Current = Cursors.WaitCursor;
                 timer1.Enabled = false;
-                loaddata();
+                // Remarks and confirm ticks not yet saved stay: the reload waits for SAVE.
+                if (!unsaved && !gvsalessummary.IsCurrentCellDirty)
+                {
+                    loaddata();
+                }
                 timer1.Enabled = true;
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
@@ -182,6 +187,7 @@ namespace QUADANIA
 
         private void loaddata()
         {
+            SqlConnection con = new SqlConnection(module.ConnectionString);
             try
             {
                 decimal tot = 0;
@@ -194,7 +200,6 @@ namespace QUADANIA
 
                     Cursor.Current = Cursors.WaitCursor;
                     SqlCommand cmd = null;
-                    SqlConnection con = new SqlConnection(module.ConnectionString);
                     con.Open();
                     cmd = new SqlCommand("proc_getBranchDPR", con);
 
@@ -262,12 +267,17 @@ namespace QUADANIA
 
                         }
                         gvsalessummary.Columns[8].ReadOnly = false;
+                        unsaved = false;
 
 
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString(), "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            finally
+            {
+                con.Close();
             }
 
         }
@@ -399,6 +409,7 @@ namespace QUADANIA
         {
             if (e.RowIndex > -1)
             {
+                unsaved = true;
                 if (e.ColumnIndex == 8)
                 {
                     string Rmno = gvsalessummary.Rows[e.RowIndex].Cells[8].Value.ToString();

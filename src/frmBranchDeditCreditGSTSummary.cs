@@ -52,8 +52,10 @@ namespace QUADANIA
             accountheaderCheckBox.Location = new Point(p.X + 5, p.Y + 3);// move checkbox to header cell and add 
             accountheaderCheckBox.BackColor = Color.White;
             accountheaderCheckBox.Size = new Size(18, 18);
+            accountheaderCheckBox.Click -= accountheaderCheckBox_Clicked;
             accountheaderCheckBox.Click += accountheaderCheckBox_Clicked; //attach event
             this.gvAccount.Controls.Add(accountheaderCheckBox);
+            this.gvAccount.CellContentClick -= gvAccount_CellClick;
             this.gvAccount.CellContentClick += gvAccount_CellClick; // attach event
         }
         private void accountheaderCheckBox_Clicked(Object sender, EventArgs e)
@@ -68,7 +70,7 @@ namespace QUADANIA
         }
         private void gvAccount_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 Boolean checkAllRows = true;
                 foreach (DataGridViewRow row in gvAccount.Rows)
@@ -159,6 +161,10 @@ namespace QUADANIA
                     module.NonQuery("Update FilterSetup Set FilterDesc='" + condition + "' Where UCode=" + module.Usercode.ToString() + " and FDesc='" + this.Name + "'");
                 }
                 loaddata();
+            }
+            else
+            {
+                btclear_Click(sender, e);
             }
         }
 
@@ -298,7 +304,7 @@ namespace QUADANIA
                 timer1.Enabled = true;
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as System.Data.DataTable).DefaultView.RowFilter = string.Format(" Name  LIKE '%{0}%'", txtfind1.Text);
+                    txtfind1_TextChanged(sender, e);
                 }
             }
             catch (Exception)
@@ -436,7 +442,7 @@ namespace QUADANIA
 
         private void btshowsummary_Click(object sender, EventArgs e)
         {
-            gvsalessummary.DataSource = null;
+            dtsummary.Rows.Clear();
             button1.Visible = false;
             btclear.Visible = false;
         }

@@ -130,7 +130,7 @@ namespace QUADANIA
         private void branchHeaderCheckBox_Clicked(object sender, EventArgs e)
         {
             // Necessary to end the edit mode of the cell.
-            gvBranch.BeginEdit(true);
+            gvBranch.EndEdit();
 
             foreach (DataGridViewRow row in gvBranch.Rows)
             {
@@ -482,6 +482,7 @@ namespace QUADANIA
         /// </summary>
         private void loaddatacdn()
         {
+            SqlConnection dcon = new SqlConnection(module.ConnectionString);
             try
             {
                 dtsummarycdn = new DataTable();
@@ -493,7 +494,6 @@ namespace QUADANIA
                 condition = condition.Replace("''", "'");
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmd = null;
-                SqlConnection dcon = new SqlConnection(module.ConnectionString);
                 dcon.Open();
                 cmd = new SqlCommand("proc_getbranchcrdrgstsummry", dcon);
 
@@ -583,6 +583,10 @@ namespace QUADANIA
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                dcon.Close();
+            }
         }
 
        
@@ -590,6 +594,7 @@ namespace QUADANIA
         {
             // Unlike the other loaders, this grid is not rebound to an empty table first. If the
             // query fails, the previous breakup stays on screen.
+            SqlConnection dcon = new SqlConnection(module.ConnectionString);
             try
             {
                 
@@ -599,7 +604,6 @@ namespace QUADANIA
                 condition = condition.Replace("''", "'");
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmd = null;
-                SqlConnection dcon = new SqlConnection(module.ConnectionString);
                 dcon.Open();
               
                 cmd = new SqlCommand("proc_getbranchgstbreakup", dcon);
@@ -632,6 +636,10 @@ namespace QUADANIA
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                dcon.Close();
+            }
         }
 
         /// <summary>
@@ -639,6 +647,7 @@ namespace QUADANIA
         /// </summary>
         private void loaddata()
         {
+            SqlConnection dcon = new SqlConnection(module.ConnectionString);
             try
             {
                 dtsummary = new DataTable();
@@ -655,7 +664,6 @@ namespace QUADANIA
                 condition = " and BranchMaster.mDay in ('" +  module.BranchmDay + "') " + condition;
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmd = null;
-                SqlConnection dcon = new SqlConnection(module.ConnectionString);
                 dcon.Open();
                 cmd = new SqlCommand("proc_getbranchsalegstsummry", dcon);
 
@@ -707,6 +715,10 @@ namespace QUADANIA
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                dcon.Close();
+            }
         }
 
         /// <summary>
@@ -715,6 +727,7 @@ namespace QUADANIA
         /// </summary>
         private void loaddatapur()
         {
+            SqlConnection dcon = new SqlConnection(module.ConnectionString);
             try
             {
                 dtsummarypur = new DataTable();
@@ -726,7 +739,6 @@ namespace QUADANIA
                 condition = condition.Replace("''", "'");
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmd = null;
-                SqlConnection dcon = new SqlConnection(module.ConnectionString);
                 dcon.Open();
                 cmd = new SqlCommand("proc_getbranchpurgstsummry", dcon);
 
@@ -771,6 +783,10 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                dcon.Close();
             }
         }
         #endregion
@@ -997,8 +1013,7 @@ namespace QUADANIA
                 strlocation = strlocation.Replace("'", "''");
                 condition = " and BranchSalepurchase2.mDay in (" + strlocation + ")";
             }
-            // With no branch ticked, FilterSummary has already been emptied above, but FilterSetup
-            // keeps its previous condition and the grids are not reloaded.
+            // With no branch ticked, the saved filter is cleared as Clear Filter does.
             if (!string.IsNullOrEmpty(condition.Trim()))
             {
                 // Choosing between insert and update keeps a single FilterSetup row per user and
@@ -1015,6 +1030,10 @@ namespace QUADANIA
                 loaddatapur();
                 loaddatacdn();
                 loaddatagstbrk();
+            }
+            else
+            {
+                btclear_Click(sender, e);
             }
         }
 

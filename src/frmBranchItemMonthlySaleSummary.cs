@@ -53,8 +53,10 @@ namespace QUADANIA
             comheaderCheckBox.Location = new Point(location.X + 5, location.Y + 3);
             comheaderCheckBox.BackColor = Color.White;
             comheaderCheckBox.Size = new Size(18, 18);
+            comheaderCheckBox.Click -= new EventHandler(comHeaderCheckBox_Clicked);
             comheaderCheckBox.Click += new EventHandler(comHeaderCheckBox_Clicked);
             gvcompany.Controls.Add(comheaderCheckBox);
+            gvcompany.CellContentClick -= new DataGridViewCellEventHandler(gvcompany_CellClick);
             gvcompany.CellContentClick += new DataGridViewCellEventHandler(gvcompany_CellClick);
         }
         private void getcompanylist()
@@ -95,7 +97,7 @@ namespace QUADANIA
         }
         private void gvcompany_CellClick(Object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 bool value = true;
                 foreach (DataGridViewRow row in gvcompany.Rows)
@@ -355,6 +357,10 @@ namespace QUADANIA
                 }
                 loaddata();
                                
+            }
+            else
+            {
+                btclear_Click(sender, e);
             }
 
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +82,9 @@ namespace QUADANIA.Tests
                 DoubleClick(list, 2, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.Equals(5)).Index);
             });
             g.Rows[0].Cells[13].Value = true;
+            // The periodic reload keeps what is not yet saved.
+            Action tick = () => Ui.Invoke(typeof(frmBranchDPR).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g.FindForm()), "OnTick", EventArgs.Empty);
+            tick();
             var messages = Ui.AnsweringMessages(() => Button(g, "btsave").PerformClick());
             Assert.Equal(new[] { "Do you want to save data", "Record saved successfully" }, messages);
             Assert.Equal(new[] { "PB91211|P91211|02/04/2034|10/04/2034|PARTY 91211|11.50|RATE DIFFERENCE|True", "PB91212|P91212|02/04/2034|10/04/2034|PARTY 91212|12.50|DAMAGED GOODS|False", "TOTAL|||||24.00||" }, Rows(g));
@@ -88,6 +92,10 @@ namespace QUADANIA.Tests
             var saved = module.Query("select Vno, VDt, ACNo, Remark, RType, ConfirmFlag, BrCode from RemarkDet where Vno in (91211, 91212) order by Vno").Rows.Cast<System.Data.DataRow>()
                 .Select(r => string.Join("|", r.ItemArray.Select(x => x is DateTime d ? d.ToString("yyyy-MM-dd") : x)));
             Assert.Equal(new[] { "91211|2034-04-10|91211|RATE DIFFERENCE|DPR|1|8", "91212|2034-04-10|91212|DAMAGED GOODS|DPR|0|8" }, saved);
+            // Once saved, the reload lists new bills again.
+            Bills("2034-04-02", "2034-04-10", 91213);
+            tick();
+            Assert.Equal(4, Rows(g).Length);
             g.FindForm().MdiParent.Close();
         }
 

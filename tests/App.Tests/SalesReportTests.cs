@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -95,6 +96,12 @@ namespace QUADANIA.Tests
             Ui.Click(f, "btmonsummary");
             Assert.Equal(new[] { "SALES ONE 1000 305 400 0 705" }, Rows(Ui.Table(f, "gvsalewkmonsummary"), "Name", "TARGET", Mon(M0), Mon(M1), Mon(M2), "Total"));
             Assert.Equal(new[] { "1000 0" }, Rows(Ui.Table(f, "gvpurwkmonsummary"), Mon(M0), Mon(M1)));
+
+            // The periodic reload keeps the find box's filter.
+            Ui.Find<TextBox>(f, "txtfind1").Text = "SALES TWO";
+            Ui.Invoke(typeof(frmBrSalePurSummary).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), "OnTick", EventArgs.Empty);
+            Assert.Empty(Ui.Table(f, "gvsalessummary").DefaultView);
+            Assert.Empty(Ui.Table(f, "gvpurchasesummary").DefaultView);
             f.MdiParent.Close();
         }
 
@@ -149,6 +156,37 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void PurchaseHistoryShowsNoMarginForRowsWithoutQuantityOrMrp()
+        {
+            Seed();
+            module.BranchmDay = "SR3";
+            module.NonQuery("insert into BranchMaster values ('SR3','SALES THREE','SR3',133);"
+                + "insert into BranchItem (mDay,code,Barcode,name,ItemCat,compcode,Mrp,Costrate,IGST,Clqty) values ('SR3',13101,13101,'ITEM 13ONE',1311,1301,12,8,5,1);"
+                + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty,fQty,mrp,NetAmt) values ('SR3','SB',31," + D(M2) + ",13001,13101,0,0,12,0),('SR3','SB',32," + D(M1) + ",13001,13101,1,0,0,10);"
+                + "insert into BranchFIFO (mDay,Vtype,Vdt,Pbillno,Acno,Itemc,TQty,BQty,mrp,PRate,Cost) values ('SR3','PB'," + D(M1) + ",'P-133',13009,13101,6,6,0,8,8)");
+            var f = Ui.Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
+            string[] purchases = null, sales = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var h = Application.OpenForms.OfType<frmPurchaseHistory>().FirstOrDefault(x => x.Visible);
+                if (h == null) return;
+                timer.Stop();
+                Func<string, string[]> grid = n => Ui.Find<DataGridView>(h, n).Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells[3].Value, r.Cells[5].Value, r.Cells[9].Value)).ToArray();
+                purchases = grid("gvPurchase");
+                sales = grid("gvSale");
+                h.Close();
+            };
+            timer.Start();
+            Ui.Invoke(Ui.Find<DataGridView>(f, "gvsalessummary"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            timer.Dispose();
+            // Bill, quantity and margin %.
+            Assert.Equal(new[] { "P-133 6 0" }, purchases);
+            Assert.Equal(new[] { "31 0 0", "32 1 0" }, sales);
+            f.MdiParent.Close();
+        }
+
+        [Fact]
         public void SavedFiltersNarrowEachReportUntilCleared()
         {
             Seed();
@@ -162,6 +200,12 @@ namespace QUADANIA.Tests
             sp = Ui.Open<frmBrSalePurSummary>("branchSalePurchaseSummaryToolStripMenuItem");
             Ui.Click(sp, "btmonsummary");
             Assert.Equal(new[] { "505" }, Rows(Ui.Table(sp, "gvsalewkmonsummary"), "Total"));
+            // Unticking every category and searching drops the saved filter.
+            Ui.Find<DateTimePicker>(sp, "dtfrom").Value = M0;
+            Ui.Click(sp, "button1");
+            Ui.Find<DataGridView>(sp, "gvitemcategory").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "CAT 13P").Cells["AAdd"].Value = false;
+            Ui.Click(sp, "btsearch21");
+            Assert.Equal(new[] { "705" }, Rows(Ui.Table(sp, "gvsalessummary"), "Total"));
             Ui.Click(sp, "btclear");
             Ui.Click(sp, "btmonsummary");
             Assert.Equal(new[] { "705" }, Rows(Ui.Table(sp, "gvsalewkmonsummary"), "Total"));
