@@ -354,8 +354,13 @@ namespace QUADANIA
                 DialogResult dialogResult = MessageBox.Show("Do you want to save data", "JE Plus", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
-                    for (int i = 0; i < gvsalessummary.Rows.Count - 1; i++)
+                    for (int i = 0; i < gvsalessummary.Rows.Count; i++)
                     {
+                        // The TOTAL row is not a bill; a find or a sort can hide or move it.
+                        if (gvsalessummary.Rows[i].Cells[0].Value.ToString() == "TOTAL")
+                        {
+                            continue;
+                        }
                         int cfflag = Convert.ToInt32(gvsalessummary.Rows[i].Cells[13].Value);
                         string remark = gvsalessummary.Rows[i].Cells[8].Value.ToString().Replace("'", "''");
               

@@ -66,6 +66,10 @@ namespace QUADANIA.Tests
             Assert.Equal(new[] { "PB91201|P91201|01/03/2034|05/03/2034|PARTY 91201|1.50||False", "PB91202|P91202|01/03/2034|05/03/2034|PARTY 91202|2.50||False", "TOTAL|||||4.00||" }, Rows(g));
             Ui.Find<TextBox>(g.FindForm(), "txtfind1").Text = "P91202";
             Assert.Equal(new[] { "PB91202|P91202|01/03/2034|05/03/2034|PARTY 91202|2.50||False" }, Rows(g));
+            // A remark on a found bill is saved.
+            g.Rows[0].Cells[8].Value = "3";
+            Ui.AnsweringMessages(() => Button(g, "btsave").PerformClick());
+            Assert.Equal("RATE DIFFERENCE", module.GetData("RemarkDet", "Remark", "where Vno=91202"));
             g.FindForm().MdiParent.Close();
         }
 
