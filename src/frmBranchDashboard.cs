@@ -66,9 +66,9 @@ namespace QUADANIA
                 DataTable dts3 = module.Query("select Vdt, Pbillno, Itemc, Expiry, TQty, BQty, Cost, Srate, Acno, CONVERT(decimal(18, 2), TQty * Cost) as StockVal,mDay  from BranchFIFO where Vdt between '" + vdtfrmdt.ToString("yyyy-MM-dd") + "' and '" + vdttodt.ToString("yyyy-MM-dd") + "' ");
                 // Expiry is read as text: the left two characters are taken as month, the right
                 // two as year with "20" put in front, and the day is always "01". For example
-                // "07/25" becomes '01/07/2025'. Unlike the other queries, this one ignores the
-                // chosen date range.
-                DataTable dts4 = module.Query("select Vdt, Pbillno, Itemc, Expiry, TQty, BQty, Cost, Srate, Acno, CONVERT(decimal(18, 2), TQty * Cost) as StockVal,mDay,CONVERT(date, CONCAT('01/', left(BranchFIFO.expiry, 2), '/', concat('20', RIGHT(BranchFIFO.expiry, 2)))) as expirydt, DATEDIFF(day, CONVERT(date, CONCAT('01/', left(BranchFIFO.expiry, 2), '/', concat('20', RIGHT(BranchFIFO.expiry, 2)))), getdate()) as daydiff  from BranchFIFO where BQty > 0 and Expiry <> '' and Vtype = 'PB' ");
+                // "07/25" becomes '01/07/2025', read day first (style 103) whatever the session's
+                // date format. Unlike the other queries, this one ignores the chosen date range.
+                DataTable dts4 = module.Query("select Vdt, Pbillno, Itemc, Expiry, TQty, BQty, Cost, Srate, Acno, CONVERT(decimal(18, 2), TQty * Cost) as StockVal,mDay,CONVERT(date, CONCAT('01/', left(BranchFIFO.expiry, 2), '/', concat('20', RIGHT(BranchFIFO.expiry, 2))), 103) as expirydt, DATEDIFF(day, CONVERT(date, CONCAT('01/', left(BranchFIFO.expiry, 2), '/', concat('20', RIGHT(BranchFIFO.expiry, 2))), 103), getdate()) as daydiff  from BranchFIFO where BQty > 0 and Expiry <> '' and Vtype = 'PB' ");
 
 
                 // dts1 holds every branch's rows for the range, so each total filters to the
@@ -90,10 +90,9 @@ namespace QUADANIA
 
                 int stockqty3 = stockqty1 - stockqty;
 
-                // Counts the BranchFIFO rows dated in the range for this branch and totals their
-                // TQty * Cost.
-                int itmval = dts3.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay);
-                var itmval1 = (from row in dts3.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Stockval")).Sum();
+                // Counts this branch's items with no closing quantity and totals their stock value.
+                int itmval = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0);
+                var itmval1 = (from row in dts2.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0 select row.Field<decimal>("Stockval")).Sum();
 
                 lbloutstock.Text = "OUT OF STOCK : " + itmval.ToString() + " / " + itmval1.ToString();
 
@@ -121,7 +120,7 @@ namespace QUADANIA
                 }
                 stk.Close();
 
-                lblstockval.Text = "STOCK VALUE : " + stockqty1.ToString() + " / " + itmval3.ToString();
+                lblstockval.Text = "STOCK VALUE : " + stockqty3.ToString() + " / " + itmval3.ToString();
                 lblsale.Text = "SALE : " + sumValueInLinq1.ToString();
                 lblsaleret.Text = "SALE RETURN : " + sumValueInLinq2.ToString();
                 lblpurchase.Text = "PURCHASE : " + sumValueInLinq3.ToString();

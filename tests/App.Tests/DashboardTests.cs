@@ -37,19 +37,19 @@ namespace QUADANIA.Tests
             Assert.Equal(" TOTAL CUSTOMER :2", Label(dash, "lbltotcust"));
             Assert.Equal(" TOTAL CUSTOMER :2", Label(dash, "lblactivecust"));
             Assert.Equal("TOTAL OS AMOUNT: 350", Label(dash, "lblos"));
-            Assert.Equal("OUT OF STOCK : 2 / 64.00", Label(dash, "lbloutstock"));
-            Assert.Equal("STOCK VALUE : 3 / 64.00", Label(dash, "lblstockval"));
+            Assert.Equal("OUT OF STOCK : 1 / 0.00", Label(dash, "lbloutstock"));
+            Assert.Equal("STOCK VALUE : 2 / 64.00", Label(dash, "lblstockval"));
             Assert.Equal("NON MOVING COUNT : 1 / 9.00", Label(dash, "lblnonmoving"));
             Assert.Equal("EXPIRY : 1 / 55.00", Label(dash, "lblexpiry"));
             Assert.Equal("COUNTER SALE : 1 / 300.00", Label(dash, "lblcs"));
 
-            // A range with no rows: the range's figures fall to zero; Ctrl+F brings them back.
+            // A range with no rows: the range's figures fall to zero, the stock's stay; Ctrl+F brings them back.
             Ui.Find<DateTimePicker>(dash, "dtfrom").Value = new DateTime(2001, 1, 1);
             Ui.Find<DateTimePicker>(dash, "dtto").Value = new DateTime(2001, 1, 31);
             Ui.Click(dash, "btserach");
             Assert.Equal("SALE : 0", Label(dash, "lblsale"));
             Assert.Equal("PURCHASE RETURN : 0", Label(dash, "lblpurret"));
-            Assert.Equal("OUT OF STOCK : 0 / 0", Label(dash, "lbloutstock"));
+            Assert.Equal("OUT OF STOCK : 1 / 0.00", Label(dash, "lbloutstock"));
             Assert.Equal("COUNTER SALE : 0 / 0", Label(dash, "lblcs"));
             Ui.Find<DateTimePicker>(dash, "dtto").Value = DateTime.Today;
             Press(dash, Keys.Control | Keys.F);
