@@ -224,7 +224,7 @@ namespace QUADANIA
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 1)
                 {
                     bool checkstate = true;
                     foreach (DataGridViewRow rows in gvAccount.Rows)
@@ -444,20 +444,20 @@ namespace QUADANIA
                     {
                         gvCustSummary.Columns[i].ReadOnly = true;
                     }
-
-                    var FolioNoID = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    var TotalRetail = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-
-                    var TotalWCheque = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    var TotalWCash = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    var TotalWGst = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-
-                    txttotpeval.Text = FolioNoID.ToString();
-                    txttotprval.Text = TotalRetail.ToString();
-                    txtdueval.Text = TotalWCash.ToString();
-                    txtodval.Text = TotalWCheque.ToString();
-                    txtnondisval.Text = TotalWGst.ToString();
                 }
+
+                var FolioNoID = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var TotalRetail = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+
+                var TotalWCheque = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var TotalWCash = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var TotalWGst = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+
+                txttotpeval.Text = FolioNoID.ToString();
+                txttotprval.Text = TotalRetail.ToString();
+                txtdueval.Text = TotalWCash.ToString();
+                txtodval.Text = TotalWCheque.ToString();
+                txtnondisval.Text = TotalWGst.ToString();
             }
             catch (Exception ex)
             {
@@ -621,6 +621,14 @@ namespace QUADANIA
                 }
             }
 
+            using (SqlConnection mycon = new SqlConnection(module.ConnectionString))
+            using (SqlCommand command = new SqlCommand("Delete from FilterSummary Where UCode=@UCode and FDesc=@FDesc", mycon))
+            {
+                command.Parameters.AddWithValue("@UCode", module.Usercode);
+                command.Parameters.AddWithValue("@FDesc", this.Name);
+                mycon.Open();
+                command.ExecuteNonQuery();
+            }
             foreach (DataGridViewRow row in gvAccount.Rows)
             {
                 bool flag = Convert.ToBoolean(row.Cells["AAdd"].Value);
@@ -653,6 +661,11 @@ namespace QUADANIA
                     module.NonQuery("Update FilterSetup Set FilterDesc='" + condition + "' Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
                 }
                 loaddata();
+            }
+            else
+            {
+                // No account ticked: the saved filter is cleared as CLEAR does, and every account is listed.
+                btclear_Click(sender, e);
             }
 
             if (!string.IsNullOrEmpty(cmbstat.Text))
@@ -779,6 +792,8 @@ namespace QUADANIA
 
         private void sendemail(string vname, string email, int acno)
         {
+            MailMessage msg = null;
+            SmtpClient emailClient = null;
             try
             {
                 Microsoft.Reporting.WinForms.Warning[] warnings;
@@ -877,7 +892,7 @@ namespace QUADANIA
                     fs.Write(bytes2, 0, bytes2.Length);
                 }
 
-                MailMessage msg = new MailMessage();
+                msg = new MailMessage();
                 msg.From = new MailAddress("account@distributor.example");
                 msg.To.Add(email);
 
@@ -926,7 +941,7 @@ namespace QUADANIA
                 msg.IsBodyHtml = true;
 
 
-                SmtpClient emailClient = new SmtpClient();
+                emailClient = new SmtpClient();
 
                 emailClient.Host = module.SmtpHost;
                 NetworkCredential SMTPUserInfo = new NetworkCredential();
@@ -939,10 +954,6 @@ namespace QUADANIA
                 emailClient.EnableSsl = module.SmtpSsl;
                 emailClient.Timeout = 100000;
                 emailClient.Send(msg);
-                msg.Dispose();
-                emailClient.Dispose();
-
-                Array.ForEach(Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\"), File.Delete);
 
                 string ccidsedtl = email + ", " + ccids;
 
@@ -955,7 +966,7 @@ namespace QUADANIA
                         {
                             command.Parameters.AddWithValue("@EFrom", msg.From.Address.ToString());
                             command.Parameters.AddWithValue("@ETo", ccidsedtl);
-                            command.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
+                            command.Parameters.AddWithValue("@EDate", DateTime.Now);
                             command.Parameters.AddWithValue("@UCode", module.Usercode);
                             command.Parameters.AddWithValue("@Refno", s.BillNo);
                             mycon.Open();
@@ -967,6 +978,14 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE PLUS", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            finally
+            {
+                // Sent or not, the message lets go of its files and the temp folder is emptied, so the
+                // next mail attaches only its own.
+                if (msg != null) msg.Dispose();
+                if (emailClient != null) emailClient.Dispose();
+                Array.ForEach(Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\"), File.Delete);
             }
         }
 

@@ -134,5 +134,79 @@ namespace QUADANIA.Tests
             Assert.Equal(4, Ui.Table(f, "gvCustSummary").Rows.Count);
             f.MdiParent.Close();
         }
+
+        static bool claims35;
+
+        /// <summary>Branch X35's claims: PE351 of SUPP 35A (overdue, with a scanned claim) and PE352 of SUPP 35B (not dispatched); SUPP 35C has none.</summary>
+        static frmBranchExpiry OpenClaims35()
+        {
+            module.BranchmDay = "X35";
+            if (!claims35)
+            {
+                claims35 = true;
+                module.NonQuery("insert into BranchMaster values ('X35','EXPIRY X35','X35',351);"
+                    + "insert into AdminAcm (code,Name,SLCD,Email) values (35101,'SUPP 35A','SL','a35@supplier.example'),(35102,'SUPP 35B','SL','b35@supplier.example'),(35103,'SUPP 35C','SL','c35@supplier.example');"
+                    + "insert into BranchSalepurchase1 (mDay,trntype,Vtyp,Vno,Vdt,Acno,Amt,DispatchDt,DueDate) values ('X35','PE','PE',351," + D(-40) + ",35101,500," + D(-30) + "," + D(-20) + "),('X35','PE','PE',352," + D(-5) + ",35102,200,null,null);"
+                    + "insert into BranchBillost (mDay,Vtype,Vno,Vdt,Acno,Osamt) values ('X35','PE',351," + D(-40) + ",35101,400),('X35','PE',352," + D(-5) + ",35102,200);"
+                    + "insert into BranchScanCopy (BillNo,ScanType,BrCode,FileName,FileExtension,Ufile) values ('PE351','EXPIRY',351,'claim35','.pdf',0x255044462D)");
+            }
+            return Ui.Open<frmBranchExpiry>("expiryReportToolStripMenuItem");
+        }
+
+        static string[] Totals(Form f) => new[] { "txttotpeval", "txttotprval", "txtodval", "txtdueval", "txtnondisval" }.Select(n => Ui.Find<TextBox>(f, n).Text).ToArray();
+
+        [Fact]
+        public void ExpiryFilterOfASupplierWithoutClaimsZeroesTheTotalsAndUntickingEverySupplierListsAllAgain()
+        {
+            var f = OpenClaims35();
+            Assert.Equal(new[] { "600", "0", "400", "0", "200" }, Totals(f));
+            Ui.Click(f, "button1");
+            var accounts = Ui.Find<DataGridView>(f, "gvAccount").Rows.Cast<DataGridViewRow>();
+            accounts.Single(r => (string)r.Cells["Name"].Value == "SUPP 35C").Cells["AAdd"].Value = true;
+            Ui.Click(f, "btsearch2");
+            Assert.Empty(Ui.Table(f, "gvCustSummary").Rows);
+            Assert.Equal(new[] { "0", "0", "0", "0", "0" }, Totals(f));
+
+            Ui.Click(f, "button1");
+            accounts.Single(r => (string)r.Cells["Name"].Value == "SUPP 35C").Cells["AAdd"].Value = false;
+            Ui.Click(f, "btsearch2");
+            Assert.Equal(new[] { "PE351", "PE352" }, Rows(Ui.Table(f, "gvCustSummary"), "BillNo"));
+            Assert.Equal(new[] { "600", "0", "400", "0", "200" }, Totals(f));
+            f.MdiParent.Close();
+        }
+
+        [Fact]
+        public void ExpiryMailAfterAFailedSendAttachesOnlyItsOwnSuppliersFiles()
+        {
+            var f = OpenClaims35();
+            var grid = Ui.Find<DataGridView>(f, "gvCustSummary");
+            Array.ForEach(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp")), File.Delete);
+            var before = Directory.GetFiles(fx.MailFolder);
+            // SUPP 35A's mail finds no SMTP server listening.
+            int port = module.SmtpPort;
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            module.SmtpPort = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            try
+            {
+                var texts = Ui.AnsweringMessages(() => Ui.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 0)));
+                Assert.Equal("Do you want to send email ", texts[0]);
+                Assert.Contains("SmtpException", texts[1]);
+            }
+            finally
+            {
+                module.SmtpPort = port;
+            }
+            Assert.Empty(Directory.GetFiles(fx.MailFolder).Except(before));
+
+            Assert.Equal(new[] { "Do you want to send email " }, Ui.AnsweringMessages(() =>
+                Ui.Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 1))));
+            string mail = File.ReadAllText(Directory.GetFiles(fx.MailFolder).Except(before).Single());
+            Assert.Contains("Subject: EXPIRY CLAIM OF - SUPP 35B", mail);
+            Assert.Equal(new[] { "SUPP 35B-.pdf", "SUPP 35B-.xls" }, Regex.Matches(mail, "filename=\"?([^\"\r\n]+)").Cast<Match>()
+                .Select(m => Regex.Replace(m.Groups[1].Value, @"\d{14}", "")).OrderBy(n => n, StringComparer.Ordinal));
+            f.MdiParent.Close();
+        }
     }
 }
