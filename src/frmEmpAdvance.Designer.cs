@@ -562,6 +562,7 @@ namespace QUADANIA
             this.gvExpense.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellClick);
             this.gvExpense.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellDoubleClick);
             this.gvExpense.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gvExpense_UserDeletedRow);
+            this.gvExpense.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyDown);
             this.gvExpense.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyUp);
             this.gvExpense.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.gvExpense_UserDeletingRow);
             // 

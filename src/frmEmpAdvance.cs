@@ -66,7 +66,7 @@ namespace QUADANIA
 
         void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 bool bChecked = true;
                 foreach (DataGridViewRow dataGridViewRow in gvemployee.Rows)
@@ -311,7 +311,7 @@ namespace QUADANIA
                         txtinsamt.SelectAll();
                         txtinsamt.Focus();
                     }
-                    else if (string.IsNullOrEmpty(Convert.ToString(cmbempcode.Tag)))
+                    else if (string.IsNullOrEmpty(Convert.ToString(cmbempcode.Tag)) || Convert.ToString(cmbempcode.Tag) == "0")
                     {
                         MessageBox.Show("Employee Name / Code can not be blank", "JEPlus HRA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
@@ -327,48 +327,57 @@ namespace QUADANIA
                         int vno = module.GetStringTypeNextID("AdvMast", "ANo", "");
                         txtvch.Text = "ADV/" + vno.ToString();
 
-                        // Both inserts share one connection. The advance goes first because the
-                        // expense row needs its new ATID.
+                        // Both inserts share one connection and one transaction, so neither is kept
+                        // without the other. The advance goes first because the expense row needs
+                        // its new ATID.
                         SqlConnection cn = new SqlConnection(module.ConnectionString);
                         cn.Open();
 
-                        using (SqlCommand cmd = new SqlCommand("INSERT INTO AdvMast(ADate,ANo,EmpID,AdvAmt,InsAmt,BalAmt,Remark,UCode,EDate)VALUES(@ADate,@ANo,@EmpID,@AdvAmt,@InsAmt,@BalAmt,@Remark,@UCode,@EDate);SELECT SCOPE_IDENTITY();", cn))
+                        SqlTransaction tr = cn.BeginTransaction();
+                        try
                         {
+                            using (SqlCommand cmd = new SqlCommand("INSERT INTO AdvMast(ADate,ANo,EmpID,AdvAmt,InsAmt,BalAmt,Remark,UCode,EDate)VALUES(@ADate,@ANo,@EmpID,@AdvAmt,@InsAmt,@BalAmt,@Remark,@UCode,@EDate);SELECT SCOPE_IDENTITY();", cn, tr))
+                            {
                            
-                            cmd.Parameters.AddWithValue("@ADate", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
-                            cmd.Parameters.AddWithValue("@ANo", txtvch.Text);
-                            cmd.Parameters.AddWithValue("@EmpID", cmbempcode.Tag);
-                            cmd.Parameters.AddWithValue("@AdvAmt", txtamt.Text);
-                            cmd.Parameters.AddWithValue("@InsAmt", txtinsamt.Text);
-                            // The balance starts equal to the advance amount.
-                            cmd.Parameters.AddWithValue("@BalAmt", txtamt.Text);
-                            cmd.Parameters.AddWithValue("@Remark", txtremark.Text);
-                            // Entry time is stored as text in day/month/year order with a 12-hour
-                            // clock and an AM/PM marker.
-                            cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
-                            cmd.Parameters.AddWithValue("@UCode", module.Usercode);
-                            // SCOPE_IDENTITY returns the new AdvMast key, which becomes
-                            // ExpenseTran.ATID below. loaddata joins the two tables on it, so an
-                            // advance appears in the list only once its expense row exists.
-                            trid = Convert.ToInt32(cmd.ExecuteScalar());
-                        }
+                                cmd.Parameters.AddWithValue("@ADate", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
+                                cmd.Parameters.AddWithValue("@ANo", txtvch.Text);
+                                cmd.Parameters.AddWithValue("@EmpID", cmbempcode.Tag);
+                                cmd.Parameters.AddWithValue("@AdvAmt", txtamt.Text);
+                                cmd.Parameters.AddWithValue("@InsAmt", txtinsamt.Text);
+                                // The balance starts equal to the advance amount.
+                                cmd.Parameters.AddWithValue("@BalAmt", txtamt.Text);
+                                cmd.Parameters.AddWithValue("@Remark", txtremark.Text);
+                                // Entry time is stored as text in day/month/year order with a 12-hour
+                                // clock and an AM/PM marker.
+                                cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
+                                cmd.Parameters.AddWithValue("@UCode", module.Usercode);
+                                // SCOPE_IDENTITY returns the new AdvMast key, which becomes
+                                // ExpenseTran.ATID below. loaddata joins the two tables on it, so an
+                                // advance appears in the list only once its expense row exists.
+                                trid = Convert.ToInt32(cmd.ExecuteScalar());
+                            }
 
-                        // Every advance also posts an expense row to account '6140' for the same
-                        // employee and amount, linked back by ATID.
-                        using (SqlCommand cmd = new SqlCommand("Insert into ExpenseTran (ExpDt,Sman,acno,Amt,Remark,Ucode,EDate,ATID) values (@ExpDt,@Sman,'6140',@Amt,@Remark,@Ucode,@EDate,@ATID)", cn))
-                        {
-                            cmd.Parameters.AddWithValue("@ExpDt", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
-                            cmd.Parameters.AddWithValue("@Sman", cmbempcode.Tag);
-                            cmd.Parameters.AddWithValue("@Amt", txtamt.Text);
-                            // Apostrophes are stripped only from the expense copy of the remark;
-                            // AdvMast keeps the text as typed.
-                            cmd.Parameters.AddWithValue("@Remark", txtremark.Text.Replace("'", ""));
-                            cmd.Parameters.AddWithValue("@Ucode", module.Usercode);
-                            cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
-                            cmd.Parameters.AddWithValue("@ATID", trid);
-                            cmd.ExecuteNonQuery();
+                            // Every advance also posts an expense row to account '6140' for the same
+                            // employee and amount, linked back by ATID.
+                            using (SqlCommand cmd = new SqlCommand("Insert into ExpenseTran (ExpDt,Sman,acno,Amt,Remark,Ucode,EDate,ATID) values (@ExpDt,@Sman,'6140',@Amt,@Remark,@Ucode,@EDate,@ATID)", cn, tr))
+                            {
+                                cmd.Parameters.AddWithValue("@ExpDt", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
+                                cmd.Parameters.AddWithValue("@Sman", cmbempcode.Tag);
+                                cmd.Parameters.AddWithValue("@Amt", txtamt.Text);
+                                // Apostrophes are stripped only from the expense copy of the remark;
+                                // AdvMast keeps the text as typed.
+                                cmd.Parameters.AddWithValue("@Remark", txtremark.Text.Replace("'", ""));
+                                cmd.Parameters.AddWithValue("@Ucode", module.Usercode);
+                                cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
+                                cmd.Parameters.AddWithValue("@ATID", trid);
+                                cmd.ExecuteNonQuery();
+                            }
+                            tr.Commit();
                         }
-                        cn.Close();
+                        finally
+                        {
+                            cn.Close();
+                        }
                       
                         txtremark.Text = string.Empty;
                         txtamt.Text = string.Empty;
@@ -391,8 +400,8 @@ namespace QUADANIA
         {
             if (e.RowIndex > -1)
             {
-                // A single click stores the row's ExpID and ATID in the Tags. Update and delete
-                // key on these Tags, so they always refer to the last clicked row.
+                // A single click stores the row's ExpID and ATID in the Tags. Update keys on
+                // these Tags, so they always refer to the last clicked row.
                 txtremark.Tag = Convert.ToInt32(gvExpense.Rows[e.RowIndex].Cells[9].Value.ToString());
                 txtvch.Tag = Convert.ToInt32(gvExpense.Rows[e.RowIndex].Cells[0].Value.ToString());
             }
@@ -434,33 +443,41 @@ namespace QUADANIA
                     {
                         SqlConnection cn = new SqlConnection(module.ConnectionString);
                         cn.Open();
+                        SqlTransaction tr = cn.BeginTransaction();
                         // The advance row is matched by ATID from txtvch.Tag and the expense row
                         // by ExpID from txtremark.Tag. Both are set when a grid row is clicked or
                         // double-clicked.
-                        using (SqlCommand cmd = new SqlCommand("Update AdvMast Set ADate=@ADate,EmpID=@EmpID,AdvAmt=@AdvAmt, InsAmt=@InsAmt,Remark=@Remark,UCode=@UCode,EDate=@EDate Where ATID=@ATID ", cn))
+                        try
                         {
-                            cmd.Parameters.AddWithValue("@ADate", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
-                            cmd.Parameters.AddWithValue("@ANo", txtvch.Text);
-                            cmd.Parameters.AddWithValue("@EmpID", cmbempcode.Tag);
-                            cmd.Parameters.AddWithValue("@AdvAmt", txtamt.Text);
-                            cmd.Parameters.AddWithValue("@InsAmt", txtinsamt.Text);
-                            cmd.Parameters.AddWithValue("@Remark", txtremark.Text);
-                            cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
-                            cmd.Parameters.AddWithValue("@UCode", module.Usercode);
-                            cmd.Parameters.AddWithValue("@ATID", txtvch.Tag);
-                            cmd.ExecuteNonQuery();
-                        }
+                            using (SqlCommand cmd = new SqlCommand("Update AdvMast Set ADate=@ADate,EmpID=@EmpID,AdvAmt=@AdvAmt, InsAmt=@InsAmt,Remark=@Remark,UCode=@UCode,EDate=@EDate Where ATID=@ATID ", cn, tr))
+                            {
+                                cmd.Parameters.AddWithValue("@ADate", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
+                                cmd.Parameters.AddWithValue("@ANo", txtvch.Text);
+                                cmd.Parameters.AddWithValue("@EmpID", cmbempcode.Tag);
+                                cmd.Parameters.AddWithValue("@AdvAmt", txtamt.Text);
+                                cmd.Parameters.AddWithValue("@InsAmt", txtinsamt.Text);
+                                cmd.Parameters.AddWithValue("@Remark", txtremark.Text);
+                                cmd.Parameters.AddWithValue("@EDate", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
+                                cmd.Parameters.AddWithValue("@UCode", module.Usercode);
+                                cmd.Parameters.AddWithValue("@ATID", txtvch.Tag);
+                                cmd.ExecuteNonQuery();
+                            }
 
-                        using (SqlCommand cmd = new SqlCommand("Update ExpenseTran Set ExpDt=@ExpDt, Remark=@Remark,Amt=@Amt,Sman=@Sman Where ExpID=@ExpID", cn))
-                        {
-                            cmd.Parameters.AddWithValue("@ExpDt", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
-                            cmd.Parameters.AddWithValue("@Remark", txtremark.Text.Replace("'", ""));
-                            cmd.Parameters.AddWithValue("@Amt", txtamt.Text);
-                            cmd.Parameters.AddWithValue("@Sman", cmbempcode.Tag);
-                            cmd.Parameters.AddWithValue("@ExpID", txtremark.Tag);
-                            cmd.ExecuteNonQuery();
+                            using (SqlCommand cmd = new SqlCommand("Update ExpenseTran Set ExpDt=@ExpDt, Remark=@Remark,Amt=@Amt,Sman=@Sman Where ExpID=@ExpID", cn, tr))
+                            {
+                                cmd.Parameters.AddWithValue("@ExpDt", DateTime.Parse(dtadvance.Text).ToString("yyyy-MM-dd"));
+                                cmd.Parameters.AddWithValue("@Remark", txtremark.Text.Replace("'", ""));
+                                cmd.Parameters.AddWithValue("@Amt", txtamt.Text);
+                                cmd.Parameters.AddWithValue("@Sman", cmbempcode.Tag);
+                                cmd.Parameters.AddWithValue("@ExpID", txtremark.Tag);
+                                cmd.ExecuteNonQuery();
+                            }
+                            tr.Commit();
                         }
-                        cn.Close();
+                        finally
+                        {
+                            cn.Close();
+                        }
                        
                         txtremark.Text = string.Empty;
                         txtamt.Text = string.Empty;
@@ -602,9 +619,18 @@ namespace QUADANIA
         }
 
         /// <summary>
-        /// Mono's grid drops a row on the Delete key without raising UserDeletingRow and
-        /// UserDeletedRow, as Windows does: once it has, they are raised here.
+        /// Mono's grid drops the selected row on the Delete key without raising UserDeletingRow
+        /// and UserDeletedRow, as Windows does: it is kept from dropping it here, and the events
+        /// are raised for the current row when the key comes up.
         /// </summary>
+        private void gvExpense_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && Type.GetType("Mono.Runtime") != null)
+            {
+                gvExpense.AllowUserToDeleteRows = false;
+            }
+        }
+
         private void gvExpense_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete && Type.GetType("Mono.Runtime") != null)
@@ -638,9 +664,9 @@ namespace QUADANIA
                 DialogResult dialog = MessageBox.Show("Do you want to delete data", "JEPlus HRA", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialog == DialogResult.Yes)
                 {
-                    // Both keys come from the Tags set by the last cell click or double-click.
-                    module.NonQuery("Delete from AdvMast where ATID=" + txtvch.Tag?.ToString());
-                    module.NonQuery("Delete from ExpenseTran where ExpID=" + txtremark.Tag?.ToString());
+                    // Both keys come from the row being deleted: its ATID and ExpID columns.
+                    module.NonQuery("Delete from AdvMast where ATID=" + e.Row.Cells[0].Value.ToString());
+                    module.NonQuery("Delete from ExpenseTran where ExpID=" + e.Row.Cells[9].Value.ToString());
                     txtremark.Text = string.Empty;
                     txtamt.Text = string.Empty;
                     txtinsamt.Text = string.Empty;
@@ -743,11 +769,11 @@ namespace QUADANIA
 
         /// <summary>
         /// This filters the picker rows by a substring of the name, with quotes doubled for the
-        /// RowFilter literal.
+        /// RowFilter literal and brackets, '*' and '%' wrapped in brackets to match as typed.
         /// </summary>
         private void txtcollboy_TextChanged(object sender, EventArgs e)
         {
-            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", txtcollboy.Text.Replace("'", "''"));
+            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtcollboy.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
         }
 
         private void txtinsamt_KeyPress(object sender, KeyPressEventArgs e)

@@ -79,12 +79,13 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
-        public void DeleteKeyRemovesTheAdvanceAndItsExpense()
+        public void DeleteKeyRemovesTheAdvanceUnderItAndItsExpense()
         {
             Branch(83);
             Advance("V83A", "ADV/83001", "2031-05-01", 300);
             Advance("V83B", "ADV/83002", "2031-05-02", 400);
-            string[] rows = null;
+            Advance("V83B", "ADV/83003", "2031-05-03", 500);
+            string[] rows = null, after = null;
             var messages = Ui.EmpAdvance(f =>
             {
                 var grid = Grid(f);
@@ -93,11 +94,18 @@ namespace QUADANIA.Tests
                 Ui.Invoke(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Ui.Invoke(grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
                 rows = Rows(f);
+                // The last row is clicked, then the first is made current with the keyboard.
+                Ui.Invoke(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 1));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Ui.Invoke(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Ui.Invoke(grid, "OnKeyUp", new KeyEventArgs(Keys.Delete));
+                after = Rows(f);
             });
-            Assert.Equal(new[] { "Do you want to delete data" }, messages);
-            Assert.Equal(new[] { "ADV/83002 NAME V83B 400.00 100.00 400.00 " }, rows);
-            Assert.Equal("0", Scalar("select count(*) from AdvMast where ANo='ADV/83001'"));
-            Assert.Equal("400.00", Scalar("select sum(Amt) from ExpenseTran where Sman in (select EmpID from EmpMast where Brcode=83)"));
+            Assert.Equal(new[] { "Do you want to delete data", "Do you want to delete data" }, messages);
+            Assert.Equal(new[] { "ADV/83002 NAME V83B 400.00 100.00 400.00 ", "ADV/83003 NAME V83B 500.00 100.00 500.00 " }, rows);
+            Assert.Equal(new[] { "ADV/83003 NAME V83B 500.00 100.00 500.00 " }, after);
+            Assert.Equal("0", Scalar("select count(*) from AdvMast where ANo in ('ADV/83001','ADV/83002')"));
+            Assert.Equal("500.00", Scalar("select sum(Amt) from ExpenseTran where Sman in (select EmpID from EmpMast where Brcode=83)"));
         }
 
         [Fact]
@@ -115,6 +123,9 @@ namespace QUADANIA.Tests
             {
                 Ui.Find<Button>(f, "btnsetfilter").PerformClick();
                 var picker = Ui.Find<DataGridView>(f, "gvemployee");
+                Ui.Find<TextBox>(f, "txtcollboy").Text = "[";
+                Assert.Equal(0, picker.Rows.Count);
+                Ui.Find<TextBox>(f, "txtcollboy").Text = "";
                 picker.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == "NAME V84A").Cells[1].Value = true;
                 Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2031, 6, 1);
                 Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2031, 6, 30);
@@ -136,7 +147,7 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
-        public void SaveRefusesABlankAmountOrInstalment()
+        public void SaveRefusesABlankAmountInstalmentOrEmployee()
         {
             Branch(85);
             var messages = Ui.EmpAdvance(f =>
@@ -145,9 +156,16 @@ namespace QUADANIA.Tests
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
                 Ui.EnterAdvance(f, "V85A", "100", "");
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
+                // After a save the next advance needs its employee chosen again.
+                Ui.EnterAdvance(f, "V85A", "100", "50");
+                Ui.Find<Button>(f, "btremarksave").PerformClick();
+                Ui.Find<TextBox>(f, "txtamt").Text = "200";
+                Ui.Find<Button>(f, "btremarksave").PerformClick();
             });
-            Assert.Equal(new[] { "Do you want to save data", "Amount can not be blank", "Do you want to save data", "Installment Amount can not be blank" }, messages);
-            Assert.Equal("0", Scalar("select count(*) from AdvMast where EmpID in (select EmpID from EmpMast where Brcode=85)"));
+            Assert.Equal(new[] { "Do you want to save data", "Amount can not be blank", "Do you want to save data", "Installment Amount can not be blank",
+                "Do you want to save data", "Do you want to save data", "Employee Name / Code can not be blank" }, messages);
+            Assert.Equal("1", Scalar("select count(*) from AdvMast where EmpID in (select EmpID from EmpMast where Brcode=85)"));
+            Assert.Equal("0", Scalar("select count(*) from AdvMast where EmpID=0"));
         }
     }
 }
