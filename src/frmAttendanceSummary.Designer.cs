@@ -718,7 +718,7 @@ namespace QUADANIA
 
         private void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 bool checkHeader = true;
 
@@ -821,7 +821,7 @@ namespace QUADANIA
 
         private void gvdept_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 bool checkHeader = true;
 
@@ -845,6 +845,7 @@ namespace QUADANIA
             string empid = "";
             string dept = "";
             condition = "";
+            module.NonQuery("Delete from FilterSummary Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
 
             foreach (DataGridViewRow row in gvemployee.Rows)
             {
@@ -885,7 +886,7 @@ namespace QUADANIA
 
                 if (check == true)
                 {
-                    if (string.IsNullOrEmpty(empid))
+                    if (string.IsNullOrEmpty(dept))
                     {
                         dept = row.Cells["DID"].Value.ToString();
                     }
@@ -1137,7 +1138,7 @@ namespace QUADANIA
 
         private void txtfind1_TextChanged(object sender, EventArgs e)
         {
-            (gvattendancesummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name   LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
+            (gvattendancesummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name   LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtfind1.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
         }
 
         private void btRefresh_Click(object sender, EventArgs e)
@@ -1208,7 +1209,7 @@ namespace QUADANIA
 
                                 dtt.Rows.Add();
                                 int i = 0;
-                                foreach (ClosedXML.Excel.IXLCell cell in row.Cells())
+                                foreach (ClosedXML.Excel.IXLCell cell in row.Cells(1, dtt.Columns.Count))
                                 {
                                     if (module.IsDateTime(cell.Value.ToString()))
                                     {
@@ -1314,7 +1315,14 @@ namespace QUADANIA
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            MessageBox.Show("Attendance upload done", "SellaRo HRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.ToString(), "SellaRo HRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                MessageBox.Show("Attendance upload done", "SellaRo HRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
             btUpdate.Enabled = true;
             btnbankstclose.Enabled = true;
             grattendance.Visible = false;

@@ -99,6 +99,8 @@ namespace QUADANIA.Tests
             var f = Summary(menu, new DateTime(2024, 3, 6));
             Ui.Find<TextBox>(f, "txtfind1").Text = "E73B";
             Assert.Equal(new[] { "E73B" }, Rows(f, "gvattendancesummary", 1));
+            Ui.Find<TextBox>(f, "txtfind1").Text = "[";
+            Assert.Empty(Rows(f, "gvattendancesummary", 1));
 
             Ui.Find<Button>(f, "button1").PerformClick();
             Ui.Find<DataGridView>(f, "gvemployee").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == "NAME E73A").Cells[1].Value = true;
@@ -119,12 +121,26 @@ namespace QUADANIA.Tests
 
             Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btclear").PerformClick());
             Assert.Equal(new[] { "E73A", "E73B" }, Rows(f, "gvattendancesummary", 1));
+
+            // Applied twice with E73A, then with E73B in its place: only E73B stays ticked.
+            var picker = Ui.Find<DataGridView>(f, "gvemployee");
+            Action<string, bool> tick = (name, on) => picker.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == name).Cells[1].Value = on;
+            Action apply = () => { Ui.Find<Button>(f, "button1").PerformClick(); Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btsearch2").PerformClick()); };
+            tick("NAME E73A", true);
+            apply();
+            apply();
+            tick("NAME E73A", false);
+            tick("NAME E73B", true);
+            apply();
+            Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btRefresh").PerformClick());
+            Assert.Equal(new[] { "NAME E73A False", "NAME E73B True" }, Rows(f, "gvemployee", 2, 1));
+            Assert.Equal(new[] { "E73B" }, Rows(f, "gvattendancesummary", 1));
         }
 
         [Fact]
-        public void UploadAddsOnlyTheNewRowsOfKnownEmployees()
+        public void UploadAddsTheNewRowsCellForCellAndReportsAnUnknownEmployee()
         {
-            var menu = OpenMenu(75, "E75A", "E75B");
+            var menu = OpenMenu(75, "E75A", "E75B", "E75C");
             module.NonQuery("insert into EmpDailyAttandance (EmpID, ADate, TimeIn, TimeOut, TDur, Stat, FStat, Flag, OTHour) select EmpID, '2024-04-02', '08:00', '16:00', 8, 'P', 'P', 1, 0 from EmpMast where ECode = 'E75A'");
             var day = new DateTime(2024, 4, 2);
             string book = Path.Combine(Path.GetTempPath(), "attendance75.xlsx");
@@ -136,10 +152,11 @@ namespace QUADANIA.Tests
                     new object[] { "ECode", "Date", "In", "Out", "OT", "Stat", "FStat" },
                     new object[] { "E75A", day, "09:00", "17:00", 1, "P", "P" },
                     new object[] { "E75B", day, "09:00", "18:00", 2, "P", "P" },
+                    new object[] { "E75C", day, "09:00", "17:00", 0, null, "H" },
                     new object[] { "X75Z", day, "09:00", "18:00", 2, "P", "P" },
                 };
                 for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < 7; c++) ws.Cell(r + 1, c + 1).Value = rows[r][c];
+                    for (int c = 0; c < 7; c++) if (rows[r][c] != null) ws.Cell(r + 1, c + 1).Value = rows[r][c];
                 wb.SaveAs(book);
             }
             var f = Summary(menu, day);
@@ -149,7 +166,7 @@ namespace QUADANIA.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(dialog)).Text = book;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(dialog)).PerformClick();
             });
-            Assert.Equal(new[] { "E75A", "E75B", "X75Z" }, Rows(f, "gvattendance", 0));
+            Assert.Equal(new[] { "E75A P P", "E75B P P", "E75C  H", "X75Z P P" }, Rows(f, "gvattendance", 0, 5, 6));
 
             var panel = Ui.Find<GroupBox>(f, "grattendance");
             var messages = Ui.AnsweringMessages(() =>
@@ -157,9 +174,10 @@ namespace QUADANIA.Tests
                 Ui.Find<Button>(f, "btUpdate").PerformClick();
                 for (var until = DateTime.Now.AddSeconds(30); panel.Visible && DateTime.Now < until;) Application.DoEvents();
             });
-            Assert.Equal(new[] { "Do you want to save data", "Attendance upload done" }, messages);
-            Assert.Equal(new[] { "E75A 08:00 16:00 8.00", "E75B 09:00 18:00 9.00" }, Rows(f, "gvattendancesummary", 1, 5, 6, 7));
-            Assert.Equal(2, module.CountData("EmpDailyAttandance", "DTID", "where ADate = '2024-04-02'"));
+            Assert.Equal("Do you want to save data", messages[0]);
+            Assert.Contains("FormatException", messages.Skip(1).Single());
+            Assert.Equal(new[] { "E75A 08:00 16:00 8.00 P P", "E75B 09:00 18:00 9.00 P P", "E75C 09:00 17:00 8.00  H" }, Rows(f, "gvattendancesummary", 1, 5, 6, 7, 8, 9));
+            Assert.Equal(3, module.CountData("EmpDailyAttandance", "DTID", "where ADate = '2024-04-02'"));
         }
     }
 }
