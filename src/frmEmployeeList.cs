@@ -339,11 +339,12 @@ namespace QUADANIA
         /// <summary>
         /// The seven columns are joined into one string before LIKE, so a match can cross a column
         /// boundary. For example, ECode "E12" and Name "Ann" give "E12Ann", which matches "2An".
-        /// Quotes are doubled so "O'Neil" becomes "O''Neil" inside the filter expression.
+        /// Quotes are doubled so "O'Neil" becomes "O''Neil" inside the filter expression, and
+        /// brackets, '*' and '%' are wrapped in brackets so that "[2]" matches as typed.
         /// </summary>
         private void txtfind1_TextChanged(object sender, EventArgs e)
         {
-            (gvempsummary.DataSource as DataTable).DefaultView.RowFilter = String.Format("Ecode + Name + DName + EPhone + Post + VNo + EmpStat  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
+            (gvempsummary.DataSource as DataTable).DefaultView.RowFilter = String.Format("Ecode + Name + DName + EPhone + Post + VNo + EmpStat  LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtfind1.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
 
         }
 

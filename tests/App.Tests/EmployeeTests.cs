@@ -67,6 +67,17 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void SearchTakesBracketsAsTyped()
+        {
+            var list = OpenList(64, "E64A:ACTIVE:64", "E6[4]B:ACTIVE:64");
+            var find = Ui.Find<TextBox>(list, "txtfind1");
+            find.Text = "[";
+            Assert.Equal(new[] { "E6[4]B NAME E6[4]B ACTIVE" }, Rows(list));
+            find.Text = "6[4]";
+            Assert.Equal(new[] { "E6[4]B NAME E6[4]B ACTIVE" }, Rows(list));
+        }
+
+        [Fact]
         public void EditChangesTheRowAndAddOpensEmptyRefusesNoNameThenSaves()
         {
             var list = OpenList(63, "E63A:ACTIVE:63");
