@@ -381,10 +381,14 @@ namespace QUADANIA
                       
                         txtremark.Text = string.Empty;
                         txtamt.Text = string.Empty;
-                        cmbempcode.Tag = "0";
                         cmbempname.Text = "";
                         cmbempcode.Text = "";
+                        // Under Mono the first -1 moves each bound list to its first row, whose
+                        // handler sets the Tags; the second leaves both lists with no row, and the
+                        // Tag is cleared after.
                         cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                        cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                        cmbempcode.Tag = "0";
                         trid = 0;
                         loaddata();
                     }
@@ -482,10 +486,14 @@ namespace QUADANIA
                         txtremark.Text = string.Empty;
                         txtamt.Text = string.Empty;
                         txtinsamt.Text = string.Empty;
-                        cmbempcode.Tag = "0";
                         cmbempname.Text = "";
                         cmbempcode.Text = "";
+                        // Under Mono the first -1 moves each bound list to its first row, whose
+                        // handler sets the Tags; the second leaves both lists with no row, and the
+                        // Tag is cleared after.
                         cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                        cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                        cmbempcode.Tag = "0";
                         loaddata();
                         // Switching back to save mode means Enter in the remark box saves a new
                         // advance again.
@@ -670,10 +678,14 @@ namespace QUADANIA
                     txtremark.Text = string.Empty;
                     txtamt.Text = string.Empty;
                     txtinsamt.Text = string.Empty;
-                    cmbempcode.Tag = "0";
                     cmbempname.Text = "";
                     cmbempcode.Text = "";
+                    // Under Mono the first -1 moves each bound list to its first row, whose
+                    // handler sets the Tags; the second leaves both lists with no row, and the
+                    // Tag is cleared after.
                     cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                    cmbempname.SelectedIndex = cmbempcode.SelectedIndex = -1;
+                    cmbempcode.Tag = "0";
 
                 }
             }

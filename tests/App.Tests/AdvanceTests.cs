@@ -157,7 +157,7 @@ namespace QUADANIA.Tests
                 Ui.EnterAdvance(f, "V85A", "100", "");
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
                 // After a save the next advance needs its employee chosen again.
-                Ui.EnterAdvance(f, "V85A", "100", "50");
+                Ui.EnterAdvance(f, "V85B", "100", "50");
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
                 Ui.Find<TextBox>(f, "txtamt").Text = "200";
                 Ui.Find<Button>(f, "btremarksave").PerformClick();
