@@ -940,6 +940,10 @@ namespace QUADANIA
                 }
                 loaddata();
             }
+            else
+            {
+                btclear_Click(sender, e);
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)

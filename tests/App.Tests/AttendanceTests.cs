@@ -135,6 +135,11 @@ namespace QUADANIA.Tests
             Ui.AnsweringMessages(() => Ui.Find<Button>(f, "btRefresh").PerformClick());
             Assert.Equal(new[] { "NAME E73A False", "NAME E73B True" }, Rows(f, "gvemployee", 2, 1));
             Assert.Equal(new[] { "E73B" }, Rows(f, "gvattendancesummary", 1));
+
+            // Applied with nothing ticked: the saved filter goes too, and every employee is listed.
+            tick("NAME E73B", false);
+            apply();
+            Assert.Equal(new[] { "E73A", "E73B" }, Rows(f, "gvattendancesummary", 1));
         }
 
         [Fact]
