@@ -297,7 +297,7 @@ namespace QUADANIA
                 timer1.Enabled = true;
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("mDay + Name  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
+                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" Name  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
                 }
             }
             catch (Exception)
@@ -312,17 +312,17 @@ namespace QUADANIA
 
         private void loaddata()
         {
+            SqlConnection con = new SqlConnection(module.ConnectionString);
             try
             {
                 condition = module.GetData("FilterSetup", "FilterDesc", "where FDesc='" + this.Name + "' and UCode=" + module.Usercode.ToString());
                 Cursor.Current = Cursors.WaitCursor;
                 SqlCommand cmd = null;
-                SqlConnection con = new SqlConnection(module.ConnectionString);
                 con.Open();
                 condition = condition.Replace("''", "'");
                 // module.BranchmDay goes between single quotes, so several codes must arrive with
                 // their inner quoting already in place, e.g. A01','A02 gives in ('A01','A02').
-                condition = " and BranchMaster.BranchCode in ('" + module.BranchmDay + "')";
+                condition = " and BranchMaster.BranchCode in ('" + module.BranchmDay + "') " + condition;
                 cmd = new SqlCommand("proc_getbrdayendreportsummary", con);
                 // The dates are sent in yyyy-MM-dd form, which parses the same in any culture.
                 cmd.Parameters.Add("@dtfrom", SqlDbType.Date).Value = DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd");
@@ -359,6 +359,10 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "RETAIL SUITE", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            finally
+            {
+                con.Close();
             }
         }
 

@@ -141,5 +141,28 @@ namespace QUADANIA.Tests
             Assert.Equal(new[] { "1|DAY END DE3|SB|880|940||1820", "14|DAY END DE3|500||1500||1500" }, rows);
             Assert.Empty(found);
         }
+
+        [Fact]
+        public void SummaryKeepsToTheBranchesTickedInItsSavedFilter()
+        {
+            Branch("DE4", 104, "insert into BranchMaster values ('DE5','DAY END DE5','DE5',105);"
+                + "insert into BrDayEndRpt (TDate,TTime,Sno,Vtype,SAmt,AAmt,mDay,UCode,EDate) values ('2035-07-01','10:00',1,'SB',900,880,'DE4',1,'2035-07-01')");
+            string[] all = null, rows = null;
+            var messages = Open<frmBrDayEndReportSummary>("button2", f =>
+            {
+                Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2035, 7, 1);
+                Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2035, 7, 1);
+                Ui.Find<Button>(f, "btserach").PerformClick();
+                all = Rows(Ui.Find<DataGridView>(f, "gvsalessummary"));
+                // The filter's buttons are hidden on this screen, so they are clicked from code.
+                Ui.Find<DataGridView>(f, "gvBranch").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BranchCode"].Value == "DE5").Cells["AAdd"].Value = true;
+                Ui.Invoke(Ui.Find<Button>(f, "btsearch21"), "OnClick", EventArgs.Empty);
+                rows = Rows(Ui.Find<DataGridView>(f, "gvsalessummary"));
+                Ui.Invoke(Ui.Find<Button>(f, "btclear"), "OnClick", EventArgs.Empty);
+            });
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "DAY END DE4|SB|880|880" }, all);
+            Assert.Empty(rows);
+        }
     }
 }
