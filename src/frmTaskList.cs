@@ -118,9 +118,13 @@ namespace QUADANIA
                     dttask.Rows.Add(dttask2.Rows[i]["TaskID"].ToString(), dttask2.Rows[i]["TID"].ToString(), DateTime.Parse(dttask2.Rows[i]["TaskDt"].ToString()).ToShortDateString(), dttask2.Rows[i]["EmpID"].ToString(),
                         dttask2.Rows[i]["ECode"].ToString(), dttask2.Rows[i]["Name"].ToString(), dttask2.Rows[i]["DName"].ToString(), dttask2.Rows[i]["TaskDet"].ToString(), DateTime.Parse(dttask2.Rows[i]["DueDt"].ToString()).ToShortDateString(),
                         dttask2.Rows[i]["ComDt"].ToString(), dttask2.Rows[i]["ExDay"].ToString(), dttask2.Rows[i]["Remarks"].ToString(), bytes, ext, Convert.ToBoolean(Convert.ToInt32(dttask2.Rows[i]["StatFlag"].ToString())), dttask2.Rows[i]["FilePath"].ToString(), false, dttask2.Rows[i]["EPhone"].ToString());
-                    if (Convert.ToBoolean(gvtasklist.Rows[i].Cells[14].Value))
+                }
+                // The grid lists only the rows that pass a search or department filter left on the table, so its rows are read after the load.
+                foreach (DataGridViewRow row in gvtasklist.Rows)
+                {
+                    if (Convert.ToBoolean(row.Cells[14].Value))
                     {
-                        gvtasklist.Rows[i].ReadOnly = true;
+                        row.ReadOnly = true;
                     }
                 }
             }
@@ -279,7 +283,7 @@ namespace QUADANIA
                         string fileExt = gvtasklist.Rows[e.RowIndex].Cells[13].Value.ToString();
                         if (!string.IsNullOrEmpty(fileExt))
                         {
-                            string filepath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + DateTime.Today.ToString("yyyyMMdd") + fileExt;
+                            string filepath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + DateTime.Today.ToString("yyyyMMdd") + "_" + gvtasklist.Rows[e.RowIndex].Cells[1].Value + fileExt;
                             using (FileStream fs = new FileStream(filepath, FileMode.Create, FileAccess.ReadWrite))
                             {
                                 using (BinaryWriter bw = new BinaryWriter(fs))
@@ -397,6 +401,7 @@ namespace QUADANIA
         {
 
             gvtasklist.DataSource = null;
+            btreminder.Visible = false;
             if (module.UGType == "ADMIN")
             {
                 gvtasklist.DataSource = module.Query("Select TaskID,TaskMast.EmpID,ECode,Name,DName,TaskDt,TSub,StatPer from taskmast,EmpMast,Division where TaskMast.EmpID = EmpMast.EmpID and EmpMast.DID = Division.DID " +
@@ -442,7 +447,7 @@ namespace QUADANIA
                         string strmsg4 = "Hi " + empname + "," + Environment.NewLine + Environment.NewLine
                                                          + "*" + task + "* is pending. You are requested to complete it very soon";
                         string phno = phnno;
-                        string apiurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + phno + "&msg=" + strmsg4;
+                        string apiurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + Uri.EscapeDataString(phno) + "&msg=" + Uri.EscapeDataString(strmsg4);
 
                         int respose = module.getresponse(apiurl);
                         if (respose == 1)

@@ -162,6 +162,35 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void DetailOpensEachAttachmentInItsOwnFileReloadsUnderASearchAndHidesReminderBackInSummary()
+        {
+            Ui.LogInAsAdmin();
+            int emp = Employees("TASK DEPT 96", "T96A")[0];
+            AddTask(emp, "PLANS", "PLAN A");
+            module.NonQuery("update TaskDet set TFile=0x41, FileExt='.t96' where TaskDet='PLAN A';"
+                + "insert into TaskDet (TaskID, TaskDet, DueDt, StatFlag, TFile, FileExt) select max(TaskID), 'PLAN B', '2030-01-31', 1, 0x42, '.t96' from TaskMast");
+            string docs = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            foreach (string old in Directory.GetFiles(docs, "*.t96")) File.Delete(old);
+            var list = OpenList();
+            Ui.Find<Button>(list, "btshowsummary").PerformClick();
+            var gv = Ui.Find<DataGridView>(list, "gvtasklist");
+            foreach (string line in new[] { "PLAN A", "PLAN B" })
+            {
+                Ui.Invoke(gv, "OnCellDoubleClick", new DataGridViewCellEventArgs(15, gv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[7].Value.ToString() == line).Index));
+            }
+            Assert.Equal(new[] { "A", "B" }, Directory.GetFiles(docs, "*.t96").Select(File.ReadAllText).OrderBy(t => t));
+
+            Ui.Find<TextBox>(list, "txtfind1").Text = "PLAN B";
+            Ui.Find<Button>(list, "btshowsummary").PerformClick();
+            Assert.Equal(new[] { "NAME T96A PLAN B 31/01/2030 True" }, Rows(list, "T96"));
+            Assert.True(gv.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).ReadOnly);
+
+            InDialog(() => Ui.Invoke(gv, "OnCellDoubleClick", new DataGridViewCellEventArgs(7, 0)), f => Ui.Find<Button>(f, "btcancel").PerformClick());
+            Assert.Equal(8, gv.ColumnCount);
+            Assert.False(Ui.Find<Button>(list, "btreminder").Visible);
+        }
+
+        [Fact]
         public void ReminderSendsTheTickedLineToTheEmployeesPhoneAndLogsIt()
         {
             Ui.LogInAsAdmin();
