@@ -77,21 +77,27 @@ namespace QUADANIA
             int flag = 0;
             Cursor.Current = Cursors.WaitCursor;
             SqlConnection cnauth = new SqlConnection(module.ConnectionString);
-            cnauth.Open();
-            SqlCommand cmauth = new SqlCommand("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and UCode=@ucode and FDesc=@fdesc ", cnauth);
-            cmauth.Parameters.AddWithValue("@ucode", module.Usercode);
-            // The form's Name is the key for the permission lookup, so renaming the form changes
-            // which rights apply.
-            cmauth.Parameters.AddWithValue("@fdesc", Name);
-            SqlDataReader dz00 = cmauth.ExecuteReader();
-            while (dz00.Read())
+            try
             {
-                // The last row read sets the flag. With no matching row it stays 0, which counts
-                // as unauthorized.
-                flag = Convert.ToInt32(dz00["PFlag"].ToString());
+                cnauth.Open();
+                SqlCommand cmauth = new SqlCommand("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and UCode=@ucode and FDesc=@fdesc ", cnauth);
+                cmauth.Parameters.AddWithValue("@ucode", module.Usercode);
+                // The form's Name is the key for the permission lookup, so renaming the form changes
+                // which rights apply.
+                cmauth.Parameters.AddWithValue("@fdesc", Name);
+                SqlDataReader dz00 = cmauth.ExecuteReader();
+                while (dz00.Read())
+                {
+                    // The last row read sets the flag. With no matching row it stays 0, which counts
+                    // as unauthorized.
+                    flag = Convert.ToInt32(dz00["PFlag"].ToString());
+                }
+                dz00.Close();
             }
-            dz00.Close();
-            cnauth.Close();
+            finally
+            {
+                cnauth.Close();
+            }
             if (flag == 1)
             {
                 DataSet ds = new DataSet();
@@ -125,7 +131,7 @@ namespace QUADANIA
                 // applied again after loading.
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("mDay + Name  LIKE '%{0}%'", EscapeLikeValue(txtfind1.Text));
+                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" BrName  LIKE '%{0}%'", EscapeLikeValue(txtfind1.Text));
                 }
             }
             catch (Exception)
@@ -136,6 +142,7 @@ namespace QUADANIA
         }
         private void loaddata()
         {
+            SqlConnection cn = new SqlConnection(module.ConnectionString);
             try
             {
 
@@ -143,7 +150,6 @@ namespace QUADANIA
                 Cursor.Current = Cursors.WaitCursor;
 
                 SqlCommand cm = null;
-                SqlConnection cn = new SqlConnection(module.ConnectionString);
                 cn.Open();
                 cm = new SqlCommand("proc_getbranchhdtrend", cn);
                 // DateTime.Parse reads the picker's display text in the current culture. The
@@ -176,6 +182,10 @@ namespace QUADANIA
             {
                 MessageBox.Show(ex.ToString(), "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
+            }
+            finally
+            {
+                cn.Close();
             }
         }
 

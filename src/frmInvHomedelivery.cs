@@ -90,6 +90,7 @@ namespace QUADANIA
         /// </summary>
         void getinvoicelist()
         {
+            SqlConnection conn = new SqlConnection(module.ConnectionString);
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -99,7 +100,6 @@ namespace QUADANIA
                 condition = " and BranchSalepurchase1.mDay in ('" + module.BranchmDay + "')";
 
                 SqlCommand cmd = null;
-                SqlConnection conn = new SqlConnection(module.ConnectionString);
                 conn.Open();
 
                 cmd = new SqlCommand("proc_getbranchhdinvoicelist", conn);
@@ -152,14 +152,18 @@ namespace QUADANIA
 
 
                     gvinvoicelist.DataSource = dtsummary;
-                    txtcount.Text = dtsummary.Rows.Count.ToString();
 
                 }
+                txtcount.Text = dtsummary.Rows.Count.ToString();
 
             }
             catch (Exception Ex)
             {
                 MessageBox.Show(Ex.ToString(), "SellaRo ELVEFEN", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conn.Close();
             }
 
 
