@@ -190,8 +190,8 @@ namespace QUADANIA.Tests
         [Fact]
         public void SummaryKeepsToTheBranchesTickedInItsSavedFilter()
         {
-            Branch("DE4", 104, "insert into BranchMaster values ('DE5','DAY END DE5','DE5',105);"
-                + "insert into BrDayEndRpt (TDate,TTime,Sno,Vtype,SAmt,AAmt,mDay,UCode,EDate) values ('2035-07-01','10:00',1,'SB',900,880,'DE4',1,'2035-07-01')");
+            Branch("DE6", 106, "insert into BranchMaster values ('DE7','DAY END DE7','DE7',107);"
+                + "insert into BrDayEndRpt (TDate,TTime,Sno,Vtype,SAmt,AAmt,mDay,UCode,EDate) values ('2035-07-01','10:00',1,'SB',900,880,'DE6',1,'2035-07-01')");
             string[] all = null, rows = null;
             var messages = Open<frmBrDayEndReportSummary>("button2", f =>
             {
@@ -200,13 +200,13 @@ namespace QUADANIA.Tests
                 Ui.Find<Button>(f, "btserach").PerformClick();
                 all = Rows(Ui.Find<DataGridView>(f, "gvsalessummary"));
                 // The filter's buttons are hidden on this screen, so they are clicked from code.
-                Ui.Find<DataGridView>(f, "gvBranch").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BranchCode"].Value == "DE5").Cells["AAdd"].Value = true;
+                Ui.Find<DataGridView>(f, "gvBranch").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BranchCode"].Value == "DE7").Cells["AAdd"].Value = true;
                 Ui.Invoke(Ui.Find<Button>(f, "btsearch21"), "OnClick", EventArgs.Empty);
                 rows = Rows(Ui.Find<DataGridView>(f, "gvsalessummary"));
                 Ui.Invoke(Ui.Find<Button>(f, "btclear"), "OnClick", EventArgs.Empty);
             });
             Assert.Empty(messages);
-            Assert.Equal(new[] { "DAY END DE4|SB|880|880" }, all);
+            Assert.Equal(new[] { "DAY END DE6|SB|880|880" }, all);
             Assert.Empty(rows);
         }
     }
