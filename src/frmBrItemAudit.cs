@@ -27,6 +27,8 @@ namespace QUADANIA
 
         private void loadsummary()
         {
+            // The find box's filter names the columns cleared below, so it is dropped first.
+            dtsummary.DefaultView.RowFilter = "";
             dtsummary.Rows.Clear();
             dtsummary.Columns.Clear();
             if (dtsummary.Columns.Count == 0)
@@ -183,7 +185,7 @@ namespace QUADANIA
 
         private void gvitemcategory_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 bool IsAllCheckBoxOfTheColumnSelected = true;
                 foreach (DataGridViewRow row in gvitemcategory.Rows)
@@ -387,7 +389,7 @@ namespace QUADANIA
 
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("mDay + Name  LIKE '%{0}%'", txtfind1.Text);
+                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" Itemc + Barcode + ItName + CatName + BranchName + LOcation  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
                 }
 
             }
@@ -468,7 +470,7 @@ namespace QUADANIA
 
         private void txtfind1_TextChanged(object sender, EventArgs e)
         {
-            (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" Itemc + Barcode + ItName + CatName + BranchName + LOcation  LIKE '%{0}%'", txtfind1.Text);
+            (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" Itemc + Barcode + ItName + CatName + BranchName + LOcation  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
         }
 
         private void btclear_Click(object sender, EventArgs e)
@@ -674,6 +676,11 @@ namespace QUADANIA
 
                     loaddata();
                 }
+                else
+                {
+                    module.NonQuery("Update FilterSetup Set FilterDesc='' Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
+                    loaddata();
+                }
 
 
         }
@@ -700,6 +707,11 @@ namespace QUADANIA
             // Only ACT CLQTY: Mono raises CellValueChanged again when DIFF is set, even to the same value.
             if (e.RowIndex > -1 && e.ColumnIndex == 14)
             {
+                // A cleared ACT CLQTY counts as 0.
+                if (string.IsNullOrEmpty(Convert.ToString(gvsalessummary.Rows[e.RowIndex].Cells[14].Value)))
+                {
+                    gvsalessummary.Rows[e.RowIndex].Cells[14].Value = 0;
+                }
                 int clqty = Convert.ToInt32(gvsalessummary.Rows[e.RowIndex].Cells[9].Value.ToString());
                 int ActClQty = Convert.ToInt32(gvsalessummary.Rows[e.RowIndex].Cells[14].Value.ToString());
 
@@ -733,51 +745,56 @@ namespace QUADANIA
 
                         if (result == DialogResult.Yes)
                         {
-                            SqlConnection con = new SqlConnection(module.ConnectionString);
-                            con.Open();
-
-                            int auditno = Convert.ToInt32(module.GetMaxID("BranchItemAudit", "AuditNo"));
-                            if (auditno == 0)
+                            using (SqlConnection con = new SqlConnection(module.ConnectionString))
                             {
-                                auditno = 1001;
-                            }
-                            else
-                            {
-                                auditno = auditno + 1;
-                            }
-                            txtauditno.Text = auditno.ToString();
+                                con.Open();
+                                // One transaction: an audit is saved whole or not at all.
+                                SqlTransaction tran = con.BeginTransaction();
 
-
-                            for (int j = 0; j < gvsalessummary.Rows.Count; j++)
-                            {
-                                if (!string.IsNullOrEmpty(gvsalessummary.Rows[j].Cells[0].Value.ToString()))
+                                int auditno = Convert.ToInt32(module.GetMaxID("BranchItemAudit", "AuditNo"));
+                                if (auditno == 0)
                                 {
-                                    if (Convert.ToInt32(gvsalessummary.Rows[j].Cells[14].Value.ToString()) != 0 || Convert.ToInt32(gvsalessummary.Rows[j].Cells[15].Value.ToString()) != 0)
+                                    auditno = 1001;
+                                }
+                                else
+                                {
+                                    auditno = auditno + 1;
+                                }
+                                txtauditno.Text = auditno.ToString();
+
+
+                                for (int j = 0; j < gvsalessummary.Rows.Count; j++)
+                                {
+                                    if (!string.IsNullOrEmpty(gvsalessummary.Rows[j].Cells[0].Value.ToString()))
                                     {
-                                        using (SqlCommand cmd = new SqlCommand("INSERT INTO BranchItemAudit(Dtfrom,Dtto,AuditNo,AuditDate,Itemc,mDay,Clqty,Saleqty,SaleVal,ActQty,DiffQty)VALUES(@Dtfrom,@Dtto,@AuditNo,@AuditDate,@Itemc,@mDay,@Clqty,@Saleqty,@SaleVal,@ActQty,@DiffQty);SELECT SCOPE_IDENTITY();", con))
+                                        if (Convert.ToInt32(gvsalessummary.Rows[j].Cells[14].Value.ToString()) != 0 || Convert.ToInt32(gvsalessummary.Rows[j].Cells[15].Value.ToString()) != 0)
                                         {
-                                            cmd.Parameters.AddWithValue("@Dtfrom", DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd"));
-                                            cmd.Parameters.AddWithValue("@Dtto", DateTime.Parse(dtto.Text).ToString("yyyy-MM-dd"));
-                                            cmd.Parameters.AddWithValue("@AuditNo", txtauditno.Text);
-                                            cmd.Parameters.AddWithValue("@AuditDate", DateTime.Parse(txtauditdt.Text).ToString("yyyy-MM-dd"));
-                                            cmd.Parameters.AddWithValue("@Itemc", gvsalessummary.Rows[j].Cells[0].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@mDay", gvsalessummary.Rows[j].Cells[13].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@Clqty", gvsalessummary.Rows[j].Cells[9].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@Saleqty", gvsalessummary.Rows[j].Cells[10].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@SaleVal", gvsalessummary.Rows[j].Cells[11].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@ActQty", gvsalessummary.Rows[j].Cells[14].Value.ToString());
-                                            cmd.Parameters.AddWithValue("@DiffQty", gvsalessummary.Rows[j].Cells[15].Value.ToString());
+                                            using (SqlCommand cmd = new SqlCommand("INSERT INTO BranchItemAudit(Dtfrom,Dtto,AuditNo,AuditDate,Itemc,mDay,Clqty,Saleqty,SaleVal,ActQty,DiffQty)VALUES(@Dtfrom,@Dtto,@AuditNo,@AuditDate,@Itemc,@mDay,@Clqty,@Saleqty,@SaleVal,@ActQty,@DiffQty);SELECT SCOPE_IDENTITY();", con, tran))
+                                            {
+                                                cmd.Parameters.AddWithValue("@Dtfrom", DateTime.Parse(dtfrom.Text).ToString("yyyy-MM-dd"));
+                                                cmd.Parameters.AddWithValue("@Dtto", DateTime.Parse(dtto.Text).ToString("yyyy-MM-dd"));
+                                                cmd.Parameters.AddWithValue("@AuditNo", txtauditno.Text);
+                                                cmd.Parameters.AddWithValue("@AuditDate", DateTime.Parse(txtauditdt.Text).ToString("yyyy-MM-dd"));
+                                                cmd.Parameters.AddWithValue("@Itemc", gvsalessummary.Rows[j].Cells[0].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@mDay", gvsalessummary.Rows[j].Cells[13].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@Clqty", gvsalessummary.Rows[j].Cells[9].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@Saleqty", gvsalessummary.Rows[j].Cells[10].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@SaleVal", gvsalessummary.Rows[j].Cells[11].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@ActQty", gvsalessummary.Rows[j].Cells[14].Value.ToString());
+                                                cmd.Parameters.AddWithValue("@DiffQty", gvsalessummary.Rows[j].Cells[15].Value.ToString());
 
-                                            cmd.ExecuteNonQuery();
+                                                cmd.ExecuteNonQuery();
+                                            }
+
+
                                         }
-
-
                                     }
                                 }
-                            }
 
                             
-                            con.Close();
+                                tran.Commit();
+                                con.Close();
+                            }
 
                             MessageBox.Show(txtauditno.Text + "Generated and Saved", "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -791,7 +808,7 @@ namespace QUADANIA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                txtauditno.Text = "";
             }
         }
 
@@ -895,12 +912,12 @@ namespace QUADANIA
 
         private void txtitemcategory_TextChanged(object sender, EventArgs e)
         {
-            (gvitemcategory.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", txtitemcategory.Text);
+            (gvitemcategory.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", txtitemcategory.Text.Replace("'", "''"));
         }
 
         private void txtlocation_TextChanged(object sender, EventArgs e)
         {
-            (gvlocation.DataSource as DataTable).DefaultView.RowFilter = string.Format("Location LIKE '%{0}%'", txtlocation.Text);
+            (gvlocation.DataSource as DataTable).DefaultView.RowFilter = string.Format("Location LIKE '%{0}%'", txtlocation.Text.Replace("'", "''"));
         }
 
         private void gvsalessummary_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -139,7 +139,7 @@ namespace QUADANIA
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 1)
                 {
                     Boolean checkheader = true;
                     foreach (DataGridViewRow datagridrow in gvBranch.Rows)
@@ -230,7 +230,7 @@ namespace QUADANIA
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 1)
                 {
                     Boolean checkheader = true;
                     foreach (DataGridViewRow datagridrow in gvitemcategory.Rows)
@@ -360,7 +360,7 @@ namespace QUADANIA
                 // again.
                 if (!string.IsNullOrEmpty(txtfind1.Text))
                 {
-                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("mDay + Name  LIKE '%{0}%'", txtfind1.Text);
+                    (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Code + Barcode + ItName + CatName + Compname  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
                 }
             }
             catch (Exception)
@@ -597,9 +597,8 @@ namespace QUADANIA
                     module.NonQuery("Insert into FilterSummary (UCode,FDesc,ID,IDesc) values (" + module.Usercode.ToString() + ",'" + this.Name + "','" + row.Cells["code"].Value.ToString().Replace("'", "''") + "','ITEM CATEGORY')");
                 }
             }
-            // A list with nothing ticked adds no clause. If both lists are empty, nothing is saved
-            // and the grid is not reloaded, although the FilterSummary rows were already deleted
-            // above.
+            // A list with nothing ticked adds no clause. If both lists are empty, the saved
+            // condition is blanked, as Clear Filter does, and the grid is reloaded unfiltered.
             if (!string.IsNullOrEmpty(branchlist))
             {
                 // Each clause starts with " and ", so the saved text continues a WHERE condition
@@ -623,6 +622,11 @@ namespace QUADANIA
                 {
                     savefiltercondition("Update FilterSetup Set FilterDesc=@filterdesc Where UCode=" + module.Usercode.ToString() + " and FDesc='" + this.Name + "'", condition);
                 }
+                loaddata();
+            }
+            else
+            {
+                module.NonQuery("Update FilterSetup Set FilterDesc='' Where UCode=" + module.Usercode.ToString()+ " and FDesc='"+this.Name+"'");
                 loaddata();
             }
         }

@@ -93,6 +93,83 @@ namespace QUADANIA.Tests
         }
 
         [Fact]
+        public void StockFilterWithNothingTickedListsAllBranchesAgainAndARefreshKeepsTheFind()
+        {
+            module.NonQuery("insert into BranchMaster values ('SK5','STOCK FIVE','SK5',148),('SK6','STOCK SIX','SK6',149);"
+                + "insert into AdminItem (code,Barcode,Name,Pack,Mrp) values (14801,91481,'ITEM 148ONE','1 PC',5),(14802,91482,'ITEM 148TWO','1 PC',6);"
+                + "insert into BranchItem (mDay,code,Barcode,name,Clqty) values ('SK5',14801,91481,'ITEM 148ONE',2),('SK6',14802,91482,'ITEM 148TWO',3)");
+            var f = Ui.Open<frmBrItemStock>("allBranchItemStockToolStripMenuItem");
+            DataGridViewRow Branch() => Ui.Find<DataGridView>(f, "gvBranch").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["BranchCode"].Value == "SK5");
+            Ui.Click(f, "button1");
+            Branch().Cells["AAdd"].Value = true;
+            Ui.Click(f, "btsearch21");
+            Assert.False(Ui.Table(f, "gvsalessummary").Columns.Contains("SK6"));
+            Ui.Click(f, "button1");
+            Branch().Cells["AAdd"].Value = false;
+            Ui.Click(f, "btsearch21");
+            Assert.True(Ui.Table(f, "gvsalessummary").Columns.Contains("SK6"));
+
+            Ui.Find<TextBox>(f, "txtfind1").Text = "148two";
+            Assert.Empty(Ui.AnsweringMessages(() => Ui.Invoke(f, "timer1_Tick", f, EventArgs.Empty)));
+            Assert.Equal(new[] { "14802" }, Rows(Ui.Table(f, "gvsalessummary"), "Code"));
+            f.MdiParent.Close();
+        }
+
+        static frmBrItemAudit OpenAudit(string branch, int no)
+        {
+            module.BranchmDay = branch;
+            module.NonQuery("insert into BranchMaster values ('" + branch + "','AUDIT " + branch + "','" + branch + "'," + no + ");"
+                + "insert into AdminMaster values (" + no + "1,'CAT " + no + "D''S','IC');"
+                + "insert into BranchItem (mDay,code,Barcode,name,ItemCat,location,Mrp,Clqty) values ('" + branch + "'," + no + "01,9" + no + "1,'ITEM " + no + "K''S'," + no + "1,'RACK " + no + "R''S',12,10),('" + branch + "'," + no + "02,9" + no + "2,'ITEM " + no + "L',0,'RACK " + no + "L',30,4)");
+            return Ui.Open<frmBrItemAudit>("branchItemAuditToolStripMenuItem");
+        }
+
+        [Fact]
+        public void AuditFindWithAnApostropheNarrowsTheItemsARefreshKeepsItAndSearchListsAllAgain()
+        {
+            var f = OpenAudit("SA5", 145);
+            Ui.Find<TextBox>(f, "txtfind1").Text = "145k's";
+            Assert.Equal(new[] { "14501" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc"));
+            Assert.Empty(Ui.AnsweringMessages(() => Ui.Invoke(f, "timer1_Tick", f, EventArgs.Empty)));
+            Assert.Equal(new[] { "14501" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc"));
+            Ui.Click(f, "btserach");
+            Assert.Equal(new[] { "14501", "14502", "" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc"));
+            f.MdiParent.Close();
+        }
+
+        [Fact]
+        public void AuditFilterPanelSearchesTakeAnApostropheAndAFilterWithNothingTickedListsAllAgain()
+        {
+            var f = OpenAudit("SA6", 146);
+            Ui.Click(f, "button1");
+            Ui.Find<TextBox>(f, "txtitemcategory").Text = "146d's";
+            Assert.Equal(new[] { "CAT 146D'S" }, Rows(Ui.Table(f, "gvitemcategory"), "Name"));
+            Ui.Find<TextBox>(f, "txtlocation").Text = "146r's";
+            var location = Ui.Find<DataGridView>(f, "gvlocation").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("RACK 146R'S", location.Cells["Location"].Value);
+            location.Cells["AAdd"].Value = true;
+            Ui.Click(f, "btsearch21");
+            Assert.Equal(new[] { "14601", "" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc"));
+
+            Ui.Click(f, "button1");
+            location.Cells["AAdd"].Value = false;
+            Ui.Click(f, "btsearch21");
+            Assert.Equal(new[] { "14601", "14602", "" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc"));
+            f.MdiParent.Close();
+        }
+
+        [Fact]
+        public void AuditClearedCountIsTakenAsZero()
+        {
+            var f = OpenAudit("SA7", 147);
+            var grid = Ui.Find<DataGridView>(f, "gvsalessummary");
+            grid.Rows[0].Cells[14].Value = 8;
+            grid.Rows[0].Cells[14].Value = DBNull.Value;
+            Assert.Equal(new[] { "14701 0 10", "14702 0 0", " 0 0" }, Rows(Ui.Table(f, "gvsalessummary"), "Itemc", "ActClQty", "DiffQty"));
+            f.MdiParent.Close();
+        }
+
+        [Fact]
         public void ExpiryShowsClaimStatusesAndTotalsAndMailsASuppliersStatement()
         {
             module.BranchmDay = "SE1";
