@@ -133,26 +133,34 @@ namespace QUADANIA.Tests
             Ui.Click(f, "btRefresh");
             Assert.Equal("0 1 4 5", Rows(Ui.Table(f, "gvsalessummary"), Mon(M0), Mon(M1), Mon(M2), "Total")[1]);
 
-            string[] purchases = null, sales = null;
+            var history = History(f, 3, 4, 5);
+            Assert.Equal(13101, module.pcode);
+            Assert.Equal(new[] { "P-131 SUPP 13S 12" }, history[0]);
+            Assert.Equal(new[] { "3 CUST 13A 3", "1 CUST 13A 2" }, history[1]);
+            f.MdiParent.Close();
+        }
+
+        /// <summary>
+        /// Double-clicks the report's first row and returns the purchase and sale rows of the
+        /// history it opens, the given cells of each row joined by spaces.
+        /// </summary>
+        static string[][] History(Form f, params int[] cells)
+        {
+            string[][] rows = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var h = Application.OpenForms.OfType<frmPurchaseHistory>().FirstOrDefault(x => x.Visible);
                 if (h == null) return;
                 timer.Stop();
-                Func<string, string[]> grid = n => Ui.Find<DataGridView>(h, n).Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells[3].Value, r.Cells[4].Value, r.Cells[5].Value)).ToArray();
-                purchases = grid("gvPurchase");
-                sales = grid("gvSale");
+                Func<string, string[]> grid = n => Ui.Find<DataGridView>(h, n).Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", cells.Select(c => r.Cells[c].Value))).ToArray();
+                rows = new[] { grid("gvPurchase"), grid("gvSale") };
                 h.Close();
             };
             timer.Start();
-            var g = Ui.Find<DataGridView>(f, "gvsalessummary");
-            Ui.Invoke(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            Ui.Invoke(Ui.Find<DataGridView>(f, "gvsalessummary"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             timer.Dispose();
-            Assert.Equal(13101, module.pcode);
-            Assert.Equal(new[] { "P-131 SUPP 13S 12" }, purchases);
-            Assert.Equal(new[] { "3 CUST 13A 3", "1 CUST 13A 2" }, sales);
-            f.MdiParent.Close();
+            return rows;
         }
 
         [Fact]
@@ -165,24 +173,10 @@ namespace QUADANIA.Tests
                 + "insert into BranchSalePurchase2 (mDay,Vtype,Vno,Vdt,Acno,Itemc,Qty,fQty,mrp,NetAmt) values ('SR3','SB',31," + D(M2) + ",13001,13101,0,0,12,0),('SR3','SB',32," + D(M1) + ",13001,13101,1,0,0,10);"
                 + "insert into BranchFIFO (mDay,Vtype,Vdt,Pbillno,Acno,Itemc,TQty,BQty,mrp,PRate,Cost) values ('SR3','PB'," + D(M1) + ",'P-133',13009,13101,6,6,0,8,8)");
             var f = Ui.Open<frmBranchItemMonthlySaleSummary>("itemMonthlySalesSummaryToolStripMenuItem");
-            string[] purchases = null, sales = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var h = Application.OpenForms.OfType<frmPurchaseHistory>().FirstOrDefault(x => x.Visible);
-                if (h == null) return;
-                timer.Stop();
-                Func<string, string[]> grid = n => Ui.Find<DataGridView>(h, n).Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells[3].Value, r.Cells[5].Value, r.Cells[9].Value)).ToArray();
-                purchases = grid("gvPurchase");
-                sales = grid("gvSale");
-                h.Close();
-            };
-            timer.Start();
-            Ui.Invoke(Ui.Find<DataGridView>(f, "gvsalessummary"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-            timer.Dispose();
             // Bill, quantity and margin %.
-            Assert.Equal(new[] { "P-133 6 0" }, purchases);
-            Assert.Equal(new[] { "31 0 0", "32 1 0" }, sales);
+            var history = History(f, 3, 5, 9);
+            Assert.Equal(new[] { "P-133 6 0" }, history[0]);
+            Assert.Equal(new[] { "31 0 0", "32 1 0" }, history[1]);
             f.MdiParent.Close();
         }
 
