@@ -208,7 +208,7 @@ namespace QUADANIA
             this.btattendance.TabIndex = 14;
             this.btattendance.Text = "ATTENDANCE";
             this.btattendance.UseVisualStyleBackColor = false;
-            this.btattendance.Click += new System.EventHandler(this.button1_Click);
+            this.btattendance.Click += new System.EventHandler(this.btattendance_Click);
             // 
             // btexit
             // 

@@ -491,7 +491,7 @@ namespace QUADANIA
         {
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btattendance_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             Int32 VFLAG = 0;
