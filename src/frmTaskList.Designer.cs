@@ -220,9 +220,9 @@ namespace QUADANIA
             this.gvtasklist.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvtasklist.Size = new System.Drawing.Size(1089, 553);
             this.gvtasklist.TabIndex = 524;
-            this.gvtasklist.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvempsummary_CellDoubleClick);
-            this.gvtasklist.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvcolboy_CellFormatting);
-            this.gvtasklist.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvcolboy_DataBindingComplete);
+            this.gvtasklist.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvtasklist_CellDoubleClick);
+            this.gvtasklist.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvtasklist_CellFormatting);
+            this.gvtasklist.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvtasklist_DataBindingComplete);
             // 
             // btexport
             // 
@@ -297,7 +297,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TASK LIST";
             this.Load += new System.EventHandler(this.frmTaskList_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesSummaryMonthly_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTaskList_KeyDown);
             this.Resize += new System.EventHandler(this.frmTaskList_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -188,7 +188,7 @@ namespace QUADANIA
        , txtfind1.Text.Replace("'", "''"));
             }
         }
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvtasklist_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (gvtasklist.ColumnCount == 8)
             {
@@ -221,12 +221,12 @@ namespace QUADANIA
             }
 
         }
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvtasklist_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvtasklist.ClearSelection();
         }
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmTaskList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.N)
             {
@@ -274,7 +274,7 @@ namespace QUADANIA
         {
             loadtasklistsummary();
         }
-        private void gvempsummary_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gvtasklist_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
                 if (e.RowIndex > -1)
                 {
