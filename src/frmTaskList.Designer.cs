@@ -23,7 +23,7 @@ namespace QUADANIA
             this.btupdate = new System.Windows.Forms.Button();
             this.cmbdept2 = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.btaddemp = new System.Windows.Forms.Button();
+            this.btaddtask = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.txtfind1 = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -49,7 +49,7 @@ namespace QUADANIA
             this.grMain.Controls.Add(this.btupdate);
             this.grMain.Controls.Add(this.cmbdept2);
             this.grMain.Controls.Add(this.label7);
-            this.grMain.Controls.Add(this.btaddemp);
+            this.grMain.Controls.Add(this.btaddtask);
             this.grMain.Controls.Add(this.label2);
             this.grMain.Controls.Add(this.txtfind1);
             this.grMain.Controls.Add(this.tableLayoutPanel1);
@@ -146,21 +146,21 @@ namespace QUADANIA
             this.label7.TabIndex = 716;
             this.label7.Text = "DEPARTMENT : ";
             // 
-            // btaddemp
+            // btaddtask
             // 
-            this.btaddemp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btaddemp.BackColor = System.Drawing.Color.RoyalBlue;
-            this.btaddemp.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btaddemp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btaddemp.ForeColor = System.Drawing.Color.White;
-            this.btaddemp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btaddemp.Location = new System.Drawing.Point(724, 631);
-            this.btaddemp.Name = "btaddemp";
-            this.btaddemp.Size = new System.Drawing.Size(141, 30);
-            this.btaddemp.TabIndex = 538;
-            this.btaddemp.Text = "ADD NEW TASK";
-            this.btaddemp.UseVisualStyleBackColor = false;
-            this.btaddemp.Click += new System.EventHandler(this.btaddemp_Click);
+            this.btaddtask.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btaddtask.BackColor = System.Drawing.Color.RoyalBlue;
+            this.btaddtask.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btaddtask.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btaddtask.ForeColor = System.Drawing.Color.White;
+            this.btaddtask.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btaddtask.Location = new System.Drawing.Point(724, 631);
+            this.btaddtask.Name = "btaddtask";
+            this.btaddtask.Size = new System.Drawing.Size(141, 30);
+            this.btaddtask.TabIndex = 538;
+            this.btaddtask.Text = "ADD NEW TASK";
+            this.btaddtask.UseVisualStyleBackColor = false;
+            this.btaddtask.Click += new System.EventHandler(this.btaddtask_Click);
             // 
             // label2
             // 
@@ -317,7 +317,7 @@ namespace QUADANIA
         private System.Windows.Forms.TextBox txtfind1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.DataGridView gvtasklist;
-        private System.Windows.Forms.Button btaddemp;
+        private System.Windows.Forms.Button btaddtask;
         private System.Windows.Forms.ComboBox cmbdept2;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Button btupdate;

@@ -230,7 +230,7 @@ namespace QUADANIA
         {
             if (e.Control && e.KeyCode == Keys.N)
             {
-                btaddemp_Click(this, e);
+                btaddtask_Click(this, e);
             }
             else if (e.Alt && e.KeyCode == Keys.C)
             {
@@ -246,7 +246,7 @@ namespace QUADANIA
         {
 
         }
-        private void btaddemp_Click(object sender, EventArgs e)
+        private void btaddtask_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             int iarr = 0;

@@ -67,7 +67,7 @@ namespace QUADANIA.Tests
             Ui.LogInAsAdmin();
             int emp = Employees("TASK DEPT 91", "T91A")[0];
             var list = OpenList();
-            var messages = InDialog(() => Ui.Find<Button>(list, "btaddemp").PerformClick(), f =>
+            var messages = InDialog(() => Ui.Find<Button>(list, "btaddtask").PerformClick(), f =>
             {
                 Ui.Find<Button>(f, "btsave").PerformClick();
                 Ui.Find<ComboBox>(f, "cmbemp").SelectedValue = emp;
@@ -97,7 +97,7 @@ namespace QUADANIA.Tests
             var file = module.Query("select TFile, FileExt, FilePath from TaskDet where TaskDet='COUNT SHELF'").Rows[0].ItemArray;
             Assert.Equal(new object[] { new byte[] { 80, 76 }, ".txt", "/tmp/plan.txt" }, file);
 
-            InDialog(() => Ui.Find<Button>(list, "btaddemp").PerformClick(), f =>
+            InDialog(() => Ui.Find<Button>(list, "btaddtask").PerformClick(), f =>
             {
                 shown = Ui.Find<TextBox>(f, "txtsubject").Text + Ui.Find<ComboBox>(f, "cmbemp").Text;
                 Ui.Find<Button>(f, "btcancel").PerformClick();
@@ -119,7 +119,7 @@ namespace QUADANIA.Tests
             Ui.LogInAsAdmin();
             int emp = Employees("TASK DEPT 94", "T94A")[0];
             var list = OpenList();
-            InDialog(() => Ui.Find<Button>(list, "btaddemp").PerformClick(), f =>
+            InDialog(() => Ui.Find<Button>(list, "btaddtask").PerformClick(), f =>
             {
                 Ui.Find<ComboBox>(f, "cmbemp").SelectedValue = emp;
                 Ui.Find<TextBox>(f, "txtsubject").Text = "SHELVES";
