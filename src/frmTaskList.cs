@@ -259,10 +259,10 @@ namespace QUADANIA
             if (iarr == 1)
             {
                 module.TaskID = 0;
-                frmTaskscheduler busle = new frmTaskscheduler();
-                busle.FormClosed += new FormClosedEventHandler(childFormattach_FormClosed);
+                frmTaskscheduler frm = new frmTaskscheduler();
+                frm.FormClosed += new FormClosedEventHandler(frmTaskscheduler_FormClosed);
 
-                busle.ShowDialog();
+                frm.ShowDialog();
             }
             else
             {
@@ -270,7 +270,7 @@ namespace QUADANIA
             }
         }
 
-        private void childFormattach_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmTaskscheduler_FormClosed(object sender, FormClosedEventArgs e)
         {
             loadtasklistsummary();
         }
@@ -303,10 +303,10 @@ namespace QUADANIA
                     else
                     {
                         module.TaskID = Convert.ToInt32(gvtasklist.Rows[e.RowIndex].Cells[0].Value.ToString());
-                        frmTaskscheduler busle = new frmTaskscheduler();
-                        busle.FormClosed += new FormClosedEventHandler(childFormattach_FormClosed);
+                        frmTaskscheduler frm = new frmTaskscheduler();
+                        frm.FormClosed += new FormClosedEventHandler(frmTaskscheduler_FormClosed);
 
-                        busle.ShowDialog();
+                        frm.ShowDialog();
                     }
                 }
         
