@@ -184,12 +184,12 @@ namespace QUADANIA
             this.gvinvoicelist.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.gvinvoicelist.Size = new System.Drawing.Size(729, 539);
             this.gvinvoicelist.TabIndex = 7;
-            this.gvinvoicelist.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellClick);
-            this.gvinvoicelist.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellDoubleClick);
-            this.gvinvoicelist.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvAttendance_CellFormatting);
-            this.gvinvoicelist.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gvRemark_UserDeletedRow);
-            this.gvinvoicelist.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.gvRemark_UserDeletingRow);
-            this.gvinvoicelist.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvAttendance_KeyDown);
+            this.gvinvoicelist.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvinvoicelist_CellClick);
+            this.gvinvoicelist.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvinvoicelist_CellDoubleClick);
+            this.gvinvoicelist.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvinvoicelist_CellFormatting);
+            this.gvinvoicelist.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gvinvoicelist_UserDeletedRow);
+            this.gvinvoicelist.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.gvinvoicelist_UserDeletingRow);
+            this.gvinvoicelist.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvinvoicelist_KeyDown);
             // 
             // txtcount
             // 
@@ -229,7 +229,7 @@ namespace QUADANIA
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "INVOICE HOME DELIVERY TAG";
-            this.Load += new System.EventHandler(this.frmAttadance_Load);
+            this.Load += new System.EventHandler(this.frmInvHomedelivery_Load);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
             this.pnlsubcategory.ResumeLayout(false);

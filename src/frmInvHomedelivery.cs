@@ -76,7 +76,7 @@ namespace QUADANIA
             tchk.HeaderText = ("SELECT"); tchk.Width = 60;
 
         }
-        private void frmAttadance_Load(object sender, EventArgs e)
+        private void frmInvHomedelivery_Load(object sender, EventArgs e)
         {
             // Overrides the designer dates, so the first list covers today only.
             dtfrom.Text = DateTime.Today.ToShortDateString();
@@ -174,7 +174,7 @@ namespace QUADANIA
 
         }
 
-        private void gvRemark_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gvinvoicelist_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -182,7 +182,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gvinvoicelist_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -191,13 +191,13 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        private void gvinvoicelist_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
 
 
         }
 
-        private void gvRemark_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+        private void gvinvoicelist_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
         }
 
@@ -209,7 +209,7 @@ namespace QUADANIA
 
         }
 
-        private void gvAttendance_KeyDown(object sender, KeyEventArgs e)
+        private void gvinvoicelist_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -218,7 +218,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvAttendance_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvinvoicelist_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
 
         }
