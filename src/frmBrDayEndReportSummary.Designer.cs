@@ -488,7 +488,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH DAY END REPORT";
             this.Load += new System.EventHandler(this.frmBrDayEndReportSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDRR_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBrDayEndReportSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmBrDayEndReportSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

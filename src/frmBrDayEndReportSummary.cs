@@ -382,7 +382,7 @@ namespace QUADANIA
             getbranchlist();
         }
 
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrDayEndReportSummary_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+E exports, Alt+C closes and Ctrl+F searches. KeyPreview lets the form see these
             // keys before the focused control does.

@@ -213,7 +213,7 @@ namespace QUADANIA
             (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" BrName  LIKE '%{0}%'", EscapeLikeValue(txtfind1.Text));
 
         }
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrHDTrend_KeyDown(object sender, KeyEventArgs e)
         {
             // These shortcuts reach the form because KeyPreview is on.
             if (e.Control && e.KeyCode == Keys.E)
@@ -511,7 +511,7 @@ namespace QUADANIA
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BRANCH HOME DELIVERY TREND";
             Load += new EventHandler(frmBrHDTrend_Load);
-            KeyDown += new KeyEventHandler(frmDRR_KeyDown);
+            KeyDown += new KeyEventHandler(frmBrHDTrend_KeyDown);
             Resize += new EventHandler(frmBrHDTrend_Resize);
             grMain.ResumeLayout(false);
             grMain.PerformLayout();
