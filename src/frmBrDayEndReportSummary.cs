@@ -221,10 +221,10 @@ namespace QUADANIA
             // dtto starts at today and dtfrom at the 1st of the same month, both round-tripped
             // through the current culture's short date format.
             dtto.Text = DateTime.Today.ToShortDateString();
-            DateTime firstOfMonth = DateTime.Parse(dtto.Text);
-            DateTime StartOfTheWeek = new DateTime(firstOfMonth.Year, firstOfMonth.Month, 1);
-            DateTime endOfTheWeek = StartOfTheWeek.AddMonths(1).AddDays(-1);
-            dtfrom.Text = StartOfTheWeek.ToShortDateString();
+            DateTime today = DateTime.Parse(dtto.Text);
+            DateTime firstOfMonth = new DateTime(today.Year, today.Month, 1);
+            DateTime lastOfMonth = firstOfMonth.AddMonths(1).AddDays(-1);
+            dtfrom.Text = firstOfMonth.ToShortDateString();
             loaddata();
             getbranchlist();
             grMain.Focus();
