@@ -364,10 +364,10 @@ namespace QUADANIA
                             VBill.LocalReport.DataSources.Add(report);
                             VBill.RefreshReport();
 
-                            string pdfName = "dayendrep" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                            string pdfpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\" + pdfName + ".jpg";
+                            string imageName = "dayendrep" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                            string imagepath = Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\" + imageName + ".jpg";
                             byte[] Bytes = VBill.LocalReport.Render("Image", "<DeviceInfo><OutputFormat>PNG</OutputFormat></DeviceInfo>");
-                            using (FileStream stream = new FileStream(pdfpath, FileMode.Create))
+                            using (FileStream stream = new FileStream(imagepath, FileMode.Create))
                             {
                                 stream.Write(Bytes, 0, Bytes.Length);
                                 stream.Dispose();
@@ -375,7 +375,7 @@ namespace QUADANIA
                             VBill.Dispose();
 
 
-                            sendwatsappimage(pdfName, pdfpath,"9000000000", vno, "DAYEND");
+                            sendwatsappimage(imageName, imagepath,"9000000000", vno, "DAYEND");
                         }
 
                         MessageBox.Show("Data saved successfully", "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
