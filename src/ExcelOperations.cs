@@ -15,9 +15,8 @@ namespace QUADANIA
     {
         public void CreateSheetFromDataSet(DataSet pDataSet, System.Data.DataTable pDataTable)
         {
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-            excelApp.Visible = true;
-            Microsoft.Office.Interop.Excel.Application excel = excelApp;
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            excel.Visible = true;
             excel.Workbooks.Add(Type.Missing);
             Microsoft.Office.Interop.Excel.Worksheet worksheet1 = new Microsoft.Office.Interop.Excel.Worksheet();
             worksheet1 = excel.ActiveWorkbook.ActiveSheet;

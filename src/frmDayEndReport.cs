@@ -327,8 +327,7 @@ namespace QUADANIA
 
                         }
 
-                        string brname = module.BranchName;
-                        string whatsappmessage = brname + " has saved Day End Report on " + dttoday.Text + " at " + time + Environment.NewLine + vno;
+                        string whatsappmessage = module.BranchName + " has saved Day End Report on " + dttoday.Text + " at " + time + Environment.NewLine + vno;
 
                         SqlCommand sqlcmd = null;
                         SqlConnection cn = new SqlConnection(module.ConnectionString);
@@ -523,8 +522,7 @@ namespace QUADANIA
 
                         h = int.Parse(samt);
                         z = int.Parse(aamt);
-                        int y = h - z;
-                        dtsummary.Rows.Add(sno, vtype, samt, aamt, y);
+                        dtsummary.Rows.Add(sno, vtype, samt, aamt, h - z);
                         
                     }
                     gvTransaction.DataSource = dtsummary;

@@ -443,10 +443,9 @@ namespace QUADANIA
                         string empname = gvtasklist.Rows[i].Cells[5].Value.ToString();
                         string task = gvtasklist.Rows[i].Cells[7].Value.ToString();
                         string dueDt = gvtasklist.Rows[i].Cells[8].Value.ToString();
-                        string phnno = gvtasklist.Rows[i].Cells[17].Value.ToString();
+                        string phno = gvtasklist.Rows[i].Cells[17].Value.ToString();
                         string strmsg4 = "Hi " + empname + "," + Environment.NewLine + Environment.NewLine
                                                          + "*" + task + "* is pending. You are requested to complete it very soon";
-                        string phno = phnno;
                         string apiurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + Uri.EscapeDataString(phno) + "&msg=" + Uri.EscapeDataString(strmsg4);
 
                         int respose = module.getresponse(apiurl);

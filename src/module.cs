@@ -438,8 +438,7 @@ namespace QUADANIA
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sqlstr, cnn);
             cmd.CommandTimeout = 0;
             cnn.Open();
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-            return objRs;
+            return cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
         }
 
         public static System.Data.SqlClient.SqlDataReader stringProcquery(string procname, string parameter, string variable)
@@ -452,8 +451,7 @@ namespace QUADANIA
             {
                 cmd.Parameters.Add(parameter, System.Data.SqlDbType.NVarChar).Value = variable;
             }
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-            return objRs;
+            return cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
         }
 
         public static System.Data.SqlClient.SqlDataReader integerProcquery(string procname, string parameter, int variable)
@@ -466,8 +464,7 @@ namespace QUADANIA
             {
                 cmd.Parameters.Add(parameter, System.Data.SqlDbType.Int).Value = variable;
             }
-            System.Data.SqlClient.SqlDataReader objRs = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-            return objRs;
+            return cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
         }
 
         public static System.Data.DataTable intProcquery(string procname, string parameter, int variable)
