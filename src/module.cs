@@ -640,7 +640,7 @@ namespace QUADANIA
             }
             else return Count;
         }
-        public static int DiscountCountData(string tablename, string columnname, string condition)
+        public static int DistinctCountData(string tablename, string columnname, string condition)
         {
             int Count = 0;
             System.Data.SqlClient.SqlConnection cnn = new System.Data.SqlClient.SqlConnection(ConnectionString);
