@@ -142,14 +142,14 @@ namespace QUADANIA
         private void btexport_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int iarr = 0;
+            int pflag = 0;
             System.Data.SqlClient.SqlDataReader drm = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and UCode=" + module.Usercode.ToString() + " and FDesc='" + this.Name + "' ");
             while (drm.Read() == true)
             {
-                iarr = Convert.ToInt32(drm["PFlag"].ToString());
+                pflag = Convert.ToInt32(drm["PFlag"].ToString());
             }
             drm.Close();
-            if (iarr == 1)
+            if (pflag == 1)
             {
                 System.Data.DataTable dt = (System.Data.DataTable)gvtasklist.DataSource;
                 string sname = "tasklist";
@@ -249,14 +249,14 @@ namespace QUADANIA
         private void btaddtask_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int iarr = 0;
+            int vflag = 0;
             System.Data.SqlClient.SqlDataReader drm = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmTaskscheduler' ");
             while (drm.Read() == true)
             {
-                iarr = Convert.ToInt32(drm["VFlag"].ToString());
+                vflag = Convert.ToInt32(drm["VFlag"].ToString());
             }
             drm.Close();
-            if (iarr == 1)
+            if (vflag == 1)
             {
                 module.TaskID = 0;
                 frmTaskscheduler frm = new frmTaskscheduler();
