@@ -85,14 +85,14 @@ namespace QUADANIA
                 // The form's Name is the key for the permission lookup, so renaming the form changes
                 // which rights apply.
                 cmauth.Parameters.AddWithValue("@fdesc", Name);
-                SqlDataReader dz00 = cmauth.ExecuteReader();
-                while (dz00.Read())
+                SqlDataReader dr = cmauth.ExecuteReader();
+                while (dr.Read())
                 {
                     // The last row read sets the flag. With no matching row it stays 0, which counts
                     // as unauthorized.
-                    flag = Convert.ToInt32(dz00["PFlag"].ToString());
+                    flag = Convert.ToInt32(dr["PFlag"].ToString());
                 }
-                dz00.Close();
+                dr.Close();
             }
             finally
             {

@@ -69,8 +69,8 @@ namespace QUADANIA
             DataGridViewColumn code = gvinvoicelist.Columns[6];
             code.HeaderText = ("BRANCH CODE"); code.Width = 60; code.ReadOnly = true;
 
-            DataGridViewColumn code0 = gvinvoicelist.Columns[7];
-            code0.HeaderText = ("BRANCH NAME"); code0.Width = 100; code0.ReadOnly = true;
+            DataGridViewColumn brname = gvinvoicelist.Columns[7];
+            brname.HeaderText = ("BRANCH NAME"); brname.Width = 100; brname.ReadOnly = true;
 
             DataGridViewColumn tchk = gvinvoicelist.Columns[8];
             tchk.HeaderText = ("SELECT"); tchk.Width = 60;
@@ -126,7 +126,7 @@ namespace QUADANIA
                         // A TID of 0 means the invoice has no home-delivery tag yet. A non-zero
                         // TID is the existing tag row. An empty value fails Convert.ToInt32 and
                         // ends the load in the catch.
-                        int bid = Convert.ToInt32(dtsummary2.Rows[ic]["tid"].ToString());
+                        int tid = Convert.ToInt32(dtsummary2.Rows[ic]["tid"].ToString());
                         string vno = dtsummary2.Rows[ic]["vno"].ToString();
                         // Reformats the date as a short date string in the current culture.
                         string vdt = DateTime.Parse(dtsummary2.Rows[ic]["vdt"].ToString()).ToShortDateString();
@@ -142,9 +142,9 @@ namespace QUADANIA
 
                         // Tagged invoices start ticked. Delete removes every tagged row whose tick
                         // is left on.
-                        if (bid == 0) { chk = false; } else { chk = true; }
+                        if (tid == 0) { chk = false; } else { chk = true; }
 
-                        dtsummary.Rows.Add(new object[] { bid, vno, vdt, acno, name, amt, BcCode, brname, chk });
+                        dtsummary.Rows.Add(new object[] { tid, vno, vdt, acno, name, amt, BcCode, brname, chk });
 
 
                     }
