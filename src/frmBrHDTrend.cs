@@ -85,14 +85,14 @@ namespace QUADANIA
                 // The form's Name is the key for the permission lookup, so renaming the form changes
                 // which rights apply.
                 cmauth.Parameters.AddWithValue("@fdesc", Name);
-                SqlDataReader dz00 = cmauth.ExecuteReader();
-                while (dz00.Read())
+                SqlDataReader dr = cmauth.ExecuteReader();
+                while (dr.Read())
                 {
                     // The last row read sets the flag. With no matching row it stays 0, which counts
                     // as unauthorized.
-                    flag = Convert.ToInt32(dz00["PFlag"].ToString());
+                    flag = Convert.ToInt32(dr["PFlag"].ToString());
                 }
-                dz00.Close();
+                dr.Close();
             }
             finally
             {
@@ -213,7 +213,7 @@ namespace QUADANIA
             (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format(" BrName  LIKE '%{0}%'", EscapeLikeValue(txtfind1.Text));
 
         }
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrHDTrend_KeyDown(object sender, KeyEventArgs e)
         {
             // These shortcuts reach the form because KeyPreview is on.
             if (e.Control && e.KeyCode == Keys.E)
@@ -511,7 +511,7 @@ namespace QUADANIA
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BRANCH HOME DELIVERY TREND";
             Load += new EventHandler(frmBrHDTrend_Load);
-            KeyDown += new KeyEventHandler(frmDRR_KeyDown);
+            KeyDown += new KeyEventHandler(frmBrHDTrend_KeyDown);
             Resize += new EventHandler(frmBrHDTrend_Resize);
             grMain.ResumeLayout(false);
             grMain.PerformLayout();

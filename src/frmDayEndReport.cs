@@ -327,8 +327,7 @@ namespace QUADANIA
 
                         }
 
-                        string brname = module.BranchName;
-                        string whatsappmessage = brname + " has saved Day End Report on " + dttoday.Text + " at " + time + Environment.NewLine + vno;
+                        string whatsappmessage = module.BranchName + " has saved Day End Report on " + dttoday.Text + " at " + time + Environment.NewLine + vno;
 
                         SqlCommand sqlcmd = null;
                         SqlConnection cn = new SqlConnection(module.ConnectionString);
@@ -364,10 +363,10 @@ namespace QUADANIA
                             VBill.LocalReport.DataSources.Add(report);
                             VBill.RefreshReport();
 
-                            string pdfName = "dayendrep" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                            string pdfpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\" + pdfName + ".jpg";
+                            string imageName = "dayendrep" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                            string imagepath = Path.GetDirectoryName(Application.ExecutablePath) + "\\temp\\" + imageName + ".jpg";
                             byte[] Bytes = VBill.LocalReport.Render("Image", "<DeviceInfo><OutputFormat>PNG</OutputFormat></DeviceInfo>");
-                            using (FileStream stream = new FileStream(pdfpath, FileMode.Create))
+                            using (FileStream stream = new FileStream(imagepath, FileMode.Create))
                             {
                                 stream.Write(Bytes, 0, Bytes.Length);
                                 stream.Dispose();
@@ -375,7 +374,7 @@ namespace QUADANIA
                             VBill.Dispose();
 
 
-                            sendwatsappimage(pdfName, pdfpath,"9000000000", vno, "DAYEND");
+                            sendwatsappimage(imageName, imagepath,"9000000000", vno, "DAYEND");
                         }
 
                         MessageBox.Show("Data saved successfully", "JE Plus", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -523,8 +522,7 @@ namespace QUADANIA
 
                         h = int.Parse(samt);
                         z = int.Parse(aamt);
-                        int y = h - z;
-                        dtsummary.Rows.Add(sno, vtype, samt, aamt, y);
+                        dtsummary.Rows.Add(sno, vtype, samt, aamt, h - z);
                         
                     }
                     gvTransaction.DataSource = dtsummary;

@@ -142,14 +142,14 @@ namespace QUADANIA
         private void btexport_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int iarr = 0;
+            int pflag = 0;
             System.Data.SqlClient.SqlDataReader drm = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and UCode=" + module.Usercode.ToString() + " and FDesc='" + this.Name + "' ");
             while (drm.Read() == true)
             {
-                iarr = Convert.ToInt32(drm["PFlag"].ToString());
+                pflag = Convert.ToInt32(drm["PFlag"].ToString());
             }
             drm.Close();
-            if (iarr == 1)
+            if (pflag == 1)
             {
                 System.Data.DataTable dt = (System.Data.DataTable)gvtasklist.DataSource;
                 string sname = "tasklist";
@@ -188,7 +188,7 @@ namespace QUADANIA
        , txtfind1.Text.Replace("'", "''"));
             }
         }
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvtasklist_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (gvtasklist.ColumnCount == 8)
             {
@@ -221,16 +221,16 @@ namespace QUADANIA
             }
 
         }
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvtasklist_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvtasklist.ClearSelection();
         }
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmTaskList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.N)
             {
-                btaddemp_Click(this, e);
+                btaddtask_Click(this, e);
             }
             else if (e.Alt && e.KeyCode == Keys.C)
             {
@@ -246,23 +246,23 @@ namespace QUADANIA
         {
 
         }
-        private void btaddemp_Click(object sender, EventArgs e)
+        private void btaddtask_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            int iarr = 0;
+            int vflag = 0;
             System.Data.SqlClient.SqlDataReader drm = module.Rquery("select UserGAuth.*,FormMast.FDesc from UserGAuth,FormMast,FormGroup where UserGAuth.FGCode= FormMast.FGCode and FormMast.FGCode= FormGroup.FGcode and Ucode=" + module.Usercode.ToString() + " and FDesc='frmTaskscheduler' ");
             while (drm.Read() == true)
             {
-                iarr = Convert.ToInt32(drm["VFlag"].ToString());
+                vflag = Convert.ToInt32(drm["VFlag"].ToString());
             }
             drm.Close();
-            if (iarr == 1)
+            if (vflag == 1)
             {
                 module.TaskID = 0;
-                frmTaskscheduler busle = new frmTaskscheduler();
-                busle.FormClosed += new FormClosedEventHandler(childFormattach_FormClosed);
+                frmTaskscheduler frm = new frmTaskscheduler();
+                frm.FormClosed += new FormClosedEventHandler(frmTaskscheduler_FormClosed);
 
-                busle.ShowDialog();
+                frm.ShowDialog();
             }
             else
             {
@@ -270,11 +270,11 @@ namespace QUADANIA
             }
         }
 
-        private void childFormattach_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmTaskscheduler_FormClosed(object sender, FormClosedEventArgs e)
         {
             loadtasklistsummary();
         }
-        private void gvempsummary_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gvtasklist_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
                 if (e.RowIndex > -1)
                 {
@@ -303,10 +303,10 @@ namespace QUADANIA
                     else
                     {
                         module.TaskID = Convert.ToInt32(gvtasklist.Rows[e.RowIndex].Cells[0].Value.ToString());
-                        frmTaskscheduler busle = new frmTaskscheduler();
-                        busle.FormClosed += new FormClosedEventHandler(childFormattach_FormClosed);
+                        frmTaskscheduler frm = new frmTaskscheduler();
+                        frm.FormClosed += new FormClosedEventHandler(frmTaskscheduler_FormClosed);
 
-                        busle.ShowDialog();
+                        frm.ShowDialog();
                     }
                 }
         
@@ -443,10 +443,9 @@ namespace QUADANIA
                         string empname = gvtasklist.Rows[i].Cells[5].Value.ToString();
                         string task = gvtasklist.Rows[i].Cells[7].Value.ToString();
                         string dueDt = gvtasklist.Rows[i].Cells[8].Value.ToString();
-                        string phnno = gvtasklist.Rows[i].Cells[17].Value.ToString();
+                        string phno = gvtasklist.Rows[i].Cells[17].Value.ToString();
                         string strmsg4 = "Hi " + empname + "," + Environment.NewLine + Environment.NewLine
                                                          + "*" + task + "* is pending. You are requested to complete it very soon";
-                        string phno = phnno;
                         string apiurl = module.WhatsAppApiUrl + "?apikey=" + module.WhatsAppApiKey + "&mobile=" + Uri.EscapeDataString(phno) + "&msg=" + Uri.EscapeDataString(strmsg4);
 
                         int respose = module.getresponse(apiurl);

@@ -221,10 +221,10 @@ namespace QUADANIA
             // dtto starts at today and dtfrom at the 1st of the same month, both round-tripped
             // through the current culture's short date format.
             dtto.Text = DateTime.Today.ToShortDateString();
-            DateTime firstOfMonth = DateTime.Parse(dtto.Text);
-            DateTime StartOfTheWeek = new DateTime(firstOfMonth.Year, firstOfMonth.Month, 1);
-            DateTime endOfTheWeek = StartOfTheWeek.AddMonths(1).AddDays(-1);
-            dtfrom.Text = StartOfTheWeek.ToShortDateString();
+            DateTime today = DateTime.Parse(dtto.Text);
+            DateTime firstOfMonth = new DateTime(today.Year, today.Month, 1);
+            DateTime lastOfMonth = firstOfMonth.AddMonths(1).AddDays(-1);
+            dtfrom.Text = firstOfMonth.ToShortDateString();
             loaddata();
             getbranchlist();
             grMain.Focus();
@@ -382,7 +382,7 @@ namespace QUADANIA
             getbranchlist();
         }
 
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrDayEndReportSummary_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+E exports, Alt+C closes and Ctrl+F searches. KeyPreview lets the form see these
             // keys before the focused control does.
