@@ -647,7 +647,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SALE & PURCHASE SUMARRY";
             this.Load += new System.EventHandler(this.frmBrSalePurSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDRR_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBrSalePurSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmBrSalePurSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -271,7 +271,7 @@ namespace QUADANIA
             this.getitemcategorylist();
         }
 
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrSalePurSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

@@ -132,7 +132,7 @@ namespace QUADANIA
         }
 
 
-        private void frmBrSalePurSummary_Resize(object sender, EventArgs e)
+        private void frmBrSalesTrend_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -272,7 +272,7 @@ namespace QUADANIA
             getitemcategorylist();
         }
 
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrSalesTrend_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
@@ -1318,7 +1318,7 @@ namespace QUADANIA
 
             this.Load += new System.EventHandler(this.frmBrSalesTrend_Load);
 
-            this.Resize += new System.EventHandler(this.frmBrSalePurSummary_Resize);
+            this.Resize += new System.EventHandler(this.frmBrSalesTrend_Resize);
 
             this.grMain.ResumeLayout(false);
 

@@ -460,7 +460,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH CUSTOMER MONTHLY SALES SUMMARY";
             this.Load += new System.EventHandler(this.frmBranchCustMonthlySaleSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesSummaryMonthly_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchCustMonthlySaleSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmBranchCustMonthlySaleSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

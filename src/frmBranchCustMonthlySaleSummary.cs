@@ -529,7 +529,7 @@ namespace QUADANIA
 
       
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchCustMonthlySaleSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

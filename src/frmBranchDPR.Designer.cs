@@ -323,8 +323,8 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DPR";
             this.Load += new System.EventHandler(this.frmDPR_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesmanTarget_KeyDown);
-            this.Resize += new System.EventHandler(this.frmExpenseSummary_Resize);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchDPR_KeyDown);
+            this.Resize += new System.EventHandler(this.frmBranchDPR_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -107,7 +107,7 @@ namespace QUADANIA
 
         }
 
-        private void frmExpenseSummary_Resize(object sender, EventArgs e)
+        private void frmBranchDPR_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -293,7 +293,7 @@ namespace QUADANIA
             loaddata();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchDPR_KeyDown(object sender, KeyEventArgs e)
         {
 
             if (e.Control && e.KeyCode == Keys.E)

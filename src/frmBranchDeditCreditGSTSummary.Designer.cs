@@ -418,7 +418,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH DEBIT CREDIT GST SUMMARY";
             this.Load += new System.EventHandler(this.frmBranchDeditCreditGSTSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesmanTarget_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchDeditCreditGSTSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmBranchDeditCreditGSTSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -389,7 +389,7 @@ namespace QUADANIA
             getaccountlist();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchDeditCreditGSTSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

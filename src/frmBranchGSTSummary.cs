@@ -807,7 +807,7 @@ namespace QUADANIA
             loaddatagstbrk();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchGSTSummary_KeyDown(object sender, KeyEventArgs e)
         {
             // These shortcuts work because KeyPreview is set, which lets the form see keys before
             // the focused control: Ctrl+E exports, Alt+C closes, Ctrl+F searches.
@@ -1497,7 +1497,7 @@ namespace QUADANIA
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "BRANCH GST SUMMARY";
             this.Load += new EventHandler(this.frmBranchGSTSummary_Load);
-            this.KeyDown += new KeyEventHandler(this.frmSalesmanTarget_KeyDown);
+            this.KeyDown += new KeyEventHandler(this.frmBranchGSTSummary_KeyDown);
             this.Resize += new EventHandler(this.frmBranchGSTSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -400,7 +400,7 @@ namespace QUADANIA
             }
         }
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchItemMonthlySaleSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

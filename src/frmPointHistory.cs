@@ -19,7 +19,7 @@ namespace QUADANIA
         {
             InitializeComponent();
         }
-        private void frmOSRemark_Load(object sender, EventArgs e)
+        private void frmPointHistory_Load(object sender, EventArgs e)
         {
             loaddata();
         }
@@ -141,7 +141,7 @@ namespace QUADANIA
             this.Name = "frmPointHistory";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "POINT HISTORY";
-            this.Load += new System.EventHandler(this.frmOSRemark_Load);
+            this.Load += new System.EventHandler(this.frmPointHistory_Load);
             this.grMain.ResumeLayout(false);
             this.pnlsubcategory.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gvHisory)).EndInit();

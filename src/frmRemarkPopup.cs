@@ -19,7 +19,7 @@ namespace QUADANIA
         {
             InitializeComponent();
         }
-        private void frmOSRemark_Load(object sender, EventArgs e)
+        private void frmRemarkPopup_Load(object sender, EventArgs e)
         {
             loaddata();
         }
@@ -156,7 +156,7 @@ namespace QUADANIA
             this.MinimizeBox = false;
             this.Name = "frmRemarkPopup";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.frmOSRemark_Load);
+            this.Load += new System.EventHandler(this.frmRemarkPopup_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRemarkPopup_KeyDown);
             this.grMain.ResumeLayout(false);
             this.pnlsubcategory.ResumeLayout(false);
