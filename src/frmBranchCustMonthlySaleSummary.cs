@@ -363,7 +363,7 @@ namespace QUADANIA
             (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("acno + CustName +itemc+ItName+ compcode+compname  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
         }
 
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvsalessummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == gvsalessummary.ColumnCount - 1)
             {
@@ -389,7 +389,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvsalessummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvsalessummary.ClearSelection();
         }

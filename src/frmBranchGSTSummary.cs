@@ -858,7 +858,7 @@ namespace QUADANIA
                 }
          }
 
-        private void gvsummaryws_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvsummarypur_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex > -1 && e.ColumnIndex > 0)
             {
@@ -878,7 +878,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvsummaryws_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvsummarypur_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvsummarypur.ClearSelection();
         }
@@ -916,7 +916,7 @@ namespace QUADANIA
         /// Column 0 is the GST rate label and is left as it is. The last column and the first row
         /// are highlighted.
         /// </summary>
-        private void gvsummarycdnws_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvgstbrkup_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex > -1 && e.ColumnIndex > 0 )
             {
@@ -949,7 +949,7 @@ namespace QUADANIA
             gvsummarycdn.ClearSelection();
         }
 
-        private void gvsummarycdnws_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvgstbrkup_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvgstbrkup.ClearSelection();
         }
@@ -1285,8 +1285,8 @@ namespace QUADANIA
             this.gvgstbrkup.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gvgstbrkup.Size = new Size(538, 265);
             this.gvgstbrkup.TabIndex = 527;
-            this.gvgstbrkup.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummarycdnws_CellFormatting);
-            this.gvgstbrkup.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummarycdnws_DataBindingComplete);
+            this.gvgstbrkup.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvgstbrkup_CellFormatting);
+            this.gvgstbrkup.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvgstbrkup_DataBindingComplete);
             // 
             // gvsummary
             // 
@@ -1327,8 +1327,8 @@ namespace QUADANIA
             this.gvsummarypur.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gvsummarypur.Size = new Size(538, 265);
             this.gvsummarypur.TabIndex = 525;
-            this.gvsummarypur.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummaryws_CellFormatting);
-            this.gvsummarypur.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummaryws_DataBindingComplete);
+            this.gvsummarypur.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummarypur_CellFormatting);
+            this.gvsummarypur.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummarypur_DataBindingComplete);
             // 
             // label3
             // 

@@ -305,8 +305,8 @@ namespace QUADANIA
             this.gvsalessummary.Size = new System.Drawing.Size(1090, 556);
             this.gvsalessummary.TabIndex = 524;
             this.gvsalessummary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvsalessummary_CellDoubleClick);
-            this.gvsalessummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvcolboy_CellFormatting);
-            this.gvsalessummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvcolboy_DataBindingComplete);
+            this.gvsalessummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvsalessummary_CellFormatting);
+            this.gvsalessummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvsalessummary_DataBindingComplete);
             // 
             // btexport
             // 

@@ -249,7 +249,7 @@ namespace QUADANIA
             (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Barcode+ItName+compname+itcat  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
         }
 
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvsalessummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == this.gvsalessummary.ColumnCount - 1)
             {
@@ -293,7 +293,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvsalessummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             this.gvsalessummary.ClearSelection();
         }
