@@ -158,7 +158,7 @@ namespace QUADANIA
                 eop.CreateSheetFromDataSet(dsXL, dtnew);
 
                 dsXL = new DataSet();
-                dtdata = (DataTable)(gvsalessummary.DataSource as DataTable).DefaultView.ToTable();
+                dtdata = (gvsalessummary.DataSource as DataTable).DefaultView.ToTable();
                 dtnew = dtdata.Copy();
                 dsXL.Tables.Add(dtnew);
                 eop = new ExcelOperations();
@@ -466,7 +466,7 @@ namespace QUADANIA
                 eop.CreateSheetFromDataSet(dsXL, dtnew);
 
                 dsXL = new DataSet();
-                dtdata = (DataTable)(gvpurwkmonsummary.DataSource as DataTable).DefaultView.ToTable();
+                dtdata = (gvpurwkmonsummary.DataSource as DataTable).DefaultView.ToTable();
                 dtnew = dtdata.Copy();
                 dsXL.Tables.Add(dtnew);
                 eop = new ExcelOperations();
