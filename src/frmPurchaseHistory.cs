@@ -147,7 +147,7 @@ namespace QUADANIA
                     string itnm = dtsummarysale2.Rows[i]["Itname"].ToString();
                     string dt = dtsummarysale2.Rows[i]["Vdt"].ToString();
                     string billno = dtsummarysale2.Rows[i]["VNo"].ToString();
-                    string supnm = dtsummarysale2.Rows[i]["Name"].ToString();
+                    string custnm = dtsummarysale2.Rows[i]["Name"].ToString();
                     int qty = Convert.ToInt32(dtsummarysale2.Rows[i]["Qty"].ToString());
                     int fqty = Convert.ToInt32(dtsummarysale2.Rows[i]["fqty"].ToString());
                     decimal mnrp = decimal.Parse(dtsummarysale2.Rows[i]["mrp"].ToString());
@@ -163,9 +163,9 @@ namespace QUADANIA
 
                     decimal schemsale = 0;
 
-                    decimal rrr = NAmt + TAmt;
-                    decimal rrrrr = (qty + fqty) == 0 ? 0 : (NAmt + TAmt) / (qty + fqty);
-                    decimal margin = (qty + fqty) == 0 ? 0 : mrrp - rrrrr;
+                    decimal lineamt = NAmt + TAmt;
+                    decimal unitrate = (qty + fqty) == 0 ? 0 : (NAmt + TAmt) / (qty + fqty);
+                    decimal margin = (qty + fqty) == 0 ? 0 : mrrp - unitrate;
 
                     decimal mgnn = 0;
                     if (margin == 0 || mnrp == 0)
@@ -177,7 +177,7 @@ namespace QUADANIA
                         mgnn = margin * 100 / mnrp;
                     }
 
-                    dtsummarysale.Rows.Add(itmcode, itnm, DateTime.Parse(dt).ToShortDateString(), billno, supnm, qty, mnrp, dit, tscm, (int)mgnn);
+                    dtsummarysale.Rows.Add(itmcode, itnm, DateTime.Parse(dt).ToShortDateString(), billno, custnm, qty, mnrp, dit, tscm, (int)mgnn);
                 }
                 gvSale.DataSource = dtsummarysale;
             }
