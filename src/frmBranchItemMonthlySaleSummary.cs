@@ -117,9 +117,9 @@ namespace QUADANIA
         {
             ControlBox = false;
             dtto.Text = DateTime.Today.ToShortDateString();
-            DateTime addyear = DateTime.Parse(dtto.Text);
-            DateTime minusyear = new DateTime(addyear.Year, addyear.Month, 1).AddMonths(-5);
-            dtfrom.Text= minusyear.ToShortDateString();
+            DateTime today = DateTime.Parse(dtto.Text);
+            DateTime fromdate = new DateTime(today.Year, today.Month, 1).AddMonths(-5);
+            dtfrom.Text= fromdate.ToShortDateString();
             loaddata();
             getcompanylist();
             this.grMain.Focus();
@@ -161,10 +161,10 @@ namespace QUADANIA
             {
                 DataSet ds = new DataSet();
                 DataTable dt = (gvsalessummary.DataSource as DataTable).DefaultView.ToTable();
-                string Name = "SALESUMMMON";
-                string FDATE = Name + DateTime.Now.ToString("yyyyMMddHHmmss");
-                ExcelOperations expAttd = new ExcelOperations();
-                expAttd.exportsheet(dt, Name, FDATE);
+                string sheetname = "SALESUMMMON";
+                string filename = sheetname + DateTime.Now.ToString("yyyyMMddHHmmss");
+                ExcelOperations xls = new ExcelOperations();
+                xls.exportsheet(dt, sheetname, filename);
             }
             else
             {
