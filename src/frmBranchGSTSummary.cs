@@ -841,9 +841,9 @@ namespace QUADANIA
                 // A DBNull value becomes an empty string here and is left unformatted.
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     // N2 rounds to two places and adds group separators. The last three characters
                     // (the separator and two decimals) are then cut off, so 1234.567 shows as
                     // "1,234" and an int 12 shows as "12". This relies on the current culture
@@ -865,9 +865,9 @@ namespace QUADANIA
 
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     e.Value = strnumber.Substring(0, strnumber.Length - 3);
                 }
             }
@@ -896,9 +896,9 @@ namespace QUADANIA
                 
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     e.Value = strnumber.Substring(0, strnumber.Length - 3);
                 }
             }
@@ -923,9 +923,9 @@ namespace QUADANIA
 
                     if (!string.IsNullOrEmpty(e.Value.ToString()))
                     {
-                        double height = double.Parse(e.Value.ToString());
+                        double number = double.Parse(e.Value.ToString());
 
-                        string strnumber = height.ToString("N2");
+                        string strnumber = number.ToString("N2");
                         e.Value = strnumber.Substring(0, strnumber.Length - 3);
                     }
                 }
