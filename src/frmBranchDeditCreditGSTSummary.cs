@@ -337,15 +337,15 @@ namespace QUADANIA
                 s.CommandType = CommandType.StoredProcedure;
                 s.CommandTimeout = 6000;
 
-                SqlDataAdapter sqlcmd = new SqlDataAdapter();
-                sqlcmd.SelectCommand = s;
-               DataSet dt = new DataSet();
-                sqlcmd.Fill(dt);
+                SqlDataAdapter sda = new SqlDataAdapter();
+                sda.SelectCommand = s;
+               DataSet ds = new DataSet();
+                sda.Fill(ds);
 
-                dtsummary2 = dt.Tables[0];
+                dtsummary2 = ds.Tables[0];
                
 
-                sqlcmd.Dispose();
+                sda.Dispose();
                 sqlcon.Close();
                 #region summary
                 for (int j = 0; j < dtsummary2.Rows.Count; j++)
