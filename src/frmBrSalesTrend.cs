@@ -49,8 +49,8 @@ namespace QUADANIA
             dgvcol2.Width = 200;
             dgvcol2.ReadOnly = true;
 
-            Point oo = gvitemcategory.GetCellDisplayRectangle(0, -1, true).Location;
-            itemcategoryheaderCheckBox.Location = new Point(oo.X + 5, oo.Y + 3);
+            Point headerCellLocation = gvitemcategory.GetCellDisplayRectangle(0, -1, true).Location;
+            itemcategoryheaderCheckBox.Location = new Point(headerCellLocation.X + 5, headerCellLocation.Y + 3);
             itemcategoryheaderCheckBox.BackColor = Color.White;
             itemcategoryheaderCheckBox.Size = new Size(18, 18);
             itemcategoryheaderCheckBox.Click += new EventHandler(itemcategoryheaderCheckBox_Clicked);
@@ -99,17 +99,17 @@ namespace QUADANIA
             {
                 for (int i = 0; i < dtitemcat2.Rows.Count; i++)
                 {
-                    int code1 = Convert.ToInt32(dtitemcat2.Rows[i]["ID"].ToString());
-                    bool code;
-                    if (code1 > 0)
+                    int id = Convert.ToInt32(dtitemcat2.Rows[i]["ID"].ToString());
+                    bool check;
+                    if (id > 0)
                     {
-                        code = true;
+                        check = true;
                     }
                     else
                     {
-                        code = false;
+                        check = false;
                     }
-                    dtitemcat.Rows.Add(dtitemcat2.Rows[i]["Code"].ToString(), code, dtitemcat2.Rows[i]["Name"].ToString());
+                    dtitemcat.Rows.Add(dtitemcat2.Rows[i]["Code"].ToString(), check, dtitemcat2.Rows[i]["Name"].ToString());
                 }
                 gvitemcategory.DataSource = dtitemcat;
             }
