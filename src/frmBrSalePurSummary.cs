@@ -396,7 +396,7 @@ namespace QUADANIA
             Cursor.Current = Cursors.WaitCursor;
             grsearch1.Visible = false;
             string condition1 = "";
-            string productne = "";
+            string catcodes = "";
             condition = "";
             module.NonQuery("Delete from FilterSummary Where UCode=" + module.Usercode.ToString() + " and FDesc='" + this.Name + "'");
             foreach (DataGridViewRow gvr in gvitemcategory.Rows)
@@ -404,13 +404,13 @@ namespace QUADANIA
                 bool ischk = Convert.ToBoolean(gvr.Cells["AAdd"].Value);
                 if (ischk)
                 {
-                    if (string.IsNullOrEmpty(productne))
+                    if (string.IsNullOrEmpty(catcodes))
                     {
-                        productne = gvr.Cells["code"].Value.ToString();
+                        catcodes = gvr.Cells["code"].Value.ToString();
                     }
                     else
                     {
-                        productne = productne + "," + gvr.Cells["code"].Value.ToString();
+                        catcodes = catcodes + "," + gvr.Cells["code"].Value.ToString();
                     }
                 }
             }
@@ -423,9 +423,9 @@ namespace QUADANIA
                     module.NonQuery("Insert into FilterSummary (UCode,FDesc,ID,IDesc) values (" + module.Usercode.ToString() + ",'" + this.Name + "','" + gvr.Cells["Code"].Value.ToString() + "','ITEM CATEGORY')");
                 }
             }
-            if (!string.IsNullOrEmpty(productne))
+            if (!string.IsNullOrEmpty(catcodes))
             {
-                condition = condition + " and ItemCat in (" + productne + ")";
+                condition = condition + " and ItemCat in (" + catcodes + ")";
             }
 
 
