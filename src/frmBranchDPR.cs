@@ -146,8 +146,8 @@ namespace QUADANIA
                 String filePrefix = "DPR";
                 String dataFilename = filePrefix + DateTime.Now.ToString("yyyyMMddHHmmss");
                 // Function call
-                ExcelOperations objExportToCsv = new ExcelOperations();
-                objExportToCsv.exportsheet(dt, filePrefix, dataFilename);
+                ExcelOperations xls = new ExcelOperations();
+                xls.exportsheet(dt, filePrefix, dataFilename);
                       }
                    else
                 {
