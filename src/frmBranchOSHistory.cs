@@ -49,24 +49,24 @@ namespace QUADANIA {
             }
             // Column indexes follow the select list order. Remarktype must be one of the two
             // values handled above, or the grid has no columns to format.
-            DataGridViewColumn C6 = gvInvoice.Columns[0];
-            C6.HeaderText = "INV NO";
-            C6.Width = 80;
-            DataGridViewColumn c = gvInvoice.Columns[1];
-            c.Width = 80;
-            c.HeaderText = "DATE";
-            DataGridViewColumn U = gvInvoice.Columns[2];
-            U.Width = 60;
-            U.HeaderText = "BRANCH";
-            DataGridViewColumn C = gvInvoice.Columns[3];
-            C.Width = 60;
-            C.HeaderText = "AMOUNT";
-            DataGridViewColumn C1 = gvInvoice.Columns[4];
-            C1.Width = 60;
-            C1.HeaderText = "OS AMOUNT";
-            DataGridViewColumn C2 = gvInvoice.Columns[5];
-            C2.Width = 60;
-            C2.HeaderText = "DUE DAYS";
+            DataGridViewColumn dgcol1 = gvInvoice.Columns[0];
+            dgcol1.HeaderText = "INV NO";
+            dgcol1.Width = 80;
+            DataGridViewColumn dgcol2 = gvInvoice.Columns[1];
+            dgcol2.Width = 80;
+            dgcol2.HeaderText = "DATE";
+            DataGridViewColumn dgcol3 = gvInvoice.Columns[2];
+            dgcol3.Width = 60;
+            dgcol3.HeaderText = "BRANCH";
+            DataGridViewColumn dgcol4 = gvInvoice.Columns[3];
+            dgcol4.Width = 60;
+            dgcol4.HeaderText = "AMOUNT";
+            DataGridViewColumn dgcol5 = gvInvoice.Columns[4];
+            dgcol5.Width = 60;
+            dgcol5.HeaderText = "OS AMOUNT";
+            DataGridViewColumn dgcol6 = gvInvoice.Columns[5];
+            dgcol6.Width = 60;
+            dgcol6.HeaderText = "DUE DAYS";
         }
         private void loadpaymenthistory() {
             if (module.Remarktype == "BRSUPPOSHIST") {
@@ -80,21 +80,21 @@ namespace QUADANIA {
                     "where BranchRcptPymt.mDay=BranchMaster.BranchCode and vtype='RT' and mode in ('C','Q') and acno=" + module.acno.ToString() + " and amt >0  order by vdt desc");
             }
             // Indexes match the payment select order: vno, vdt, Name, amt, Mode.
-            DataGridViewColumn C6 = gvPayment.Columns[0];
-            C6.HeaderText = "RECPT NO";
-            C6.Width = 80;
-            DataGridViewColumn c = gvPayment.Columns[1];
-            c.Width = 80;
-            c.HeaderText = "DATE";
-            DataGridViewColumn U = gvPayment.Columns[2];
-            U.Width = 60;
-            U.HeaderText = "BRANCH";
-            DataGridViewColumn C = gvPayment.Columns[3];
-            C.Width = 60;
-            C.HeaderText = "AMOUNT";
-            DataGridViewColumn C1 = gvPayment.Columns[4];
-            C1.Width = 60;
-            C1.HeaderText = "MODE";
+            DataGridViewColumn dgcol1 = gvPayment.Columns[0];
+            dgcol1.HeaderText = "RECPT NO";
+            dgcol1.Width = 80;
+            DataGridViewColumn dgcol2 = gvPayment.Columns[1];
+            dgcol2.Width = 80;
+            dgcol2.HeaderText = "DATE";
+            DataGridViewColumn dgcol3 = gvPayment.Columns[2];
+            dgcol3.Width = 60;
+            dgcol3.HeaderText = "BRANCH";
+            DataGridViewColumn dgcol4 = gvPayment.Columns[3];
+            dgcol4.Width = 60;
+            dgcol4.HeaderText = "AMOUNT";
+            DataGridViewColumn dgcol5 = gvPayment.Columns[4];
+            dgcol5.Width = 60;
+            dgcol5.HeaderText = "MODE";
 
         }
 
