@@ -365,8 +365,8 @@ namespace QUADANIA
             this.gvsalessummary.Size = new System.Drawing.Size(1090, 556);
             this.gvsalessummary.TabIndex = 524;
             this.gvsalessummary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvsalessummary_CellDoubleClick);
-            this.gvsalessummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvcolboy_CellFormatting);
-            this.gvsalessummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvcolboy_DataBindingComplete);
+            this.gvsalessummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvsalessummary_CellFormatting);
+            this.gvsalessummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvsalessummary_DataBindingComplete);
             // 
             // btexport
             // 
@@ -460,7 +460,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH CUSTOMER MONTHLY SALES SUMMARY";
             this.Load += new System.EventHandler(this.frmBranchCustMonthlySaleSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesSummaryMonthly_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchCustMonthlySaleSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmBranchCustMonthlySaleSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -107,7 +107,7 @@ namespace QUADANIA
 
         }
 
-        private void frmExpenseSummary_Resize(object sender, EventArgs e)
+        private void frmBranchDPR_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -146,8 +146,8 @@ namespace QUADANIA
                 String filePrefix = "DPR";
                 String dataFilename = filePrefix + DateTime.Now.ToString("yyyyMMddHHmmss");
                 // Function call
-                ExcelOperations objExportToCsv = new ExcelOperations();
-                objExportToCsv.exportsheet(dt, filePrefix, dataFilename);
+                ExcelOperations xls = new ExcelOperations();
+                xls.exportsheet(dt, filePrefix, dataFilename);
                       }
                    else
                 {
@@ -293,7 +293,7 @@ namespace QUADANIA
             loaddata();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchDPR_KeyDown(object sender, KeyEventArgs e)
         {
 
             if (e.Control && e.KeyCode == Keys.E)

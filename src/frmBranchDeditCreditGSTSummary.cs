@@ -337,15 +337,15 @@ namespace QUADANIA
                 s.CommandType = CommandType.StoredProcedure;
                 s.CommandTimeout = 6000;
 
-                SqlDataAdapter sqlcmd = new SqlDataAdapter();
-                sqlcmd.SelectCommand = s;
-               DataSet dt = new DataSet();
-                sqlcmd.Fill(dt);
+                SqlDataAdapter sda = new SqlDataAdapter();
+                sda.SelectCommand = s;
+               DataSet ds = new DataSet();
+                sda.Fill(ds);
 
-                dtsummary2 = dt.Tables[0];
+                dtsummary2 = ds.Tables[0];
                
 
-                sqlcmd.Dispose();
+                sda.Dispose();
                 sqlcon.Close();
                 #region summary
                 for (int j = 0; j < dtsummary2.Rows.Count; j++)
@@ -389,7 +389,7 @@ namespace QUADANIA
             getaccountlist();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchDeditCreditGSTSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

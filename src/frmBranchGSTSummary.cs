@@ -807,7 +807,7 @@ namespace QUADANIA
             loaddatagstbrk();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchGSTSummary_KeyDown(object sender, KeyEventArgs e)
         {
             // These shortcuts work because KeyPreview is set, which lets the form see keys before
             // the focused control: Ctrl+E exports, Alt+C closes, Ctrl+F searches.
@@ -841,9 +841,9 @@ namespace QUADANIA
                 // A DBNull value becomes an empty string here and is left unformatted.
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     // N2 rounds to two places and adds group separators. The last three characters
                     // (the separator and two decimals) are then cut off, so 1234.567 shows as
                     // "1,234" and an int 12 shows as "12". This relies on the current culture
@@ -858,16 +858,16 @@ namespace QUADANIA
                 }
          }
 
-        private void gvsummaryws_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvsummarypur_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex > -1 && e.ColumnIndex > 0)
             {
 
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     e.Value = strnumber.Substring(0, strnumber.Length - 3);
                 }
             }
@@ -878,7 +878,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvsummaryws_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvsummarypur_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvsummarypur.ClearSelection();
         }
@@ -896,9 +896,9 @@ namespace QUADANIA
                 
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    double height = double.Parse(e.Value.ToString());
+                    double number = double.Parse(e.Value.ToString());
 
-                    string strnumber = height.ToString("N2");
+                    string strnumber = number.ToString("N2");
                     e.Value = strnumber.Substring(0, strnumber.Length - 3);
                 }
             }
@@ -916,16 +916,16 @@ namespace QUADANIA
         /// Column 0 is the GST rate label and is left as it is. The last column and the first row
         /// are highlighted.
         /// </summary>
-        private void gvsummarycdnws_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvgstbrkup_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex > -1 && e.ColumnIndex > 0 )
             {
 
                     if (!string.IsNullOrEmpty(e.Value.ToString()))
                     {
-                        double height = double.Parse(e.Value.ToString());
+                        double number = double.Parse(e.Value.ToString());
 
-                        string strnumber = height.ToString("N2");
+                        string strnumber = number.ToString("N2");
                         e.Value = strnumber.Substring(0, strnumber.Length - 3);
                     }
                 }
@@ -949,7 +949,7 @@ namespace QUADANIA
             gvsummarycdn.ClearSelection();
         }
 
-        private void gvsummarycdnws_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvgstbrkup_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvgstbrkup.ClearSelection();
         }
@@ -1285,8 +1285,8 @@ namespace QUADANIA
             this.gvgstbrkup.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gvgstbrkup.Size = new Size(538, 265);
             this.gvgstbrkup.TabIndex = 527;
-            this.gvgstbrkup.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummarycdnws_CellFormatting);
-            this.gvgstbrkup.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummarycdnws_DataBindingComplete);
+            this.gvgstbrkup.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvgstbrkup_CellFormatting);
+            this.gvgstbrkup.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvgstbrkup_DataBindingComplete);
             // 
             // gvsummary
             // 
@@ -1327,8 +1327,8 @@ namespace QUADANIA
             this.gvsummarypur.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gvsummarypur.Size = new Size(538, 265);
             this.gvsummarypur.TabIndex = 525;
-            this.gvsummarypur.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummaryws_CellFormatting);
-            this.gvsummarypur.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummaryws_DataBindingComplete);
+            this.gvsummarypur.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gvsummarypur_CellFormatting);
+            this.gvsummarypur.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.gvsummarypur_DataBindingComplete);
             // 
             // label3
             // 
@@ -1497,7 +1497,7 @@ namespace QUADANIA
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "BRANCH GST SUMMARY";
             this.Load += new EventHandler(this.frmBranchGSTSummary_Load);
-            this.KeyDown += new KeyEventHandler(this.frmSalesmanTarget_KeyDown);
+            this.KeyDown += new KeyEventHandler(this.frmBranchGSTSummary_KeyDown);
             this.Resize += new EventHandler(this.frmBranchGSTSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

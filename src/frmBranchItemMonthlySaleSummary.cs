@@ -117,9 +117,9 @@ namespace QUADANIA
         {
             ControlBox = false;
             dtto.Text = DateTime.Today.ToShortDateString();
-            DateTime addyear = DateTime.Parse(dtto.Text);
-            DateTime minusyear = new DateTime(addyear.Year, addyear.Month, 1).AddMonths(-5);
-            dtfrom.Text= minusyear.ToShortDateString();
+            DateTime today = DateTime.Parse(dtto.Text);
+            DateTime fromdate = new DateTime(today.Year, today.Month, 1).AddMonths(-5);
+            dtfrom.Text= fromdate.ToShortDateString();
             loaddata();
             getcompanylist();
             this.grMain.Focus();
@@ -161,10 +161,10 @@ namespace QUADANIA
             {
                 DataSet ds = new DataSet();
                 DataTable dt = (gvsalessummary.DataSource as DataTable).DefaultView.ToTable();
-                string Name = "SALESUMMMON";
-                string FDATE = Name + DateTime.Now.ToString("yyyyMMddHHmmss");
-                ExcelOperations expAttd = new ExcelOperations();
-                expAttd.exportsheet(dt, Name, FDATE);
+                string sheetname = "SALESUMMMON";
+                string filename = sheetname + DateTime.Now.ToString("yyyyMMddHHmmss");
+                ExcelOperations xls = new ExcelOperations();
+                xls.exportsheet(dt, sheetname, filename);
             }
             else
             {
@@ -249,7 +249,7 @@ namespace QUADANIA
             (gvsalessummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Barcode+ItName+compname+itcat  LIKE '%{0}%'", txtfind1.Text.Replace("'", "''"));
         }
 
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvsalessummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == this.gvsalessummary.ColumnCount - 1)
             {
@@ -293,7 +293,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvsalessummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             this.gvsalessummary.ClearSelection();
         }
@@ -400,7 +400,7 @@ namespace QUADANIA
             }
         }
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchItemMonthlySaleSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
