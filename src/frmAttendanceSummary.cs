@@ -352,8 +352,8 @@ namespace QUADANIA
             this.gvattendancesummary.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvattendancesummary.Size = new System.Drawing.Size(1089, 556);
             this.gvattendancesummary.TabIndex = 524;
-            this.gvattendancesummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvsalessummary_CellFormatting);
-            this.gvattendancesummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvsalessummary_DataBindingComplete);
+            this.gvattendancesummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvattendancesummary_CellFormatting);
+            this.gvattendancesummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvattendancesummary_DataBindingComplete);
             // 
             // btexport
             // 
@@ -580,7 +580,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ATTENDANCE SUMMARY";
             this.Load += new System.EventHandler(this.frmAttendanceSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesmanTarget_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAttendanceSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmAttendanceSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
@@ -1153,7 +1153,7 @@ namespace QUADANIA
             getsmlist();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmAttendanceSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
@@ -1334,7 +1334,7 @@ namespace QUADANIA
         }
        
 
-        private void gvsalessummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvattendancesummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvattendancesummary.ClearSelection();
         }
@@ -1345,7 +1345,7 @@ namespace QUADANIA
         }
 
 
-        private void gvsalessummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvattendancesummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == 7)
             {
