@@ -633,7 +633,7 @@ namespace QUADANIA
         private System.Windows.Forms.DataGridView gvdept;
         private System.Windows.Forms.TextBox txtdept;
         private System.Windows.Forms.Button btupstatement;
-        private System.Windows.Forms.CheckBox smheaderCheckBox = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox divheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Data.DataTable dtemp = new System.Data.DataTable();
         private System.Data.DataTable dtemp2 = new System.Data.DataTable();
@@ -690,19 +690,19 @@ namespace QUADANIA
             Point headerCellLocation = this.gvemployee.GetCellDisplayRectangle(0, -1, true).Location;
 
             // Place the header CheckBox in the Location of the Header Cell.
-            smheaderCheckBox.Location = new Point(headerCellLocation.X + 5, headerCellLocation.Y + 3);
+            empheaderCheckBox.Location = new Point(headerCellLocation.X + 5, headerCellLocation.Y + 3);
 
-            smheaderCheckBox.BackColor = Color.White;
-            smheaderCheckBox.Size = new Size(18, 18);
+            empheaderCheckBox.BackColor = Color.White;
+            empheaderCheckBox.Size = new Size(18, 18);
 
-            smheaderCheckBox.Click += new EventHandler(smHeaderCheckBox_Clicked);
+            empheaderCheckBox.Click += new EventHandler(empheaderCheckBox_Clicked);
 
-            gvemployee.Controls.Add(smheaderCheckBox);
+            gvemployee.Controls.Add(empheaderCheckBox);
 
-            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvsmlist_CellClick);
+            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvemployee_CellClick);
         }
 
-        private void smHeaderCheckBox_Clicked(object sender, EventArgs e)
+        private void empheaderCheckBox_Clicked(object sender, EventArgs e)
         {
             gvemployee.BeginEdit(true);
 
@@ -710,13 +710,13 @@ namespace QUADANIA
             foreach (DataGridViewRow row in gvemployee.Rows)
             {
                 DataGridViewCheckBoxCell checkBox = (row.Cells["AAdd"] as DataGridViewCheckBoxCell);
-                checkBox.Value = smheaderCheckBox.Checked;
+                checkBox.Value = empheaderCheckBox.Checked;
             }
 
             gvemployee.EndEdit();
         }
 
-        private void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gvemployee_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
@@ -731,12 +731,12 @@ namespace QUADANIA
                         break;
                     }
                 }
-                smheaderCheckBox.Checked = checkHeader;
+                empheaderCheckBox.Checked = checkHeader;
             }
         }
 
 
-        private void getsmlist()
+        private void getemplist()
         {
             loademp();
             dtemp2 = module.Query("Select EmpID,Name,isnull(id,0) as ID from EmpMast left outer join FilterSummary on EmpMast.EmpID = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode + " and FilterSummary.FDesc='" + this.Name + "' and " +
@@ -957,7 +957,7 @@ namespace QUADANIA
             module.NonQuery("Update FilterSetup Set FilterDesc='' Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
             module.NonQuery("Delete from FilterSummary Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -981,7 +981,7 @@ namespace QUADANIA
             dtto.Text = endOfMonth.ToShortDateString();
 
             loaddata();
-            getsmlist();
+            getemplist();
        
             grMain.Focus();
         }
@@ -1002,7 +1002,7 @@ namespace QUADANIA
             button1.Visible = true;
             btclear.Visible = true;
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
         private void btcancel_Click(object sender, EventArgs e)
@@ -1150,7 +1150,7 @@ namespace QUADANIA
             gvattendancesummary.DataSource = null;
             
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
         private void frmAttendanceSummary_KeyDown(object sender, KeyEventArgs e)

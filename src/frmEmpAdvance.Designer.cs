@@ -681,7 +681,7 @@ namespace QUADANIA
         bool ibMouseClicked2 = false;
 
         bool ibMouseClicked4 = false;
-        System.Windows.Forms.CheckBox smheaderCheckBox = new System.Windows.Forms.CheckBox();
+        System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         System.Windows.Forms.Label label12;
         System.Windows.Forms.TextBox txtcollboy;
         System.Data.DataTable dtemp = new System.Data.DataTable();

@@ -43,28 +43,28 @@ namespace QUADANIA
             column2.ReadOnly = true;
 
             Point location = gvemployee.GetCellDisplayRectangle(0, -1, true).Location;
-            smheaderCheckBox.Location = new Point(location.X + 5,
+            empheaderCheckBox.Location = new Point(location.X + 5,
                                                location.Y + 3);
-            smheaderCheckBox.BackColor = Color.White;
-            smheaderCheckBox.Size = new Size(18, 18);
-            smheaderCheckBox.Click += new EventHandler(smHeaderCheckBox_Clicked);
-            gvemployee.Controls.Add(smheaderCheckBox);
-            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvsmlist_CellClick);
+            empheaderCheckBox.BackColor = Color.White;
+            empheaderCheckBox.Size = new Size(18, 18);
+            empheaderCheckBox.Click += new EventHandler(empheaderCheckBox_Clicked);
+            gvemployee.Controls.Add(empheaderCheckBox);
+            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvemployee_CellClick);
         }//loademp
 
-        private void smHeaderCheckBox_Clicked(Object sender, EventArgs e)
+        private void empheaderCheckBox_Clicked(Object sender, EventArgs e)
         {
             // Writing the values inside an edit and then ending it commits them to the bound rows.
             gvemployee.BeginEdit(true);
             foreach (DataGridViewRow dataGridViewRow in gvemployee.Rows)
             {
                 DataGridViewCheckBoxCell dataGridViewCheckBoxCell = dataGridViewRow.Cells["AAdd"] as DataGridViewCheckBoxCell;
-                dataGridViewCheckBoxCell.Value = smheaderCheckBox.Checked;
+                dataGridViewCheckBoxCell.Value = empheaderCheckBox.Checked;
             }
             gvemployee.EndEdit();
         }
 
-        void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
+        void gvemployee_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
@@ -80,11 +80,11 @@ namespace QUADANIA
                         break;
                     }
                 }
-                smheaderCheckBox.Checked = bChecked;
+                empheaderCheckBox.Checked = bChecked;
             }
         }
 
-        private void getsmlist()
+        private void getemplist()
         {
             loademp();
             // The left join marks employees saved in this user's last filter for this form. Their
@@ -122,7 +122,7 @@ namespace QUADANIA
             // The stored filter text is keyed by user and form name. this.Name is "frmEmpAdvance",
             // the same key the filter tables use.
             condition = module.GetData("FilterSetup", "FilterDesc", "where FDesc='" + this.Name + "' and UCode=" + module.Usercode.ToString());
-            getsmlist();
+            getemplist();
             loaddata();
             getempcode();
             getempname();
