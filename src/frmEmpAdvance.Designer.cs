@@ -338,7 +338,7 @@ namespace QUADANIA
             this.btnsetfilter.TabIndex = 560;
             this.btnsetfilter.Text = "SET FILTER";
             this.btnsetfilter.UseVisualStyleBackColor = false;
-            this.btnsetfilter.Click += new System.EventHandler(this.button1_Click);
+            this.btnsetfilter.Click += new System.EventHandler(this.btnsetfilter_Click);
             // 
             // txtvch
             // 
@@ -439,9 +439,9 @@ namespace QUADANIA
             this.cmbempcode.Name = "cmbempcode";
             this.cmbempcode.Size = new System.Drawing.Size(114, 21);
             this.cmbempcode.TabIndex = 3;
-            this.cmbempcode.SelectedIndexChanged += new System.EventHandler(this.cmbcollglcode_SelectedIndexChanged);
+            this.cmbempcode.SelectedIndexChanged += new System.EventHandler(this.cmbempcode_SelectedIndexChanged);
             this.cmbempcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbempcode_KeyDown);
-            this.cmbempcode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbcollglcode_MouseDown);
+            this.cmbempcode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbempcode_MouseDown);
             // 
             // label3
             // 
@@ -461,9 +461,9 @@ namespace QUADANIA
             this.cmbempname.Name = "cmbempname";
             this.cmbempname.Size = new System.Drawing.Size(200, 21);
             this.cmbempname.TabIndex = 4;
-            this.cmbempname.SelectedIndexChanged += new System.EventHandler(this.cmbcollboy_SelectedIndexChanged);
+            this.cmbempname.SelectedIndexChanged += new System.EventHandler(this.cmbempname_SelectedIndexChanged);
             this.cmbempname.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbempname_KeyDown);
-            this.cmbempname.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbcollboy_MouseDown);
+            this.cmbempname.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbempname_MouseDown);
             // 
             // label6
             // 
@@ -559,8 +559,8 @@ namespace QUADANIA
             this.gvExpense.Size = new System.Drawing.Size(754, 433);
 
             this.gvExpense.TabIndex = 7;
-            this.gvExpense.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellClick);
-            this.gvExpense.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellDoubleClick);
+            this.gvExpense.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvExpense_CellClick);
+            this.gvExpense.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvExpense_CellDoubleClick);
             this.gvExpense.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gvExpense_UserDeletedRow);
             this.gvExpense.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyDown);
             this.gvExpense.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyUp);

@@ -400,7 +400,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gvExpense_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -508,7 +508,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gvExpense_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -530,7 +530,7 @@ namespace QUADANIA
             }
         }
 
-        private void cmbcollglcode_MouseDown(object sender, MouseEventArgs e)
+        private void cmbempcode_MouseDown(object sender, MouseEventArgs e)
         {
             ibMouseClicked = true;
         }
@@ -540,7 +540,7 @@ namespace QUADANIA
             ibMouseClicked1 = true;
         }
 
-        private void cmbcollboy_MouseDown(object sender, MouseEventArgs e)
+        private void cmbempname_MouseDown(object sender, MouseEventArgs e)
         {
             ibMouseClicked2 = true;
         }
@@ -550,7 +550,7 @@ namespace QUADANIA
             ibMouseClicked4 = true;
         }
 
-        private void cmbcollglcode_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbempcode_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(cmbempcode.Text))
             {
@@ -571,7 +571,7 @@ namespace QUADANIA
             }
         }
 
-        private void cmbcollboy_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbempname_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(cmbempname.Text))
             {
@@ -762,7 +762,7 @@ namespace QUADANIA
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnsetfilter_Click(object sender, EventArgs e)
         {
             grsmsearch.Visible = true;
             // The EmpID column is hidden again every time the picker opens.
