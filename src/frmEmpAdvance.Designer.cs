@@ -35,7 +35,7 @@ namespace QUADANIA
             this.grsmsearch = new System.Windows.Forms.GroupBox();
             this.gvemployee = new System.Windows.Forms.DataGridView();
             this.label12 = new System.Windows.Forms.Label();
-            this.txtcollboy = new System.Windows.Forms.TextBox();
+            this.txtemployee = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.gvDivision1 = new System.Windows.Forms.DataGridView();
             this.txtdivision1 = new System.Windows.Forms.TextBox();
@@ -142,7 +142,7 @@ namespace QUADANIA
             // 
             this.grsmsearch.Controls.Add(this.gvemployee);
             this.grsmsearch.Controls.Add(this.label12);
-            this.grsmsearch.Controls.Add(this.txtcollboy);
+            this.grsmsearch.Controls.Add(this.txtemployee);
             this.grsmsearch.Controls.Add(this.label9);
             this.grsmsearch.Controls.Add(this.gvDivision1);
             this.grsmsearch.Controls.Add(this.txtdivision1);
@@ -186,18 +186,18 @@ namespace QUADANIA
             this.label12.TabIndex = 550;
             this.label12.Text = "SEARCH EMPLOYEE ";
             // 
-            // txtcollboy
+            // txtemployee
             // 
-            this.txtcollboy.BackColor = System.Drawing.Color.White;
-            this.txtcollboy.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtcollboy.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtcollboy.ForeColor = System.Drawing.Color.Black;
-            this.txtcollboy.Location = new System.Drawing.Point(6, 29);
-            this.txtcollboy.MaxLength = 50;
-            this.txtcollboy.Name = "txtcollboy";
-            this.txtcollboy.Size = new System.Drawing.Size(250, 20);
-            this.txtcollboy.TabIndex = 548;
-            this.txtcollboy.TextChanged += new System.EventHandler(this.txtcollboy_TextChanged);
+            this.txtemployee.BackColor = System.Drawing.Color.White;
+            this.txtemployee.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtemployee.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtemployee.ForeColor = System.Drawing.Color.Black;
+            this.txtemployee.Location = new System.Drawing.Point(6, 29);
+            this.txtemployee.MaxLength = 50;
+            this.txtemployee.Name = "txtemployee";
+            this.txtemployee.Size = new System.Drawing.Size(250, 20);
+            this.txtemployee.TabIndex = 548;
+            this.txtemployee.TextChanged += new System.EventHandler(this.txtemployee_TextChanged);
             // 
             // label9
             // 
@@ -683,7 +683,7 @@ namespace QUADANIA
         bool ibMouseClicked4 = false;
         System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         System.Windows.Forms.Label label12;
-        System.Windows.Forms.TextBox txtcollboy;
+        System.Windows.Forms.TextBox txtemployee;
         System.Data.DataTable dtemp = new System.Data.DataTable();
         System.Data.DataTable dtemp2 = new System.Data.DataTable();
 

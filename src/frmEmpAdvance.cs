@@ -783,9 +783,9 @@ namespace QUADANIA
         /// This filters the picker rows by a substring of the name, with quotes doubled for the
         /// RowFilter literal and brackets, '*' and '%' wrapped in brackets to match as typed.
         /// </summary>
-        private void txtcollboy_TextChanged(object sender, EventArgs e)
+        private void txtemployee_TextChanged(object sender, EventArgs e)
         {
-            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtcollboy.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
+            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtemployee.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
         }
 
         private void txtinsamt_KeyPress(object sender, KeyPressEventArgs e)

@@ -123,9 +123,9 @@ namespace QUADANIA.Tests
             {
                 Ui.Find<Button>(f, "btnsetfilter").PerformClick();
                 var picker = Ui.Find<DataGridView>(f, "gvemployee");
-                Ui.Find<TextBox>(f, "txtcollboy").Text = "[";
+                Ui.Find<TextBox>(f, "txtemployee").Text = "[";
                 Assert.Equal(0, picker.Rows.Count);
-                Ui.Find<TextBox>(f, "txtcollboy").Text = "";
+                Ui.Find<TextBox>(f, "txtemployee").Text = "";
                 picker.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == "NAME V84A").Cells[1].Value = true;
                 Ui.Find<DateTimePicker>(f, "dtfrom").Value = new DateTime(2031, 6, 1);
                 Ui.Find<DateTimePicker>(f, "dtto").Value = new DateTime(2031, 6, 30);
