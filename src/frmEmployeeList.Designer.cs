@@ -174,8 +174,8 @@ namespace QUADANIA
             this.gvempsummary.Size = new System.Drawing.Size(1089, 553);
             this.gvempsummary.TabIndex = 524;
             this.gvempsummary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvempsummary_CellDoubleClick);
-            this.gvempsummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvcolboy_CellFormatting);
-            this.gvempsummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvcolboy_DataBindingComplete);
+            this.gvempsummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvempsummary_CellFormatting);
+            this.gvempsummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvempsummary_DataBindingComplete);
             // 
             // btexport
             // 
@@ -250,7 +250,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "EMPLOYEE LIST";
             this.Load += new System.EventHandler(this.frmEmployeeList_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesSummaryMonthly_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEmployeeList_KeyDown);
             this.Resize += new System.EventHandler(this.frmEmployeeList_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -348,11 +348,11 @@ namespace QUADANIA
 
         }
 
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvempsummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
         }
 
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvempsummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // This runs after each binding so that no row appears selected after a load or reload.
             gvempsummary.ClearSelection();
@@ -360,7 +360,7 @@ namespace QUADANIA
 
 
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmEmployeeList_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set on the form, so these shortcuts work whichever control has focus:
             // Ctrl+N adds and Alt+C closes.
