@@ -278,7 +278,7 @@ namespace QUADANIA
                             Sdob = DateTime.Parse(Sdob).ToShortDateString();
                         }
                         string reAdd = dtsummary2.Rows[i]["RefAdd"].ToString();
-                        string reAdDesc = dtsummary2.Rows[i]["RefPhone"].ToString();
+                        string rePhone = dtsummary2.Rows[i]["RefPhone"].ToString();
 
                         string pCName = dtsummary2.Rows[i]["PCName"].ToString();
                         string pPost = dtsummary2.Rows[i]["PPost"].ToString();
@@ -290,13 +290,13 @@ namespace QUADANIA
                         string pJDesc = dtsummary2.Rows[i]["PJDesc"].ToString();
 
 
-                        string ert = dtsummary2.Rows[i]["JDate"].ToString();
-                        if (!String.IsNullOrEmpty(ert))
+                        string jdate = dtsummary2.Rows[i]["JDate"].ToString();
+                        if (!String.IsNullOrEmpty(jdate))
                         {
-                            ert = DateTime.Parse(ert).ToShortDateString();
+                            jdate = DateTime.Parse(jdate).ToShortDateString();
                         }
 
-                        string RA = dtsummary2.Rows[i]["Post"].ToString();
+                        string post = dtsummary2.Rows[i]["Post"].ToString();
                         string CType = dtsummary2.Rows[i]["CType"].ToString();
                         string vno = dtsummary2.Rows[i]["VNo"].ToString();
 
@@ -304,7 +304,7 @@ namespace QUADANIA
                         // The order of values must match the column order built in loadsummary.
                         // RefPhone goes to index 7 and RefAdd to index 14, so the headers set by
                         // index stay correct only if both lists change together.
-                        dtsummary.Rows.Add(new Object[] { EmpID, Ecode, ename, dname, Estatus, EPhone, EDB, reAdDesc, ert, RA, CType, vno,
+                        dtsummary.Rows.Add(new Object[] { EmpID, Ecode, ename, dname, Estatus, EPhone, EDB, rePhone, jdate, post, CType, vno,
                         SName,Sdob,reAdd,pJdate,pCName,pJDesc,pPost,EAdd});
 
                     }
@@ -386,7 +386,7 @@ namespace QUADANIA
         private void btaddemp_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;  
-            int pflag = 0;
+            int vflag = 0;
 
             // Adding a record is gated on VFlag for the frmEmployee entry, not on PFlag for this
             // form.
@@ -394,12 +394,12 @@ namespace QUADANIA
 
             while (rd1.Read())
             {
-                pflag = Convert.ToInt32(rd1["VFlag"].ToString());
+                vflag = Convert.ToInt32(rd1["VFlag"].ToString());
 
             }
             rd1.Close();
 
-            if (pflag == 1)
+            if (vflag == 1)
             {
 
                 module.EmpID = 0;
