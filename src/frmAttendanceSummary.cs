@@ -672,17 +672,17 @@ namespace QUADANIA
                 dtemp.Columns.Add("Name", typeof(string));
             }
             gvemployee.DataSource = dtemp;
-            DataGridViewColumn column = (DataGridViewColumn)gvemployee.Columns[0];
+            DataGridViewColumn column = gvemployee.Columns[0];
             column.HeaderText = "ID";
             column.Width = 20;
             column.Visible = false;
 
-            DataGridViewColumn column1 = (DataGridViewColumn)gvemployee.Columns[1];
+            DataGridViewColumn column1 = gvemployee.Columns[1];
             column1.HeaderText = "";
             column1.Width = 20;
 
 
-            DataGridViewColumn column2 = (DataGridViewColumn)gvemployee.Columns[2];
+            DataGridViewColumn column2 = gvemployee.Columns[2];
             column2.HeaderText = "NAME";
             column2.Width = 200;
             column2.ReadOnly = true;
@@ -775,17 +775,17 @@ namespace QUADANIA
                 dtdiv.Columns.Add("DName", typeof(string));
             }
             gvdept.DataSource = dtdiv;
-            DataGridViewColumn column = (DataGridViewColumn)gvdept.Columns[0];
+            DataGridViewColumn column = gvdept.Columns[0];
             column.HeaderText = "ID";
             column.Width = 20;
             column.Visible = false;
 
-            DataGridViewColumn column1 = (DataGridViewColumn)gvdept.Columns[1];
+            DataGridViewColumn column1 = gvdept.Columns[1];
             column1.HeaderText = "";
             column1.Width = 20;
 
 
-            DataGridViewColumn column2 = (DataGridViewColumn)gvdept.Columns[2];
+            DataGridViewColumn column2 = gvdept.Columns[2];
             column2.HeaderText = "DIVISION";
             column2.Width = 200;
             column2.ReadOnly = true;
@@ -1091,46 +1091,46 @@ namespace QUADANIA
 
 
 
-                DataGridViewColumn column = (DataGridViewColumn)gvattendancesummary.Columns[0];
+                DataGridViewColumn column = gvattendancesummary.Columns[0];
                 column.HeaderText = "";
                 column.Width = 20;
                 column.Visible = false;
 
-                DataGridViewColumn column1 = (DataGridViewColumn)gvattendancesummary.Columns[1];
+                DataGridViewColumn column1 = gvattendancesummary.Columns[1];
                 column1.HeaderText = "EMP CODE";
                 column1.Width = 80;
 
 
-                DataGridViewColumn column2 = (DataGridViewColumn)gvattendancesummary.Columns[2];
+                DataGridViewColumn column2 = gvattendancesummary.Columns[2];
                 column2.HeaderText = "NAME";
                 column2.Width = 150;
 
-                DataGridViewColumn column3 = (DataGridViewColumn)gvattendancesummary.Columns[3];
+                DataGridViewColumn column3 = gvattendancesummary.Columns[3];
                 column3.HeaderText = "DEPARTMENT";
                 column3.Width = 100;
 
-                DataGridViewColumn column4 = (DataGridViewColumn)gvattendancesummary.Columns[4];
+                DataGridViewColumn column4 = gvattendancesummary.Columns[4];
                 column4.HeaderText = "DATE";
                 column4.Width = 70;
 
-                DataGridViewColumn column5 = (DataGridViewColumn)gvattendancesummary.Columns[5];
+                DataGridViewColumn column5 = gvattendancesummary.Columns[5];
                 column5.HeaderText = "TIME IN";
                 column5.Width = 60;
 
-                DataGridViewColumn column6 = (DataGridViewColumn)gvattendancesummary.Columns[6];
+                DataGridViewColumn column6 = gvattendancesummary.Columns[6];
                 column6.Width = 60;
                 column6.HeaderText = "TIME OUT";
 
-                DataGridViewColumn column7 = (DataGridViewColumn)gvattendancesummary.Columns[7];
+                DataGridViewColumn column7 = gvattendancesummary.Columns[7];
                
                 column7.HeaderText = "DURATION";
                 column7.Width = 70;
 
-                DataGridViewColumn column8 = (DataGridViewColumn)gvattendancesummary.Columns[8];
+                DataGridViewColumn column8 = gvattendancesummary.Columns[8];
                 column8.HeaderText = "IN STAT";
                 column8.Width = 50;
 
-                DataGridViewColumn column9 = (DataGridViewColumn)gvattendancesummary.Columns[9];
+                DataGridViewColumn column9 = gvattendancesummary.Columns[9];
                 column9.Width = 50; 
                 column9.HeaderText = "STAT";
             }
