@@ -746,9 +746,9 @@ namespace QUADANIA
 
                 for (int i = 0; i < dtemp2.Rows.Count; i++)
                 {
-                    int var = Convert.ToInt32(dtemp2.Rows[i]["ID"].ToString());
+                    int id = Convert.ToInt32(dtemp2.Rows[i]["ID"].ToString());
                     bool ch = false;
-                    if (var > 0)
+                    if (id > 0)
                     {
                         ch = true;
                     }
