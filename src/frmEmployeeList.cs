@@ -231,8 +231,7 @@ namespace QUADANIA
                 SqlConnection Conn = new SqlConnection(module.ConnectionString);
                 Conn.Open();
 
-                string query = "proc_getemplist";
-                cmd = new SqlCommand(query, Conn);
+                cmd = new SqlCommand("proc_getemplist", Conn);
 
                 // The branch restriction and the chosen status are sent to the procedure as a filter
                 // fragment that begins with "and", built from module.branchcode and condition.
