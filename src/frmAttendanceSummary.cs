@@ -28,7 +28,7 @@ namespace QUADANIA
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAttendanceSummary));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.grMain = new System.Windows.Forms.GroupBox();
-            this.btupstatement = new System.Windows.Forms.Button();
+            this.btupattendance = new System.Windows.Forms.Button();
             this.grsearch = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.gvdept = new System.Windows.Forms.DataGridView();
@@ -60,7 +60,7 @@ namespace QUADANIA
             this.btUpdate = new System.Windows.Forms.Button();
             this.gvattendance = new System.Windows.Forms.DataGridView();
             this.label5 = new System.Windows.Forms.Label();
-            this.btnbankstclose = new System.Windows.Forms.Button();
+            this.btnattendanceclose = new System.Windows.Forms.Button();
             this.grMain.SuspendLayout();
             this.grsearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvdept)).BeginInit();
@@ -94,7 +94,7 @@ namespace QUADANIA
             this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.grMain.Controls.Add(this.btupstatement);
+            this.grMain.Controls.Add(this.btupattendance);
             this.grMain.Controls.Add(this.grsearch);
             this.grMain.Controls.Add(this.button1);
             this.grMain.Controls.Add(this.btclear);
@@ -117,21 +117,21 @@ namespace QUADANIA
             this.grMain.TabIndex = 6;
             this.grMain.TabStop = false;
             // 
-            // btupstatement
+            // btupattendance
             // 
-            this.btupstatement.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btupstatement.BackColor = System.Drawing.Color.Green;
-            this.btupstatement.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btupstatement.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btupstatement.ForeColor = System.Drawing.Color.White;
-            this.btupstatement.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btupstatement.Location = new System.Drawing.Point(646, 637);
-            this.btupstatement.Name = "btupstatement";
-            this.btupstatement.Size = new System.Drawing.Size(219, 30);
-            this.btupstatement.TabIndex = 587;
-            this.btupstatement.Text = "UPLOAD MANUAL ATTANDANCE";
-            this.btupstatement.UseVisualStyleBackColor = false;
-            this.btupstatement.Click += new System.EventHandler(this.btupstatement_Click);
+            this.btupattendance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btupattendance.BackColor = System.Drawing.Color.Green;
+            this.btupattendance.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btupattendance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btupattendance.ForeColor = System.Drawing.Color.White;
+            this.btupattendance.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btupattendance.Location = new System.Drawing.Point(646, 637);
+            this.btupattendance.Name = "btupattendance";
+            this.btupattendance.Size = new System.Drawing.Size(219, 30);
+            this.btupattendance.TabIndex = 587;
+            this.btupattendance.Text = "UPLOAD MANUAL ATTANDANCE";
+            this.btupattendance.UseVisualStyleBackColor = false;
+            this.btupattendance.Click += new System.EventHandler(this.btupattendance_Click);
             // 
             // grsearch
             // 
@@ -483,7 +483,7 @@ namespace QUADANIA
             this.grattendance.Controls.Add(this.btUpdate);
             this.grattendance.Controls.Add(this.gvattendance);
             this.grattendance.Controls.Add(this.label5);
-            this.grattendance.Controls.Add(this.btnbankstclose);
+            this.grattendance.Controls.Add(this.btnattendanceclose);
             this.grattendance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.grattendance.Location = new System.Drawing.Point(194, 33);
             this.grattendance.Name = "grattendance";
@@ -547,20 +547,20 @@ namespace QUADANIA
             this.label5.TabIndex = 540;
             this.label5.Text = "UPLOAD ATTANDANCE";
             // 
-            // btnbankstclose
+            // btnattendanceclose
             // 
-            this.btnbankstclose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnbankstclose.BackColor = System.Drawing.Color.DodgerBlue;
-            this.btnbankstclose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnbankstclose.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnbankstclose.ForeColor = System.Drawing.Color.White;
-            this.btnbankstclose.Location = new System.Drawing.Point(800, 11);
-            this.btnbankstclose.Name = "btnbankstclose";
-            this.btnbankstclose.Size = new System.Drawing.Size(23, 22);
-            this.btnbankstclose.TabIndex = 198;
-            this.btnbankstclose.Text = "X";
-            this.btnbankstclose.UseVisualStyleBackColor = false;
-            this.btnbankstclose.Click += new System.EventHandler(this.btnbankstclose_Click);
+            this.btnattendanceclose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnattendanceclose.BackColor = System.Drawing.Color.DodgerBlue;
+            this.btnattendanceclose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnattendanceclose.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnattendanceclose.ForeColor = System.Drawing.Color.White;
+            this.btnattendanceclose.Location = new System.Drawing.Point(800, 11);
+            this.btnattendanceclose.Name = "btnattendanceclose";
+            this.btnattendanceclose.Size = new System.Drawing.Size(23, 22);
+            this.btnattendanceclose.TabIndex = 198;
+            this.btnattendanceclose.Text = "X";
+            this.btnattendanceclose.UseVisualStyleBackColor = false;
+            this.btnattendanceclose.Click += new System.EventHandler(this.btnattendanceclose_Click);
             // 
             // frmAttendanceSummary
             // 
@@ -632,7 +632,7 @@ namespace QUADANIA
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView gvdept;
         private System.Windows.Forms.TextBox txtdept;
-        private System.Windows.Forms.Button btupstatement;
+        private System.Windows.Forms.Button btupattendance;
         private System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox divheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Data.DataTable dtemp = new System.Data.DataTable();
@@ -645,7 +645,7 @@ namespace QUADANIA
         private System.Windows.Forms.Button btUpdate;
         private System.Windows.Forms.DataGridView gvattendance;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Button btnbankstclose;
+        private System.Windows.Forms.Button btnattendanceclose;
 
         public frmAttendanceSummary()
         {
@@ -1170,12 +1170,12 @@ namespace QUADANIA
             }
         }
 
-        private void btnbankstclose_Click(object sender, EventArgs e)
+        private void btnattendanceclose_Click(object sender, EventArgs e)
         {
             grattendance.Visible = false;
         }
 
-        private void btupstatement_Click(object sender, EventArgs e)
+        private void btupattendance_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1256,7 +1256,7 @@ namespace QUADANIA
                 if (res == DialogResult.Yes)
                 {
                     btUpdate.Enabled = false;
-                    btnbankstclose.Enabled = false;
+                    btnattendanceclose.Enabled = false;
                     progressBar1.Maximum = gvattendance.Rows.Count;
                     backgroundWorker1.RunWorkerAsync();
                 }
@@ -1328,7 +1328,7 @@ namespace QUADANIA
                 MessageBox.Show("Attendance upload done", "SellaRo HRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             btUpdate.Enabled = true;
-            btnbankstclose.Enabled = true;
+            btnattendanceclose.Enabled = true;
             grattendance.Visible = false;
             this.loaddata();
         }

@@ -165,7 +165,7 @@ namespace QUADANIA.Tests
                 wb.SaveAs(book);
             }
             var f = Summary(menu, day);
-            InForm(() => Ui.Find<Button>(f, "btupstatement").PerformClick(), x => x.GetType().Name == "DialogForm", x =>
+            InForm(() => Ui.Find<Button>(f, "btupattendance").PerformClick(), x => x.GetType().Name == "DialogForm", x =>
             {
                 object dialog = x.GetType().GetField("owner", Hidden).GetValue(x);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(dialog)).Text = book;
