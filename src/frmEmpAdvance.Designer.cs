@@ -32,7 +32,7 @@ namespace QUADANIA
             this.grMain = new System.Windows.Forms.GroupBox();
             this.txtinsamt = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.grsmsearch = new System.Windows.Forms.GroupBox();
+            this.grsearch = new System.Windows.Forms.GroupBox();
             this.gvemployee = new System.Windows.Forms.DataGridView();
             this.label12 = new System.Windows.Forms.Label();
             this.txtemployee = new System.Windows.Forms.TextBox();
@@ -69,7 +69,7 @@ namespace QUADANIA
             this.btremarkedit = new System.Windows.Forms.Button();
             this.txtremark = new System.Windows.Forms.TextBox();
             this.grMain.SuspendLayout();
-            this.grsmsearch.SuspendLayout();
+            this.grsearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvemployee)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvDivision1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvcompanyList)).BeginInit();
@@ -81,7 +81,7 @@ namespace QUADANIA
             // 
             this.grMain.Controls.Add(this.txtinsamt);
             this.grMain.Controls.Add(this.label10);
-            this.grMain.Controls.Add(this.grsmsearch);
+            this.grMain.Controls.Add(this.grsearch);
             this.grMain.Controls.Add(this.btclear);
             this.grMain.Controls.Add(this.btnsetfilter);
             this.grMain.Controls.Add(this.txtvch);
@@ -138,25 +138,25 @@ namespace QUADANIA
             this.label10.TabIndex = 564;
             this.label10.Text = "INSTALLMENT AMOUNT :";
             // 
-            // grsmsearch
+            // grsearch
             // 
-            this.grsmsearch.Controls.Add(this.gvemployee);
-            this.grsmsearch.Controls.Add(this.label12);
-            this.grsmsearch.Controls.Add(this.txtemployee);
-            this.grsmsearch.Controls.Add(this.label9);
-            this.grsmsearch.Controls.Add(this.gvDivision1);
-            this.grsmsearch.Controls.Add(this.txtdivision1);
-            this.grsmsearch.Controls.Add(this.label11);
-            this.grsmsearch.Controls.Add(this.gvcompanyList);
-            this.grsmsearch.Controls.Add(this.btsearch21);
-            this.grsmsearch.Controls.Add(this.txtcompany);
-            this.grsmsearch.Controls.Add(this.btsearchclose);
-            this.grsmsearch.Location = new System.Drawing.Point(211, 145);
-            this.grsmsearch.Name = "grsmsearch";
-            this.grsmsearch.Size = new System.Drawing.Size(261, 464);
-            this.grsmsearch.TabIndex = 561;
-            this.grsmsearch.TabStop = false;
-            this.grsmsearch.Visible = false;
+            this.grsearch.Controls.Add(this.gvemployee);
+            this.grsearch.Controls.Add(this.label12);
+            this.grsearch.Controls.Add(this.txtemployee);
+            this.grsearch.Controls.Add(this.label9);
+            this.grsearch.Controls.Add(this.gvDivision1);
+            this.grsearch.Controls.Add(this.txtdivision1);
+            this.grsearch.Controls.Add(this.label11);
+            this.grsearch.Controls.Add(this.gvcompanyList);
+            this.grsearch.Controls.Add(this.btsearch21);
+            this.grsearch.Controls.Add(this.txtcompany);
+            this.grsearch.Controls.Add(this.btsearchclose);
+            this.grsearch.Location = new System.Drawing.Point(211, 145);
+            this.grsearch.Name = "grsearch";
+            this.grsearch.Size = new System.Drawing.Size(261, 464);
+            this.grsearch.TabIndex = 561;
+            this.grsearch.TabStop = false;
+            this.grsearch.Visible = false;
             // 
             // gvemployee
             // 
@@ -626,8 +626,8 @@ namespace QUADANIA
             this.Load += new System.EventHandler(this.frmEmpAdvance_Load);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
-            this.grsmsearch.ResumeLayout(false);
-            this.grsmsearch.PerformLayout();
+            this.grsearch.ResumeLayout(false);
+            this.grsearch.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvemployee)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvDivision1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvcompanyList)).EndInit();
@@ -663,7 +663,7 @@ namespace QUADANIA
         private System.Windows.Forms.TextBox txtvch;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Button btnsetfilter;
-        private System.Windows.Forms.GroupBox grsmsearch;
+        private System.Windows.Forms.GroupBox grsearch;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGridView gvDivision1;
         private System.Windows.Forms.TextBox txtdivision1;

@@ -703,7 +703,7 @@ namespace QUADANIA
         private void btsearch21_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
 
             string str = "";
             condition = "";
@@ -764,14 +764,14 @@ namespace QUADANIA
 
         private void btnsetfilter_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = true;
+            grsearch.Visible = true;
             // The EmpID column is hidden again every time the picker opens.
             gvemployee.Columns[0].Visible = false;
         }
 
         private void btsearchclose_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
         }
 
         private void txtsalesman_TextChanged(object sender, EventArgs e)
@@ -891,7 +891,7 @@ namespace QUADANIA
 
         private void btclear_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
             Cursor.Current = Cursors.WaitCursor;
             // This blanks the stored filter text rather than deleting the FilterSetup row, and
             // removes the saved ticks, so the next load starts with nothing ticked.
