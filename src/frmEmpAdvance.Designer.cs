@@ -32,10 +32,10 @@ namespace QUADANIA
             this.grMain = new System.Windows.Forms.GroupBox();
             this.txtinsamt = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.grsmsearch = new System.Windows.Forms.GroupBox();
+            this.grsearch = new System.Windows.Forms.GroupBox();
             this.gvemployee = new System.Windows.Forms.DataGridView();
             this.label12 = new System.Windows.Forms.Label();
-            this.txtcollboy = new System.Windows.Forms.TextBox();
+            this.txtemployee = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.gvDivision1 = new System.Windows.Forms.DataGridView();
             this.txtdivision1 = new System.Windows.Forms.TextBox();
@@ -69,7 +69,7 @@ namespace QUADANIA
             this.btremarkedit = new System.Windows.Forms.Button();
             this.txtremark = new System.Windows.Forms.TextBox();
             this.grMain.SuspendLayout();
-            this.grsmsearch.SuspendLayout();
+            this.grsearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvemployee)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvDivision1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvcompanyList)).BeginInit();
@@ -81,7 +81,7 @@ namespace QUADANIA
             // 
             this.grMain.Controls.Add(this.txtinsamt);
             this.grMain.Controls.Add(this.label10);
-            this.grMain.Controls.Add(this.grsmsearch);
+            this.grMain.Controls.Add(this.grsearch);
             this.grMain.Controls.Add(this.btclear);
             this.grMain.Controls.Add(this.btnsetfilter);
             this.grMain.Controls.Add(this.txtvch);
@@ -138,25 +138,25 @@ namespace QUADANIA
             this.label10.TabIndex = 564;
             this.label10.Text = "INSTALLMENT AMOUNT :";
             // 
-            // grsmsearch
+            // grsearch
             // 
-            this.grsmsearch.Controls.Add(this.gvemployee);
-            this.grsmsearch.Controls.Add(this.label12);
-            this.grsmsearch.Controls.Add(this.txtcollboy);
-            this.grsmsearch.Controls.Add(this.label9);
-            this.grsmsearch.Controls.Add(this.gvDivision1);
-            this.grsmsearch.Controls.Add(this.txtdivision1);
-            this.grsmsearch.Controls.Add(this.label11);
-            this.grsmsearch.Controls.Add(this.gvcompanyList);
-            this.grsmsearch.Controls.Add(this.btsearch21);
-            this.grsmsearch.Controls.Add(this.txtcompany);
-            this.grsmsearch.Controls.Add(this.btsearchclose);
-            this.grsmsearch.Location = new System.Drawing.Point(211, 145);
-            this.grsmsearch.Name = "grsmsearch";
-            this.grsmsearch.Size = new System.Drawing.Size(261, 464);
-            this.grsmsearch.TabIndex = 561;
-            this.grsmsearch.TabStop = false;
-            this.grsmsearch.Visible = false;
+            this.grsearch.Controls.Add(this.gvemployee);
+            this.grsearch.Controls.Add(this.label12);
+            this.grsearch.Controls.Add(this.txtemployee);
+            this.grsearch.Controls.Add(this.label9);
+            this.grsearch.Controls.Add(this.gvDivision1);
+            this.grsearch.Controls.Add(this.txtdivision1);
+            this.grsearch.Controls.Add(this.label11);
+            this.grsearch.Controls.Add(this.gvcompanyList);
+            this.grsearch.Controls.Add(this.btsearch21);
+            this.grsearch.Controls.Add(this.txtcompany);
+            this.grsearch.Controls.Add(this.btsearchclose);
+            this.grsearch.Location = new System.Drawing.Point(211, 145);
+            this.grsearch.Name = "grsearch";
+            this.grsearch.Size = new System.Drawing.Size(261, 464);
+            this.grsearch.TabIndex = 561;
+            this.grsearch.TabStop = false;
+            this.grsearch.Visible = false;
             // 
             // gvemployee
             // 
@@ -186,18 +186,18 @@ namespace QUADANIA
             this.label12.TabIndex = 550;
             this.label12.Text = "SEARCH EMPLOYEE ";
             // 
-            // txtcollboy
+            // txtemployee
             // 
-            this.txtcollboy.BackColor = System.Drawing.Color.White;
-            this.txtcollboy.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtcollboy.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtcollboy.ForeColor = System.Drawing.Color.Black;
-            this.txtcollboy.Location = new System.Drawing.Point(6, 29);
-            this.txtcollboy.MaxLength = 50;
-            this.txtcollboy.Name = "txtcollboy";
-            this.txtcollboy.Size = new System.Drawing.Size(250, 20);
-            this.txtcollboy.TabIndex = 548;
-            this.txtcollboy.TextChanged += new System.EventHandler(this.txtcollboy_TextChanged);
+            this.txtemployee.BackColor = System.Drawing.Color.White;
+            this.txtemployee.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtemployee.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtemployee.ForeColor = System.Drawing.Color.Black;
+            this.txtemployee.Location = new System.Drawing.Point(6, 29);
+            this.txtemployee.MaxLength = 50;
+            this.txtemployee.Name = "txtemployee";
+            this.txtemployee.Size = new System.Drawing.Size(250, 20);
+            this.txtemployee.TabIndex = 548;
+            this.txtemployee.TextChanged += new System.EventHandler(this.txtemployee_TextChanged);
             // 
             // label9
             // 
@@ -338,7 +338,7 @@ namespace QUADANIA
             this.btnsetfilter.TabIndex = 560;
             this.btnsetfilter.Text = "SET FILTER";
             this.btnsetfilter.UseVisualStyleBackColor = false;
-            this.btnsetfilter.Click += new System.EventHandler(this.button1_Click);
+            this.btnsetfilter.Click += new System.EventHandler(this.btnsetfilter_Click);
             // 
             // txtvch
             // 
@@ -439,9 +439,9 @@ namespace QUADANIA
             this.cmbempcode.Name = "cmbempcode";
             this.cmbempcode.Size = new System.Drawing.Size(114, 21);
             this.cmbempcode.TabIndex = 3;
-            this.cmbempcode.SelectedIndexChanged += new System.EventHandler(this.cmbcollglcode_SelectedIndexChanged);
+            this.cmbempcode.SelectedIndexChanged += new System.EventHandler(this.cmbempcode_SelectedIndexChanged);
             this.cmbempcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbempcode_KeyDown);
-            this.cmbempcode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbcollglcode_MouseDown);
+            this.cmbempcode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbempcode_MouseDown);
             // 
             // label3
             // 
@@ -461,9 +461,9 @@ namespace QUADANIA
             this.cmbempname.Name = "cmbempname";
             this.cmbempname.Size = new System.Drawing.Size(200, 21);
             this.cmbempname.TabIndex = 4;
-            this.cmbempname.SelectedIndexChanged += new System.EventHandler(this.cmbcollboy_SelectedIndexChanged);
+            this.cmbempname.SelectedIndexChanged += new System.EventHandler(this.cmbempname_SelectedIndexChanged);
             this.cmbempname.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbempname_KeyDown);
-            this.cmbempname.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbcollboy_MouseDown);
+            this.cmbempname.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cmbempname_MouseDown);
             // 
             // label6
             // 
@@ -559,8 +559,8 @@ namespace QUADANIA
             this.gvExpense.Size = new System.Drawing.Size(754, 433);
 
             this.gvExpense.TabIndex = 7;
-            this.gvExpense.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellClick);
-            this.gvExpense.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvRemark_CellDoubleClick);
+            this.gvExpense.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvExpense_CellClick);
+            this.gvExpense.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvExpense_CellDoubleClick);
             this.gvExpense.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gvExpense_UserDeletedRow);
             this.gvExpense.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyDown);
             this.gvExpense.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gvExpense_KeyUp);
@@ -626,8 +626,8 @@ namespace QUADANIA
             this.Load += new System.EventHandler(this.frmEmpAdvance_Load);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
-            this.grsmsearch.ResumeLayout(false);
-            this.grsmsearch.PerformLayout();
+            this.grsearch.ResumeLayout(false);
+            this.grsearch.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvemployee)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvDivision1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvcompanyList)).EndInit();
@@ -663,7 +663,7 @@ namespace QUADANIA
         private System.Windows.Forms.TextBox txtvch;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Button btnsetfilter;
-        private System.Windows.Forms.GroupBox grsmsearch;
+        private System.Windows.Forms.GroupBox grsearch;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGridView gvDivision1;
         private System.Windows.Forms.TextBox txtdivision1;
@@ -681,9 +681,9 @@ namespace QUADANIA
         bool ibMouseClicked2 = false;
 
         bool ibMouseClicked4 = false;
-        System.Windows.Forms.CheckBox smheaderCheckBox = new System.Windows.Forms.CheckBox();
+        System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         System.Windows.Forms.Label label12;
-        System.Windows.Forms.TextBox txtcollboy;
+        System.Windows.Forms.TextBox txtemployee;
         System.Data.DataTable dtemp = new System.Data.DataTable();
         System.Data.DataTable dtemp2 = new System.Data.DataTable();
 

@@ -43,28 +43,28 @@ namespace QUADANIA
             column2.ReadOnly = true;
 
             Point location = gvemployee.GetCellDisplayRectangle(0, -1, true).Location;
-            smheaderCheckBox.Location = new Point(location.X + 5,
+            empheaderCheckBox.Location = new Point(location.X + 5,
                                                location.Y + 3);
-            smheaderCheckBox.BackColor = Color.White;
-            smheaderCheckBox.Size = new Size(18, 18);
-            smheaderCheckBox.Click += new EventHandler(smHeaderCheckBox_Clicked);
-            gvemployee.Controls.Add(smheaderCheckBox);
-            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvsmlist_CellClick);
+            empheaderCheckBox.BackColor = Color.White;
+            empheaderCheckBox.Size = new Size(18, 18);
+            empheaderCheckBox.Click += new EventHandler(empheaderCheckBox_Clicked);
+            gvemployee.Controls.Add(empheaderCheckBox);
+            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvemployee_CellClick);
         }//loademp
 
-        private void smHeaderCheckBox_Clicked(Object sender, EventArgs e)
+        private void empheaderCheckBox_Clicked(Object sender, EventArgs e)
         {
             // Writing the values inside an edit and then ending it commits them to the bound rows.
             gvemployee.BeginEdit(true);
             foreach (DataGridViewRow dataGridViewRow in gvemployee.Rows)
             {
                 DataGridViewCheckBoxCell dataGridViewCheckBoxCell = dataGridViewRow.Cells["AAdd"] as DataGridViewCheckBoxCell;
-                dataGridViewCheckBoxCell.Value = smheaderCheckBox.Checked;
+                dataGridViewCheckBoxCell.Value = empheaderCheckBox.Checked;
             }
             gvemployee.EndEdit();
         }
 
-        void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
+        void gvemployee_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
@@ -80,11 +80,11 @@ namespace QUADANIA
                         break;
                     }
                 }
-                smheaderCheckBox.Checked = bChecked;
+                empheaderCheckBox.Checked = bChecked;
             }
         }
 
-        private void getsmlist()
+        private void getemplist()
         {
             loademp();
             // The left join marks employees saved in this user's last filter for this form. Their
@@ -122,7 +122,7 @@ namespace QUADANIA
             // The stored filter text is keyed by user and form name. this.Name is "frmEmpAdvance",
             // the same key the filter tables use.
             condition = module.GetData("FilterSetup", "FilterDesc", "where FDesc='" + this.Name + "' and UCode=" + module.Usercode.ToString());
-            getsmlist();
+            getemplist();
             loaddata();
             getempcode();
             getempname();
@@ -400,7 +400,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gvExpense_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -508,7 +508,7 @@ namespace QUADANIA
             }
         }
 
-        private void gvRemark_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gvExpense_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {
@@ -530,7 +530,7 @@ namespace QUADANIA
             }
         }
 
-        private void cmbcollglcode_MouseDown(object sender, MouseEventArgs e)
+        private void cmbempcode_MouseDown(object sender, MouseEventArgs e)
         {
             ibMouseClicked = true;
         }
@@ -540,7 +540,7 @@ namespace QUADANIA
             ibMouseClicked1 = true;
         }
 
-        private void cmbcollboy_MouseDown(object sender, MouseEventArgs e)
+        private void cmbempname_MouseDown(object sender, MouseEventArgs e)
         {
             ibMouseClicked2 = true;
         }
@@ -550,7 +550,7 @@ namespace QUADANIA
             ibMouseClicked4 = true;
         }
 
-        private void cmbcollglcode_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbempcode_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(cmbempcode.Text))
             {
@@ -571,7 +571,7 @@ namespace QUADANIA
             }
         }
 
-        private void cmbcollboy_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbempname_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(cmbempname.Text))
             {
@@ -703,7 +703,7 @@ namespace QUADANIA
         private void btsearch21_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
 
             string str = "";
             condition = "";
@@ -762,16 +762,16 @@ namespace QUADANIA
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnsetfilter_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = true;
+            grsearch.Visible = true;
             // The EmpID column is hidden again every time the picker opens.
             gvemployee.Columns[0].Visible = false;
         }
 
         private void btsearchclose_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
         }
 
         private void txtsalesman_TextChanged(object sender, EventArgs e)
@@ -783,9 +783,9 @@ namespace QUADANIA
         /// This filters the picker rows by a substring of the name, with quotes doubled for the
         /// RowFilter literal and brackets, '*' and '%' wrapped in brackets to match as typed.
         /// </summary>
-        private void txtcollboy_TextChanged(object sender, EventArgs e)
+        private void txtemployee_TextChanged(object sender, EventArgs e)
         {
-            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtcollboy.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
+            (gvemployee.DataSource as DataTable).DefaultView.RowFilter = string.Format("Name LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(txtemployee.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
         }
 
         private void txtinsamt_KeyPress(object sender, KeyPressEventArgs e)
@@ -891,7 +891,7 @@ namespace QUADANIA
 
         private void btclear_Click(object sender, EventArgs e)
         {
-            grsmsearch.Visible = false;
+            grsearch.Visible = false;
             Cursor.Current = Cursors.WaitCursor;
             // This blanks the stored filter text rather than deleting the FilterSetup row, and
             // removes the saved ticks, so the next load starts with nothing ticked.

@@ -231,8 +231,7 @@ namespace QUADANIA
                 SqlConnection Conn = new SqlConnection(module.ConnectionString);
                 Conn.Open();
 
-                string query = "proc_getemplist";
-                cmd = new SqlCommand(query, Conn);
+                cmd = new SqlCommand("proc_getemplist", Conn);
 
                 // The branch restriction and the chosen status are sent to the procedure as a filter
                 // fragment that begins with "and", built from module.branchcode and condition.
@@ -278,7 +277,7 @@ namespace QUADANIA
                             Sdob = DateTime.Parse(Sdob).ToShortDateString();
                         }
                         string reAdd = dtsummary2.Rows[i]["RefAdd"].ToString();
-                        string reAdDesc = dtsummary2.Rows[i]["RefPhone"].ToString();
+                        string rePhone = dtsummary2.Rows[i]["RefPhone"].ToString();
 
                         string pCName = dtsummary2.Rows[i]["PCName"].ToString();
                         string pPost = dtsummary2.Rows[i]["PPost"].ToString();
@@ -290,13 +289,13 @@ namespace QUADANIA
                         string pJDesc = dtsummary2.Rows[i]["PJDesc"].ToString();
 
 
-                        string ert = dtsummary2.Rows[i]["JDate"].ToString();
-                        if (!String.IsNullOrEmpty(ert))
+                        string jdate = dtsummary2.Rows[i]["JDate"].ToString();
+                        if (!String.IsNullOrEmpty(jdate))
                         {
-                            ert = DateTime.Parse(ert).ToShortDateString();
+                            jdate = DateTime.Parse(jdate).ToShortDateString();
                         }
 
-                        string RA = dtsummary2.Rows[i]["Post"].ToString();
+                        string post = dtsummary2.Rows[i]["Post"].ToString();
                         string CType = dtsummary2.Rows[i]["CType"].ToString();
                         string vno = dtsummary2.Rows[i]["VNo"].ToString();
 
@@ -304,7 +303,7 @@ namespace QUADANIA
                         // The order of values must match the column order built in loadsummary.
                         // RefPhone goes to index 7 and RefAdd to index 14, so the headers set by
                         // index stay correct only if both lists change together.
-                        dtsummary.Rows.Add(new Object[] { EmpID, Ecode, ename, dname, Estatus, EPhone, EDB, reAdDesc, ert, RA, CType, vno,
+                        dtsummary.Rows.Add(new Object[] { EmpID, Ecode, ename, dname, Estatus, EPhone, EDB, rePhone, jdate, post, CType, vno,
                         SName,Sdob,reAdd,pJdate,pCName,pJDesc,pPost,EAdd});
 
                     }
@@ -348,11 +347,11 @@ namespace QUADANIA
 
         }
 
-        private void gvcolboy_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvempsummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
         }
 
-        private void gvcolboy_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvempsummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // This runs after each binding so that no row appears selected after a load or reload.
             gvempsummary.ClearSelection();
@@ -360,7 +359,7 @@ namespace QUADANIA
 
 
 
-        private void frmSalesSummaryMonthly_KeyDown(object sender, KeyEventArgs e)
+        private void frmEmployeeList_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set on the form, so these shortcuts work whichever control has focus:
             // Ctrl+N adds and Alt+C closes.
@@ -386,7 +385,7 @@ namespace QUADANIA
         private void btaddemp_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;  
-            int pflag = 0;
+            int vflag = 0;
 
             // Adding a record is gated on VFlag for the frmEmployee entry, not on PFlag for this
             // form.
@@ -394,12 +393,12 @@ namespace QUADANIA
 
             while (rd1.Read())
             {
-                pflag = Convert.ToInt32(rd1["VFlag"].ToString());
+                vflag = Convert.ToInt32(rd1["VFlag"].ToString());
 
             }
             rd1.Close();
 
-            if (pflag == 1)
+            if (vflag == 1)
             {
 
                 module.EmpID = 0;

@@ -28,7 +28,7 @@ namespace QUADANIA
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAttendanceSummary));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.grMain = new System.Windows.Forms.GroupBox();
-            this.btupstatement = new System.Windows.Forms.Button();
+            this.btupattendance = new System.Windows.Forms.Button();
             this.grsearch = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.gvdept = new System.Windows.Forms.DataGridView();
@@ -60,7 +60,7 @@ namespace QUADANIA
             this.btUpdate = new System.Windows.Forms.Button();
             this.gvattendance = new System.Windows.Forms.DataGridView();
             this.label5 = new System.Windows.Forms.Label();
-            this.btnbankstclose = new System.Windows.Forms.Button();
+            this.btnattendanceclose = new System.Windows.Forms.Button();
             this.grMain.SuspendLayout();
             this.grsearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvdept)).BeginInit();
@@ -94,7 +94,7 @@ namespace QUADANIA
             this.grMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.grMain.Controls.Add(this.btupstatement);
+            this.grMain.Controls.Add(this.btupattendance);
             this.grMain.Controls.Add(this.grsearch);
             this.grMain.Controls.Add(this.button1);
             this.grMain.Controls.Add(this.btclear);
@@ -117,21 +117,21 @@ namespace QUADANIA
             this.grMain.TabIndex = 6;
             this.grMain.TabStop = false;
             // 
-            // btupstatement
+            // btupattendance
             // 
-            this.btupstatement.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btupstatement.BackColor = System.Drawing.Color.Green;
-            this.btupstatement.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btupstatement.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btupstatement.ForeColor = System.Drawing.Color.White;
-            this.btupstatement.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btupstatement.Location = new System.Drawing.Point(646, 637);
-            this.btupstatement.Name = "btupstatement";
-            this.btupstatement.Size = new System.Drawing.Size(219, 30);
-            this.btupstatement.TabIndex = 587;
-            this.btupstatement.Text = "UPLOAD MANUAL ATTANDANCE";
-            this.btupstatement.UseVisualStyleBackColor = false;
-            this.btupstatement.Click += new System.EventHandler(this.btupstatement_Click);
+            this.btupattendance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btupattendance.BackColor = System.Drawing.Color.Green;
+            this.btupattendance.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btupattendance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btupattendance.ForeColor = System.Drawing.Color.White;
+            this.btupattendance.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btupattendance.Location = new System.Drawing.Point(646, 637);
+            this.btupattendance.Name = "btupattendance";
+            this.btupattendance.Size = new System.Drawing.Size(219, 30);
+            this.btupattendance.TabIndex = 587;
+            this.btupattendance.Text = "UPLOAD MANUAL ATTANDANCE";
+            this.btupattendance.UseVisualStyleBackColor = false;
+            this.btupattendance.Click += new System.EventHandler(this.btupattendance_Click);
             // 
             // grsearch
             // 
@@ -352,8 +352,8 @@ namespace QUADANIA
             this.gvattendancesummary.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvattendancesummary.Size = new System.Drawing.Size(1089, 556);
             this.gvattendancesummary.TabIndex = 524;
-            this.gvattendancesummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvsalessummary_CellFormatting);
-            this.gvattendancesummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvsalessummary_DataBindingComplete);
+            this.gvattendancesummary.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gvattendancesummary_CellFormatting);
+            this.gvattendancesummary.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.gvattendancesummary_DataBindingComplete);
             // 
             // btexport
             // 
@@ -483,7 +483,7 @@ namespace QUADANIA
             this.grattendance.Controls.Add(this.btUpdate);
             this.grattendance.Controls.Add(this.gvattendance);
             this.grattendance.Controls.Add(this.label5);
-            this.grattendance.Controls.Add(this.btnbankstclose);
+            this.grattendance.Controls.Add(this.btnattendanceclose);
             this.grattendance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.grattendance.Location = new System.Drawing.Point(194, 33);
             this.grattendance.Name = "grattendance";
@@ -547,20 +547,20 @@ namespace QUADANIA
             this.label5.TabIndex = 540;
             this.label5.Text = "UPLOAD ATTANDANCE";
             // 
-            // btnbankstclose
+            // btnattendanceclose
             // 
-            this.btnbankstclose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnbankstclose.BackColor = System.Drawing.Color.DodgerBlue;
-            this.btnbankstclose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnbankstclose.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnbankstclose.ForeColor = System.Drawing.Color.White;
-            this.btnbankstclose.Location = new System.Drawing.Point(800, 11);
-            this.btnbankstclose.Name = "btnbankstclose";
-            this.btnbankstclose.Size = new System.Drawing.Size(23, 22);
-            this.btnbankstclose.TabIndex = 198;
-            this.btnbankstclose.Text = "X";
-            this.btnbankstclose.UseVisualStyleBackColor = false;
-            this.btnbankstclose.Click += new System.EventHandler(this.btnbankstclose_Click);
+            this.btnattendanceclose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnattendanceclose.BackColor = System.Drawing.Color.DodgerBlue;
+            this.btnattendanceclose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnattendanceclose.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnattendanceclose.ForeColor = System.Drawing.Color.White;
+            this.btnattendanceclose.Location = new System.Drawing.Point(800, 11);
+            this.btnattendanceclose.Name = "btnattendanceclose";
+            this.btnattendanceclose.Size = new System.Drawing.Size(23, 22);
+            this.btnattendanceclose.TabIndex = 198;
+            this.btnattendanceclose.Text = "X";
+            this.btnattendanceclose.UseVisualStyleBackColor = false;
+            this.btnattendanceclose.Click += new System.EventHandler(this.btnattendanceclose_Click);
             // 
             // frmAttendanceSummary
             // 
@@ -580,7 +580,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ATTENDANCE SUMMARY";
             this.Load += new System.EventHandler(this.frmAttendanceSummary_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesmanTarget_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAttendanceSummary_KeyDown);
             this.Resize += new System.EventHandler(this.frmAttendanceSummary_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
@@ -632,8 +632,8 @@ namespace QUADANIA
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView gvdept;
         private System.Windows.Forms.TextBox txtdept;
-        private System.Windows.Forms.Button btupstatement;
-        private System.Windows.Forms.CheckBox smheaderCheckBox = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.Button btupattendance;
+        private System.Windows.Forms.CheckBox empheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.CheckBox divheaderCheckBox = new System.Windows.Forms.CheckBox();
         private System.Data.DataTable dtemp = new System.Data.DataTable();
         private System.Data.DataTable dtemp2 = new System.Data.DataTable();
@@ -645,7 +645,7 @@ namespace QUADANIA
         private System.Windows.Forms.Button btUpdate;
         private System.Windows.Forms.DataGridView gvattendance;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Button btnbankstclose;
+        private System.Windows.Forms.Button btnattendanceclose;
 
         public frmAttendanceSummary()
         {
@@ -672,17 +672,17 @@ namespace QUADANIA
                 dtemp.Columns.Add("Name", typeof(string));
             }
             gvemployee.DataSource = dtemp;
-            DataGridViewColumn column = (DataGridViewColumn)gvemployee.Columns[0];
+            DataGridViewColumn column = gvemployee.Columns[0];
             column.HeaderText = "ID";
             column.Width = 20;
             column.Visible = false;
 
-            DataGridViewColumn column1 = (DataGridViewColumn)gvemployee.Columns[1];
+            DataGridViewColumn column1 = gvemployee.Columns[1];
             column1.HeaderText = "";
             column1.Width = 20;
 
 
-            DataGridViewColumn column2 = (DataGridViewColumn)gvemployee.Columns[2];
+            DataGridViewColumn column2 = gvemployee.Columns[2];
             column2.HeaderText = "NAME";
             column2.Width = 200;
             column2.ReadOnly = true;
@@ -690,19 +690,19 @@ namespace QUADANIA
             Point headerCellLocation = this.gvemployee.GetCellDisplayRectangle(0, -1, true).Location;
 
             // Place the header CheckBox in the Location of the Header Cell.
-            smheaderCheckBox.Location = new Point(headerCellLocation.X + 5, headerCellLocation.Y + 3);
+            empheaderCheckBox.Location = new Point(headerCellLocation.X + 5, headerCellLocation.Y + 3);
 
-            smheaderCheckBox.BackColor = Color.White;
-            smheaderCheckBox.Size = new Size(18, 18);
+            empheaderCheckBox.BackColor = Color.White;
+            empheaderCheckBox.Size = new Size(18, 18);
 
-            smheaderCheckBox.Click += new EventHandler(smHeaderCheckBox_Clicked);
+            empheaderCheckBox.Click += new EventHandler(empheaderCheckBox_Clicked);
 
-            gvemployee.Controls.Add(smheaderCheckBox);
+            gvemployee.Controls.Add(empheaderCheckBox);
 
-            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvsmlist_CellClick);
+            gvemployee.CellContentClick += new DataGridViewCellEventHandler(gvemployee_CellClick);
         }
 
-        private void smHeaderCheckBox_Clicked(object sender, EventArgs e)
+        private void empheaderCheckBox_Clicked(object sender, EventArgs e)
         {
             gvemployee.BeginEdit(true);
 
@@ -710,13 +710,13 @@ namespace QUADANIA
             foreach (DataGridViewRow row in gvemployee.Rows)
             {
                 DataGridViewCheckBoxCell checkBox = (row.Cells["AAdd"] as DataGridViewCheckBoxCell);
-                checkBox.Value = smheaderCheckBox.Checked;
+                checkBox.Value = empheaderCheckBox.Checked;
             }
 
             gvemployee.EndEdit();
         }
 
-        private void gvsmlist_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gvemployee_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
@@ -731,12 +731,12 @@ namespace QUADANIA
                         break;
                     }
                 }
-                smheaderCheckBox.Checked = checkHeader;
+                empheaderCheckBox.Checked = checkHeader;
             }
         }
 
 
-        private void getsmlist()
+        private void getemplist()
         {
             loademp();
             dtemp2 = module.Query("Select EmpID,Name,isnull(id,0) as ID from EmpMast left outer join FilterSummary on EmpMast.EmpID = filtersummary.ID and FilterSummary.Ucode=" + module.Usercode + " and FilterSummary.FDesc='" + this.Name + "' and " +
@@ -746,9 +746,9 @@ namespace QUADANIA
 
                 for (int i = 0; i < dtemp2.Rows.Count; i++)
                 {
-                    int var = Convert.ToInt32(dtemp2.Rows[i]["ID"].ToString());
+                    int id = Convert.ToInt32(dtemp2.Rows[i]["ID"].ToString());
                     bool ch = false;
-                    if (var > 0)
+                    if (id > 0)
                     {
                         ch = true;
                     }
@@ -775,17 +775,17 @@ namespace QUADANIA
                 dtdiv.Columns.Add("DName", typeof(string));
             }
             gvdept.DataSource = dtdiv;
-            DataGridViewColumn column = (DataGridViewColumn)gvdept.Columns[0];
+            DataGridViewColumn column = gvdept.Columns[0];
             column.HeaderText = "ID";
             column.Width = 20;
             column.Visible = false;
 
-            DataGridViewColumn column1 = (DataGridViewColumn)gvdept.Columns[1];
+            DataGridViewColumn column1 = gvdept.Columns[1];
             column1.HeaderText = "";
             column1.Width = 20;
 
 
-            DataGridViewColumn column2 = (DataGridViewColumn)gvdept.Columns[2];
+            DataGridViewColumn column2 = gvdept.Columns[2];
             column2.HeaderText = "DIVISION";
             column2.Width = 200;
             column2.ReadOnly = true;
@@ -957,7 +957,7 @@ namespace QUADANIA
             module.NonQuery("Update FilterSetup Set FilterDesc='' Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
             module.NonQuery("Delete from FilterSummary Where UCode=" + module.Usercode + " and FDesc='" + this.Name + "'");
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -981,7 +981,7 @@ namespace QUADANIA
             dtto.Text = endOfMonth.ToShortDateString();
 
             loaddata();
-            getsmlist();
+            getemplist();
        
             grMain.Focus();
         }
@@ -1002,7 +1002,7 @@ namespace QUADANIA
             button1.Visible = true;
             btclear.Visible = true;
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
         private void btcancel_Click(object sender, EventArgs e)
@@ -1091,46 +1091,46 @@ namespace QUADANIA
 
 
 
-                DataGridViewColumn column = (DataGridViewColumn)gvattendancesummary.Columns[0];
+                DataGridViewColumn column = gvattendancesummary.Columns[0];
                 column.HeaderText = "";
                 column.Width = 20;
                 column.Visible = false;
 
-                DataGridViewColumn column1 = (DataGridViewColumn)gvattendancesummary.Columns[1];
+                DataGridViewColumn column1 = gvattendancesummary.Columns[1];
                 column1.HeaderText = "EMP CODE";
                 column1.Width = 80;
 
 
-                DataGridViewColumn column2 = (DataGridViewColumn)gvattendancesummary.Columns[2];
+                DataGridViewColumn column2 = gvattendancesummary.Columns[2];
                 column2.HeaderText = "NAME";
                 column2.Width = 150;
 
-                DataGridViewColumn column3 = (DataGridViewColumn)gvattendancesummary.Columns[3];
+                DataGridViewColumn column3 = gvattendancesummary.Columns[3];
                 column3.HeaderText = "DEPARTMENT";
                 column3.Width = 100;
 
-                DataGridViewColumn column4 = (DataGridViewColumn)gvattendancesummary.Columns[4];
+                DataGridViewColumn column4 = gvattendancesummary.Columns[4];
                 column4.HeaderText = "DATE";
                 column4.Width = 70;
 
-                DataGridViewColumn column5 = (DataGridViewColumn)gvattendancesummary.Columns[5];
+                DataGridViewColumn column5 = gvattendancesummary.Columns[5];
                 column5.HeaderText = "TIME IN";
                 column5.Width = 60;
 
-                DataGridViewColumn column6 = (DataGridViewColumn)gvattendancesummary.Columns[6];
+                DataGridViewColumn column6 = gvattendancesummary.Columns[6];
                 column6.Width = 60;
                 column6.HeaderText = "TIME OUT";
 
-                DataGridViewColumn column7 = (DataGridViewColumn)gvattendancesummary.Columns[7];
+                DataGridViewColumn column7 = gvattendancesummary.Columns[7];
                
                 column7.HeaderText = "DURATION";
                 column7.Width = 70;
 
-                DataGridViewColumn column8 = (DataGridViewColumn)gvattendancesummary.Columns[8];
+                DataGridViewColumn column8 = gvattendancesummary.Columns[8];
                 column8.HeaderText = "IN STAT";
                 column8.Width = 50;
 
-                DataGridViewColumn column9 = (DataGridViewColumn)gvattendancesummary.Columns[9];
+                DataGridViewColumn column9 = gvattendancesummary.Columns[9];
                 column9.Width = 50; 
                 column9.HeaderText = "STAT";
             }
@@ -1150,10 +1150,10 @@ namespace QUADANIA
             gvattendancesummary.DataSource = null;
             
             loaddata();
-            getsmlist();
+            getemplist();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmAttendanceSummary_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
@@ -1170,12 +1170,12 @@ namespace QUADANIA
             }
         }
 
-        private void btnbankstclose_Click(object sender, EventArgs e)
+        private void btnattendanceclose_Click(object sender, EventArgs e)
         {
             grattendance.Visible = false;
         }
 
-        private void btupstatement_Click(object sender, EventArgs e)
+        private void btupattendance_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1256,7 +1256,7 @@ namespace QUADANIA
                 if (res == DialogResult.Yes)
                 {
                     btUpdate.Enabled = false;
-                    btnbankstclose.Enabled = false;
+                    btnattendanceclose.Enabled = false;
                     progressBar1.Maximum = gvattendance.Rows.Count;
                     backgroundWorker1.RunWorkerAsync();
                 }
@@ -1328,13 +1328,13 @@ namespace QUADANIA
                 MessageBox.Show("Attendance upload done", "SellaRo HRA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             btUpdate.Enabled = true;
-            btnbankstclose.Enabled = true;
+            btnattendanceclose.Enabled = true;
             grattendance.Visible = false;
             this.loaddata();
         }
        
 
-        private void gvsalessummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void gvattendancesummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             gvattendancesummary.ClearSelection();
         }
@@ -1345,7 +1345,7 @@ namespace QUADANIA
         }
 
 
-        private void gvsalessummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gvattendancesummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == 7)
             {
