@@ -607,7 +607,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH ITEM AUDIT";
             this.Load += new System.EventHandler(this.frmBrItemAudit_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDRR_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBrItemAudit_KeyDown);
             this.Resize += new System.EventHandler(this.frmBrItemAudit_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

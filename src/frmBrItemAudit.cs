@@ -483,7 +483,7 @@ namespace QUADANIA
             getitemcategorylist();
         }
 
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrItemAudit_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {

@@ -467,7 +467,7 @@ namespace QUADANIA
         /// KeyPreview is on, so these shortcuts reach the form before the focused control. Ctrl+E
         /// exports, Alt+C closes and Ctrl+F reloads.
         /// </summary>
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrItemStock_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
@@ -1078,7 +1078,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH ITEM STOCK";
             this.Load += new System.EventHandler(this.frmBrItemStock_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDRR_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBrItemStock_KeyDown);
             this.Resize += new System.EventHandler(this.frmBrItemStock_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -340,9 +340,9 @@ namespace QUADANIA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DASHBOARD";
-            this.Load += new System.EventHandler(this.frmDPR_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesmanTarget_KeyDown);
-            this.Resize += new System.EventHandler(this.frmExpenseSummary_Resize);
+            this.Load += new System.EventHandler(this.frmBranchDashboard_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchDashboard_KeyDown);
+            this.Resize += new System.EventHandler(this.frmBranchDashboard_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -13,7 +13,7 @@ namespace QUADANIA
             InitializeComponent();
         }
 
-        private void frmDPR_Load(object sender, EventArgs e)
+        private void frmBranchDashboard_Load(object sender, EventArgs e)
         {
             ControlBox = false;
             dtto.Text = DateTime.Today.ToShortDateString();
@@ -28,7 +28,7 @@ namespace QUADANIA
             grMain.Focus();
         }
 
-        private void frmExpenseSummary_Resize(object sender, EventArgs e)
+        private void frmBranchDashboard_Resize(object sender, EventArgs e)
         {
             // The form is forced back to maximized whenever it is restored.
             if (this.WindowState == FormWindowState.Normal)
@@ -141,7 +141,7 @@ namespace QUADANIA
             loaddata();
         }
 
-        private void frmSalesmanTarget_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchDashboard_KeyDown(object sender, KeyEventArgs e)
         {
             // These shortcuts reach the form because KeyPreview is set.
             if (e.Alt && e.KeyCode == Keys.C)

@@ -621,7 +621,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Branch Expiry Report";
             this.Load += new System.EventHandler(this.frmBranchExpiry_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCollectionSummaryDetail_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchExpiry_KeyDown);
             this.Resize += new System.EventHandler(this.frmBranchExpiry_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();

@@ -674,7 +674,7 @@ namespace QUADANIA
             }
         }
 
-        private void frmCollectionSummaryDetail_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchExpiry_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control == true && e.KeyCode == Keys.E)
             {

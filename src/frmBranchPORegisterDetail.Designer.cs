@@ -208,8 +208,8 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "RO Register Detail";
             this.Load += new System.EventHandler(this.frmBranchPORegisterDetail_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPORegisterDetail_KeyDown);
-            this.Resize += new System.EventHandler(this.frmPORegisterDetail_Resize);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBranchPORegisterDetail_KeyDown);
+            this.Resize += new System.EventHandler(this.frmBranchPORegisterDetail_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvCustSummary)).EndInit();

@@ -116,7 +116,7 @@ namespace QUADANIA
         /// Any return to the Normal window state is immediately maximized again, so the form never
         /// stays restored.
         /// </summary>
-        private void frmPORegisterDetail_Resize(object sender, EventArgs e)
+        private void frmBranchPORegisterDetail_Resize(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Normal)
             {
@@ -302,7 +302,7 @@ namespace QUADANIA
         /// KeyPreview is on, so these shortcuts reach the form even while the grid or search box
         /// has focus. Ctrl+E exports, Alt+C closes and Ctrl+F reloads.
         /// </summary>
-        private void frmPORegisterDetail_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchPORegisterDetail_KeyDown(object sender, KeyEventArgs e)
         {
             if ((e.Control && e.KeyCode == Keys.E))
             {

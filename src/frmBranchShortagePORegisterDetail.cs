@@ -300,7 +300,7 @@ namespace QUADANIA
         /// KeyPreview is on, so these shortcuts work even while the grid has focus. Ctrl+E exports,
         /// Alt+C closes, and Ctrl+F reloads.
         /// </summary>
-        private void frmPORegisterDetail_KeyDown(object sender, KeyEventArgs e)
+        private void frmBranchShortagePORegisterDetail_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
