@@ -413,10 +413,10 @@ namespace QUADANIA
                         {
                             if (!string.IsNullOrEmpty(duedate))
                             {
-                                var duedays = DateTime.Today;
-                                duedays = DateTime.Parse(duedays.ToShortDateString());
-                                TimeSpan occurslist = duedays.Subtract(DateTime.Parse(duedate));
-                                int noofdays = Convert.ToInt32(occurslist.TotalDays);
+                                var today = DateTime.Today;
+                                today = DateTime.Parse(today.ToShortDateString());
+                                TimeSpan sincedue = today.Subtract(DateTime.Parse(duedate));
+                                int noofdays = Convert.ToInt32(sincedue.TotalDays);
                                 if (noofdays > 15)
                                 {
                                     stat = "OVERDUE";
@@ -446,18 +446,18 @@ namespace QUADANIA
                     }
                 }
 
-                var FolioNoID = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                var TotalRetail = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totalpe = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totalpr = dtsummary.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
 
-                var TotalWCheque = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                var TotalWCash = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                var TotalWGst = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totaloverdue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totaldue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totalnotdispatched = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
 
-                txttotpeval.Text = FolioNoID.ToString();
-                txttotprval.Text = TotalRetail.ToString();
-                txtdueval.Text = TotalWCash.ToString();
-                txtodval.Text = TotalWCheque.ToString();
-                txtnondisval.Text = TotalWGst.ToString();
+                txttotpeval.Text = totalpe.ToString();
+                txttotprval.Text = totalpr.ToString();
+                txtdueval.Text = totaldue.ToString();
+                txtodval.Text = totaloverdue.ToString();
+                txtnondisval.Text = totalnotdispatched.ToString();
             }
             catch (Exception ex)
             {
@@ -819,7 +819,7 @@ namespace QUADANIA
 
                 dt = (gvCustSummary.DataSource as DataTable).DefaultView.ToTable();
 
-                var distinctcategory = dt.AsEnumerable().Where(r => r.Field<string>("acno") == acno.ToString()).Select(row => new
+                var billfiles = dt.AsEnumerable().Where(r => r.Field<string>("acno") == acno.ToString()).Select(row => new
                 {
                     BillNo = row.Field<string>("BillNo"),
                     UFile = row.Field<byte[]>("UFile"),
@@ -828,7 +828,7 @@ namespace QUADANIA
                 }).Distinct().ToList().OrderBy(s => s.BillNo);
 
 
-                foreach (var s in distinctcategory)
+                foreach (var s in billfiles)
                 {
                     if (s.UFile != null)
                     {
@@ -844,7 +844,7 @@ namespace QUADANIA
                     }
                 }
 
-                var employees = (from r in dt.AsEnumerable()
+                var claims = (from r in dt.AsEnumerable()
                                  where r.Field<string>("acno") == acno.ToString()
                                  select new
                                  {
@@ -860,7 +860,7 @@ namespace QUADANIA
                                      DueDate = r.Field<string>("DueDate"),
                                  }).ToList();
 
-                ReportDataSource subrptdtslipEmailVoucher = new ReportDataSource("dsexpiry", employees);
+                ReportDataSource subrptdtslipEmailVoucher = new ReportDataSource("dsexpiry", claims);
 
                 ReportViewerEmailVoucher.LocalReport.EnableExternalImages = true;
                 ReportViewerEmailVoucher.LocalReport.DataSources.Clear();
@@ -957,7 +957,7 @@ namespace QUADANIA
 
                 string ccidsedtl = email + ", " + ccids;
 
-                foreach (var s in distinctcategory)
+                foreach (var s in billfiles)
                 {
                     if (s.BillNo != null)
                     {
@@ -993,36 +993,36 @@ namespace QUADANIA
         {
             if (ismouseclick == true)
             {
-                double TotalWCash = 0;
-                double TotalWCheque = 0;
-                double FolioNoID = 0;
+                double totaloverdue = 0;
+                double totaldue = 0;
+                double totalpe = 0;
                 (gvCustSummary.DataSource as DataTable).DefaultView.RowFilter = string.Format("Vtyp  LIKE '%{0}%'", cmbvtype.Text);
 
                 DataTable dt = new DataTable();
                 dt = (gvCustSummary.DataSource as DataTable).DefaultView.ToTable();
-                FolioNoID = dt.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                var TotalRetail = dt.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                totalpe = dt.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                var totalpr = dt.AsEnumerable().Where(row => row.Field<string>("VTyp") == "PR").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
 
                 if (cmbvtype.Text == "")
                 {
-                    TotalWCash = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    TotalWCheque = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    var TotalWGst = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    txtnondisval.Text = TotalWGst.ToString();
+                    totaloverdue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    totaldue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    var totalnotdispatched = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED").Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    txtnondisval.Text = totalnotdispatched.ToString();
 
                 }
                 else
                 {
-                    TotalWCash = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    TotalWCheque = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    var TotalWGst = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
-                    txtnondisval.Text = TotalWGst.ToString();
+                    totaloverdue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "OVERDUE" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    totaldue = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "DUE" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    var totalnotdispatched = dtsummary.AsEnumerable().Where(row => row.Field<string>("Stat") == "NOT DISPATCHED" && row.Field<string>("VTyp") == cmbvtype.Text).Sum(row => Int32.Parse(row.Field<string>("OSamt")));
+                    txtnondisval.Text = totalnotdispatched.ToString();
                 }
 
-                txttotpeval.Text = FolioNoID.ToString();
-                txttotprval.Text = TotalRetail.ToString();
-                txtdueval.Text = TotalWCheque.ToString();
-                txtodval.Text = TotalWCash.ToString();
+                txttotpeval.Text = totalpe.ToString();
+                txttotprval.Text = totalpr.ToString();
+                txtdueval.Text = totaldue.ToString();
+                txtodval.Text = totaloverdue.ToString();
             }
         }
 
