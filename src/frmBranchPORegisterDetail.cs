@@ -60,23 +60,23 @@ namespace QUADANIA
             // Columns[0..11] are read. Those indexes follow the Add order above.
             gvCustSummary.DataSource = dtsummary;
 
-            DataGridViewColumn col_IID = gvCustSummary.Columns[0];
-            col_IID.HeaderText = "ID";
-            col_IID.Width = 80;
-            col_IID.Visible = false;
+            DataGridViewColumn col_POID = gvCustSummary.Columns[0];
+            col_POID.HeaderText = "ID";
+            col_POID.Width = 80;
+            col_POID.Visible = false;
 
             DataGridViewColumn col_Code = gvCustSummary.Columns[1];
             col_Code.HeaderText = "CODE";
             col_Code.Width = 60;
             col_Code.Visible = false;
 
-            DataGridViewColumn col_Jcode = gvCustSummary.Columns[2];
-            col_Jcode.HeaderText = "ITEM CODE";
-            col_Jcode.Width = 60;
+            DataGridViewColumn col_Itemc = gvCustSummary.Columns[2];
+            col_Itemc.HeaderText = "ITEM CODE";
+            col_Itemc.Width = 60;
 
-            DataGridViewColumn col_Jname = gvCustSummary.Columns[3];
-            col_Jname.HeaderText = "ITEM NAME";
-            col_Jname.Width = 120;
+            DataGridViewColumn col_Itname = gvCustSummary.Columns[3];
+            col_Itname.HeaderText = "ITEM NAME";
+            col_Itname.Width = 120;
 
             DataGridViewColumn col_PoQty = gvCustSummary.Columns[4];
             col_PoQty.Width = 60;
@@ -95,9 +95,9 @@ namespace QUADANIA
             col_PoDate.HeaderText = "PO DATE";
 
           
-            DataGridViewColumn col_bccname = gvCustSummary.Columns[8];
-            col_bccname.Width = 120;
-            col_bccname.HeaderText = "BRANCH NAME";
+            DataGridViewColumn col_BrName = gvCustSummary.Columns[8];
+            col_BrName.Width = 120;
+            col_BrName.HeaderText = "BRANCH NAME";
             gvCustSummary.Columns[9].HeaderText = "MRP";
             gvCustSummary.Columns[10].HeaderText = "PO VALUE";
             gvCustSummary.Columns[11].HeaderText = "STATUS";
@@ -380,9 +380,9 @@ namespace QUADANIA
         {
            if (e.RowIndex > -1 && e.ColumnIndex == 4)
             {
-                int ss = int.Parse(gvCustSummary.Rows[e.RowIndex].Cells[4].Value.ToString());
-                double vv = ss * (double)(decimal.Parse(gvCustSummary.Rows[e.RowIndex].Cells[9].Value.ToString())) * 1.15;
-                gvCustSummary.Rows[e.RowIndex].Cells[10].Value = Math.Round(vv, 0);
+                int poqty = int.Parse(gvCustSummary.Rows[e.RowIndex].Cells[4].Value.ToString());
+                double poval = poqty * (double)(decimal.Parse(gvCustSummary.Rows[e.RowIndex].Cells[9].Value.ToString())) * 1.15;
+                gvCustSummary.Rows[e.RowIndex].Cells[10].Value = Math.Round(poval, 0);
             }
         }
 
