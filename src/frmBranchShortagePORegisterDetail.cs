@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
-using DataTable = System.Data.DataTable;
 
 namespace QUADANIA
 {
@@ -184,13 +183,13 @@ namespace QUADANIA
             {
                 DataSet ds = new DataSet();
                 // Exporting the DefaultView keeps the row order the user sorted the grid into.
-                DataTable dt22 = (DataTable)(gvCustSummary.DataSource as DataTable).DefaultView.ToTable();
+                DataTable dt = (gvCustSummary.DataSource as DataTable).DefaultView.ToTable();
                 string reptdesc = "BRANCHPODET";
                 // The timestamp to the second gives each export its own report name, e.g.
                 // BRANCHPODET followed by 14 digits.
                 string reptname = reptdesc + DateTime.Now.ToString("yyyyMMddHHmmss");
                 ExcelOperations excelreport = new ExcelOperations();
-                excelreport.exportsheet(dt22, reptdesc, reptname);
+                excelreport.exportsheet(dt, reptdesc, reptname);
             }
             else
             {
