@@ -390,15 +390,15 @@ namespace QUADANIA
                 // command.
                 cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = condition;
                 cmd.CommandType = CommandType.StoredProcedure;
-                SqlDataAdapter dataadpt123 = new SqlDataAdapter();
-                dataadpt123.SelectCommand = cmd;
+                SqlDataAdapter dataadpt = new SqlDataAdapter();
+                dataadpt.SelectCommand = cmd;
                 DataSet ds = new DataSet();
-                dataadpt123.Fill(ds);
+                dataadpt.Fill(ds);
                 // The adapter fills a new table each time and dtsummary is replaced. Any RowFilter
                 // set on the old table's view is lost, so callers reapply the text search after
                 // loading.
                 dtsummary = ds.Tables[0];
-                dataadpt123.Dispose();
+                dataadpt.Dispose();
                 dbconn.Close();
                 gvsalessummary.DataSource = dtsummary;
                 DataGridViewColumn Code = gvsalessummary.Columns[0];
