@@ -73,32 +73,32 @@ namespace QUADANIA
 
                 // dts1 holds every branch's rows for the range, so each total filters to the
                 // current branch in memory. A null Amt throws and lands in the catch.
-                var sumValueInLinq1 = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "SB" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
+                var saleamt = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "SB" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
 
-                var sumValueInLinq2 = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "SR" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
+                var saleretamt = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "SR" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
 
-                var sumValueInLinq3 = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "PB" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
+                var purchaseamt = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "PB" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
 
-                var sumValueInLinq4 = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "PR" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
+                var purretamt = (from row in dts1.AsEnumerable() where row.Field<string>("trntype") == "PR" && row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Amt")).Sum();
 
                 lbltotcust.Text = " TOTAL CUSTOMER :" + module.CountData("AdminAcm", "code", "Where SLCD='CL' and code>1 and BranchCode='" + module.BranchmDay + "'").ToString();
                 lblactivecust.Text = lbltotcust.Text;
                 lblos.Text = "TOTAL OS AMOUNT: " + module.SumValue("BranchBillost", "Osamt", " Where Vtype='SB' and mDay='" + module.BranchmDay + "'").ToString();
 
-                int stockqty = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0);
-                int stockqty1 = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay);
+                int zeroqtycnt = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0);
+                int itemcnt = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay);
 
-                int stockqty3 = stockqty1 - stockqty;
+                int instockcnt = itemcnt - zeroqtycnt;
 
                 // Counts this branch's items with no closing quantity and totals their stock value.
-                int itmval = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0);
-                var itmval1 = (from row in dts2.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0 select row.Field<decimal>("Stockval")).Sum();
+                int outstockcnt = dts2.AsEnumerable().Count(row => row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0);
+                var outstockval = (from row in dts2.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay && row.Field<int>("Clqty") == 0 select row.Field<decimal>("Stockval")).Sum();
 
-                lbloutstock.Text = "OUT OF STOCK : " + itmval.ToString() + " / " + itmval1.ToString();
+                lbloutstock.Text = "OUT OF STOCK : " + outstockcnt.ToString() + " / " + outstockval.ToString();
 
-                var itmval3 = (from row in dts2.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Stockval")).Sum();
+                var stockval = (from row in dts2.AsEnumerable() where row.Field<string>("mDay") == module.BranchmDay select row.Field<decimal>("Stockval")).Sum();
                 
-                lblstockval.Text = "STOCK VALUE : " + stockqty3.ToString() + " / " + itmval3.ToString();
+                lblstockval.Text = "STOCK VALUE : " + instockcnt.ToString() + " / " + stockval.ToString();
 
                 // A positive daydiff means the first day of the expiry month is already before
                 // today, so a lot counts as expired from the start of its expiry month.
@@ -120,11 +120,11 @@ namespace QUADANIA
                 }
                 stk.Close();
 
-                lblstockval.Text = "STOCK VALUE : " + stockqty3.ToString() + " / " + itmval3.ToString();
-                lblsale.Text = "SALE : " + sumValueInLinq1.ToString();
-                lblsaleret.Text = "SALE RETURN : " + sumValueInLinq2.ToString();
-                lblpurchase.Text = "PURCHASE : " + sumValueInLinq3.ToString();
-                lblpurret.Text = "PURCHASE RETURN : " + sumValueInLinq4.ToString();
+                lblstockval.Text = "STOCK VALUE : " + instockcnt.ToString() + " / " + stockval.ToString();
+                lblsale.Text = "SALE : " + saleamt.ToString();
+                lblsaleret.Text = "SALE RETURN : " + saleretamt.ToString();
+                lblpurchase.Text = "PURCHASE : " + purchaseamt.ToString();
+                lblpurret.Text = "PURCHASE RETURN : " + purretamt.ToString();
                 lblexpiry.Text = "EXPIRY : " + expirycnt.ToString() + " / " + expiryval.ToString();
                 lblcs.Text = "COUNTER SALE : " + cscnt.ToString() + " / " + csamt.ToString();
             }
