@@ -390,15 +390,15 @@ namespace QUADANIA
                 // command.
                 cmd.Parameters.Add("@condition", SqlDbType.VarChar).Value = condition;
                 cmd.CommandType = CommandType.StoredProcedure;
-                SqlDataAdapter dataadpt123 = new SqlDataAdapter();
-                dataadpt123.SelectCommand = cmd;
+                SqlDataAdapter dataadpt = new SqlDataAdapter();
+                dataadpt.SelectCommand = cmd;
                 DataSet ds = new DataSet();
-                dataadpt123.Fill(ds);
+                dataadpt.Fill(ds);
                 // The adapter fills a new table each time and dtsummary is replaced. Any RowFilter
                 // set on the old table's view is lost, so callers reapply the text search after
                 // loading.
                 dtsummary = ds.Tables[0];
-                dataadpt123.Dispose();
+                dataadpt.Dispose();
                 dbconn.Close();
                 gvsalessummary.DataSource = dtsummary;
                 DataGridViewColumn Code = gvsalessummary.Columns[0];
@@ -467,7 +467,7 @@ namespace QUADANIA
         /// KeyPreview is on, so these shortcuts reach the form before the focused control. Ctrl+E
         /// exports, Alt+C closes and Ctrl+F reloads.
         /// </summary>
-        private void frmDRR_KeyDown(object sender, KeyEventArgs e)
+        private void frmBrItemStock_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.E)
             {
@@ -1078,7 +1078,7 @@ namespace QUADANIA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "BRANCH ITEM STOCK";
             this.Load += new System.EventHandler(this.frmBrItemStock_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDRR_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBrItemStock_KeyDown);
             this.Resize += new System.EventHandler(this.frmBrItemStock_Resize);
             this.grMain.ResumeLayout(false);
             this.grMain.PerformLayout();
